@@ -1,0 +1,17 @@
+using Bean.Class.Model;
+using System.Data.Entity;
+using System.Data.SQLite;
+
+namespace Bean.Class.Dal
+{
+    public class BeanBodyDBInitializer : SQLite.CodeFirst.SqliteCreateDatabaseIfNotExists<BeanBodySqlite>
+    {
+        public BeanBodyDBInitializer(DbModelBuilder modelBuilder)
+        : base(modelBuilder)
+        { }
+
+        protected override void Seed(BeanBodySqlite context)
+        { }
+    }
+
+}

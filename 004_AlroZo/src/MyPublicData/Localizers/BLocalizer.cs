@@ -1,0 +1,158 @@
+using Bean.Class.Model;
+using DevExpress.XtraEditors.Controls;
+using Bean.Windows.Forms.frmSalary;
+
+namespace BLocalizer
+{
+    internal class MLocalizer : DevExpress.XtraEditors.Controls.Localizer
+    {
+        public override string GetLocalizedString(StringId id)
+        {
+            switch (id)
+            {
+                case StringId.TextEditMenuCopy:
+                    return base.GetLocalizedString(id);
+                case StringId.TextEditMenuCut:
+                    return base.GetLocalizedString(id);
+                case StringId.TextEditMenuDelete:
+                    return base.GetLocalizedString(id);
+                case StringId.TextEditMenuPaste:
+                    return base.GetLocalizedString(id);
+                case StringId.TextEditMenuSelectAll:
+                    return base.GetLocalizedString(id);
+                case StringId.TextEditMenuUndo:
+                    return base.GetLocalizedString(id);
+                case StringId.UnknownPictureFormat:
+                    return base.GetLocalizedString(id);
+                case StringId.DateEditToday:
+                    return "今天(&T)";
+                case StringId.DateEditClear:
+                    return "清除(&L)";
+                case StringId.DataEmpty:
+                    return base.GetLocalizedString(id);
+                case StringId.ColorTabWeb:
+                    return base.GetLocalizedString(id);
+                case StringId.ColorTabSystem:
+                    return base.GetLocalizedString(id);
+                case StringId.ColorTabCustom:
+                    return base.GetLocalizedString(id);
+                case StringId.CheckUnchecked:
+                    return base.GetLocalizedString(id);
+                case StringId.CheckIndeterminate:
+                    return base.GetLocalizedString(id);
+                case StringId.CheckChecked:
+                    return base.GetLocalizedString(id);
+                case StringId.CaptionError:
+                    return base.GetLocalizedString(id);
+                case StringId.Cancel:
+                    return "取消(&C)";
+                case StringId.CalcError:
+                    return "Error";
+                case StringId.CalcButtonBack:
+                    return base.GetLocalizedString(id);
+                case StringId.CalcButtonC:
+                    return base.GetLocalizedString(id);
+                case StringId.CalcButtonCE:
+                    return base.GetLocalizedString(id);
+                case StringId.CalcButtonMC:
+                    return base.GetLocalizedString(id);
+                case StringId.CalcButtonMR:
+                    return base.GetLocalizedString(id);
+                case StringId.CalcButtonMS:
+                    return base.GetLocalizedString(id);
+                case StringId.CalcButtonMx:
+                    return base.GetLocalizedString(id);
+                case StringId.CalcButtonSqrt:
+                    return base.GetLocalizedString(id);
+                case StringId.OK:
+                    return "确定(&O)";
+                case StringId.PictureEditMenuCopy:
+                    return base.GetLocalizedString(id);
+                case StringId.PictureEditMenuCut:
+                    return base.GetLocalizedString(id);
+                case StringId.PictureEditMenuDelete:
+                    return "删除";
+                case StringId.PictureEditMenuLoad:
+                    return "&打开";
+                case StringId.PictureEditMenuPaste:
+                    return base.GetLocalizedString(id);
+                case StringId.PictureEditMenuSave:
+                    return "&保存";
+                case StringId.PictureEditOpenFileError:
+                    return base.GetLocalizedString(id);
+                case StringId.PictureEditOpenFileErrorCaption:
+                    return base.GetLocalizedString(id);
+                case StringId.PictureEditOpenFileFilter:
+                    return base.GetLocalizedString(id);
+                case StringId.PictureEditOpenFileTitle:
+                    return "打开";
+                case StringId.PictureEditSaveFileFilter:
+                    return base.GetLocalizedString(id);
+                case StringId.PictureEditSaveFileTitle:
+                    return base.GetLocalizedString(id);
+                case StringId.TabHeaderButtonClose:
+                    return "关闭";
+                case StringId.TabHeaderButtonNext:
+                    return "后翻10条记录";
+                case StringId.TabHeaderButtonPrev:
+                    return "前翻10条记录";
+                case StringId.XtraMessageBoxAbortButtonText:
+                    return "Abort";
+                case StringId.XtraMessageBoxCancelButtonText:
+                    return "取消(&C)";
+                case StringId.XtraMessageBoxIgnoreButtonText:
+                    return "Ignore";
+                case StringId.XtraMessageBoxNoButtonText:
+                    return "否(&N)";
+                case StringId.XtraMessageBoxOkButtonText:
+                    return "确定(&O)";
+                case StringId.XtraMessageBoxRetryButtonText:
+                    return "Retry";
+                case StringId.XtraMessageBoxYesButtonText:
+                    return "是(&Y)";
+                case StringId.ImagePopupEmpty:
+                    return base.GetLocalizedString(id);
+                case StringId.ImagePopupPicture:
+                    return base.GetLocalizedString(id);
+                case StringId.InvalidValueText:
+                    return base.GetLocalizedString(id);
+                case StringId.LookUpEditValueIsNull:
+                    return base.GetLocalizedString(id);
+                case StringId.LookUpInvalidEditValueType:
+                    return base.GetLocalizedString(id);
+                case StringId.MaskBoxValidateError:
+                    return base.GetLocalizedString(id);
+                case StringId.NavigatorAppendButtonHint:
+                    return "添加";
+                case StringId.NavigatorCancelEditButtonHint:
+                    return "取消";
+                case StringId.NavigatorEditButtonHint:
+                    return "编辑";
+                case StringId.NavigatorEndEditButtonHint:
+                    return "确定";
+                case StringId.NavigatorFirstButtonHint:
+                    return "第一条记录";
+                case StringId.NavigatorLastButtonHint:
+                    return "最后一条记录";
+                case StringId.NavigatorNextButtonHint:
+                    return "后一条记录";
+                case StringId.NavigatorNextPageButtonHint:
+                    return "后翻10条记录";
+                case StringId.NavigatorPreviousButtonHint:
+                    return "前一条记录";
+                case StringId.NavigatorPreviousPageButtonHint:
+                    return "前翻10条记录";
+                case StringId.NavigatorRemoveButtonHint:
+                    return "删除";
+                case StringId.NavigatorTextStringFormat:
+                    return "{0}/{1}";
+                case StringId.None:
+                    return "";
+                case StringId.NotValidArrayLength:
+                    return base.GetLocalizedString(id);
+                default:
+                    return base.GetLocalizedString(id);
+            }
+        }
+    }
+}

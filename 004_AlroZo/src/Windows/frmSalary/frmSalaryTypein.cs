@@ -1,0 +1,7 @@
+namespace Bean.Windows.Forms.frmSalary
+{
+    public partial class frmSalaryTypein : DevExpress.XtraEditors.XtraForm
+    {
+    }
+
+}
