@@ -42,7 +42,10 @@ namespace Bean.Class.Dal
         public DbSet<utPrintSetting> utPrintSetting { get; set; }
         public DbSet<utTableDisplayCol> utTableDisplayCol { get; set; }
         public DbSet<Model.BeanBody.utSqlInfo> utSqlInfo { get; set; }
+        public DbSet<utVouchertpl> utVouchertpl { get; set; }
+        public DbSet<utVouchertplclassify> utVouchertplclassify { get; set; }
         public static DbConnection DbConn;
+        public BeanBodyBak() : base(DbConn, false) { }
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.PluralizingTableNameConvention>();

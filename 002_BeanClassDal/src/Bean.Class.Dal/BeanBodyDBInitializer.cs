@@ -4,7 +4,7 @@ using System.Data.SQLite;
 
 namespace Bean.Class.Dal
 {
-    public class BeanBodyDBInitializer : SQLite.CodeFirst.SqliteCreateDatabaseIfNotExists<BeanBodySqlite>
+    public partial class BeanBodyDBInitializer : SQLite.CodeFirst.SqliteCreateDatabaseIfNotExists<BeanBodySqlite>
     {
         public BeanBodyDBInitializer(DbModelBuilder modelBuilder)
         : base(modelBuilder)

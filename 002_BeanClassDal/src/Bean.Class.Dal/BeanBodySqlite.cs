@@ -10,7 +10,7 @@ namespace Bean.Class.Dal
 {
     public class BeanBodySqlite : DbContext
     {
-        public BeanBodySqlite()
+        public BeanBodySqlite() : base(DbConn, false)
         {
         }
 
@@ -258,6 +258,8 @@ namespace Bean.Class.Dal
         /// </summary>
         public DbSet<utTableDisplayCol> utTableDisplayCol { get; set; }
         public DbSet<utSqlInfo> utSqlInfo { get; set; }
+        public DbSet<utVouchertpl> utVouchertpl { get; set; }
+        public DbSet<utVouchertplclassify> utVouchertplclassify { get; set; }
 
         /// <summary>
         /// 数据库连接(Pgsql,或SQLite)

@@ -21,6 +21,7 @@ namespace Bean.Class.Dal
         public DbSet<utUsers> utUsers { get; set; }
 
         public static System.Data.Common.DbConnection DbConn;
+        public BeanHeadSqlite() : base(DbConn, false) { }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {

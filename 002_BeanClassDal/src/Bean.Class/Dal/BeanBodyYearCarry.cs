@@ -11,6 +11,7 @@ namespace Bean.Class.Dal
     public class BeanBodyYearCarry : DbContext
     {
         public static System.Data.Common.DbConnection DbConn;
+        public BeanBodyYearCarry() : base(DbConn, false) { }
 
         public DbSet<utAbstract> utAbstract { get; set; }
         public DbSet<utAuxiliary> utAuxiliary { get; set; }

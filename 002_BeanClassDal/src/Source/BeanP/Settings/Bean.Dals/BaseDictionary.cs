@@ -23,6 +23,7 @@ namespace Bean.Class.Dal
         /// SqlLite 数据源
         /// </summary>
         public static DbConnection DbConn;
+        public BaseDictionary() : base(DbConn, false) { }
         /// <summary>
         /// 基础科目
         /// </summary>
