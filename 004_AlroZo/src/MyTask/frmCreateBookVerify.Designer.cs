@@ -225,7 +225,7 @@ namespace Bean.Windows.Forms
             this.Padding = new System.Windows.Forms.Padding(3, 26, 3, 3);
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.SysButton = Enum.ESysButton.Close;
+            this.SysButton = ESysButton.Close;
             this.TitleColor = System.Drawing.Color.Transparent;
             this.Load += new System.EventHandler(this.frmNew_Load);
             this.Controls.SetChildIndex(this.lbTitle, 0);

@@ -701,7 +701,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnLevel7.IsUseTheme = false;
             this.btnLevel7.Location = new System.Drawing.Point(407, 18);
             this.btnLevel7.Name = "btnLevel7";
-            this.btnLevel7.RoundStyle = CCWin.RoundStyle.Right;
+            this.btnLevel7.RoundStyle = Bean.Windows.Controls.RoundStyle.Right;
             this.btnLevel7.Size = new System.Drawing.Size(60, 28);
             this.btnLevel7.TabIndex = 6;
             this.btnLevel7.Text = "七级科目";
@@ -724,7 +724,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnLevel6.IsUseTheme = false;
             this.btnLevel6.Location = new System.Drawing.Point(348, 18);
             this.btnLevel6.Name = "btnLevel6";
-            this.btnLevel6.RoundStyle = CCWin.RoundStyle.None;
+            this.btnLevel6.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnLevel6.Size = new System.Drawing.Size(60, 28);
             this.btnLevel6.TabIndex = 5;
             this.btnLevel6.Text = "六级科目";
@@ -747,7 +747,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnLevel5.IsUseTheme = false;
             this.btnLevel5.Location = new System.Drawing.Point(289, 18);
             this.btnLevel5.Name = "btnLevel5";
-            this.btnLevel5.RoundStyle = CCWin.RoundStyle.None;
+            this.btnLevel5.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnLevel5.Size = new System.Drawing.Size(60, 28);
             this.btnLevel5.TabIndex = 4;
             this.btnLevel5.Text = "五级科目";
@@ -770,7 +770,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnLevel3.IsUseTheme = false;
             this.btnLevel3.Location = new System.Drawing.Point(171, 18);
             this.btnLevel3.Name = "btnLevel3";
-            this.btnLevel3.RoundStyle = CCWin.RoundStyle.None;
+            this.btnLevel3.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnLevel3.Size = new System.Drawing.Size(60, 28);
             this.btnLevel3.TabIndex = 2;
             this.btnLevel3.Text = "三级科目";
@@ -793,7 +793,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnLevel2.IsUseTheme = false;
             this.btnLevel2.Location = new System.Drawing.Point(112, 18);
             this.btnLevel2.Name = "btnLevel2";
-            this.btnLevel2.RoundStyle = CCWin.RoundStyle.None;
+            this.btnLevel2.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnLevel2.Size = new System.Drawing.Size(60, 28);
             this.btnLevel2.TabIndex = 1;
             this.btnLevel2.Text = "二级科目";
@@ -825,7 +825,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnLevel1.IsUseTheme = false;
             this.btnLevel1.Location = new System.Drawing.Point(53, 18);
             this.btnLevel1.Name = "btnLevel1";
-            this.btnLevel1.RoundStyle = CCWin.RoundStyle.Left;
+            this.btnLevel1.RoundStyle = Bean.Windows.Controls.RoundStyle.Left;
             this.btnLevel1.Size = new System.Drawing.Size(60, 28);
             this.btnLevel1.TabIndex = 0;
             this.btnLevel1.Text = "一级科目";
@@ -848,7 +848,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnLevel4.IsUseTheme = false;
             this.btnLevel4.Location = new System.Drawing.Point(230, 18);
             this.btnLevel4.Name = "btnLevel4";
-            this.btnLevel4.RoundStyle = CCWin.RoundStyle.None;
+            this.btnLevel4.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnLevel4.Size = new System.Drawing.Size(60, 28);
             this.btnLevel4.TabIndex = 3;
             this.btnLevel4.Text = "四级科目";

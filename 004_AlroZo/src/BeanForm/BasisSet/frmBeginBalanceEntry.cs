@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Bean.Windows.Controls.DisplayManagement;
 using Bean.Class.Model;
 using Bean.Class.Bll;
 using DevExpress.XtraGrid.Columns;

@@ -423,7 +423,7 @@ namespace Bean.Windows.Forms
             this.btnCB.IsUseTheme = false;
             this.btnCB.Location = new System.Drawing.Point(304, 19);
             this.btnCB.Name = "btnCB";
-            this.btnCB.RoundStyle = CCWin.RoundStyle.Right;
+            this.btnCB.RoundStyle = Bean.Windows.Controls.RoundStyle.Right;
             this.btnCB.Size = new System.Drawing.Size(60, 28);
             this.btnCB.TabIndex = 5;
             this.btnCB.Text = "cbBtn";
@@ -446,7 +446,7 @@ namespace Bean.Windows.Forms
             this.btnSY.IsUseTheme = false;
             this.btnSY.Location = new System.Drawing.Point(245, 19);
             this.btnSY.Name = "btnSY";
-            this.btnSY.RoundStyle = CCWin.RoundStyle.None;
+            this.btnSY.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnSY.Size = new System.Drawing.Size(60, 28);
             this.btnSY.TabIndex = 4;
             this.btnSY.Text = "syBtn";
@@ -469,7 +469,7 @@ namespace Bean.Windows.Forms
             this.btnQY.IsUseTheme = false;
             this.btnQY.Location = new System.Drawing.Point(186, 19);
             this.btnQY.Name = "btnQY";
-            this.btnQY.RoundStyle = CCWin.RoundStyle.None;
+            this.btnQY.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnQY.Size = new System.Drawing.Size(60, 28);
             this.btnQY.TabIndex = 3;
             this.btnQY.Text = "qyBtn";
@@ -492,7 +492,7 @@ namespace Bean.Windows.Forms
             this.btnFZ.IsUseTheme = false;
             this.btnFZ.Location = new System.Drawing.Point(68, 19);
             this.btnFZ.Name = "btnFZ";
-            this.btnFZ.RoundStyle = CCWin.RoundStyle.None;
+            this.btnFZ.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnFZ.Size = new System.Drawing.Size(60, 28);
             this.btnFZ.TabIndex = 1;
             this.btnFZ.Text = "fzBtn";
@@ -515,7 +515,7 @@ namespace Bean.Windows.Forms
             this.btnZC.IsUseTheme = false;
             this.btnZC.Location = new System.Drawing.Point(9, 19);
             this.btnZC.Name = "btnZC";
-            this.btnZC.RoundStyle = CCWin.RoundStyle.Left;
+            this.btnZC.RoundStyle = Bean.Windows.Controls.RoundStyle.Left;
             this.btnZC.Size = new System.Drawing.Size(60, 28);
             this.btnZC.TabIndex = 0;
             this.btnZC.Text = "zcBtn";
@@ -538,7 +538,7 @@ namespace Bean.Windows.Forms
             this.btnGT.IsUseTheme = false;
             this.btnGT.Location = new System.Drawing.Point(127, 19);
             this.btnGT.Name = "btnGT";
-            this.btnGT.RoundStyle = CCWin.RoundStyle.None;
+            this.btnGT.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnGT.Size = new System.Drawing.Size(60, 28);
             this.btnGT.TabIndex = 2;
             this.btnGT.Text = "gtBtn";

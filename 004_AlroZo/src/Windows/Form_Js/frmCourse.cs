@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CCWin.SkinClass;
 using System.Drawing;
 using System.Data;
 using System.Linq;

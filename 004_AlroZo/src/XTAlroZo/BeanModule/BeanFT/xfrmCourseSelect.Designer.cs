@@ -67,7 +67,7 @@ namespace Bean.Windows.Forms
             this.btnAssistAccType0.IsUseTheme = false;
             this.btnAssistAccType0.Location = new System.Drawing.Point(48, 74);
             this.btnAssistAccType0.Name = "btnAssistAccType0";
-            this.btnAssistAccType0.RoundStyle = CCWin.RoundStyle.Left;
+            this.btnAssistAccType0.RoundStyle = Bean.Windows.Controls.RoundStyle.Left;
             this.btnAssistAccType0.Size = new System.Drawing.Size(50, 26);
             this.btnAssistAccType0.TabIndex = 0;
             this.btnAssistAccType0.Tag = "1";
@@ -90,7 +90,7 @@ namespace Bean.Windows.Forms
             this.btnAssistAccType1.IsUseTheme = false;
             this.btnAssistAccType1.Location = new System.Drawing.Point(97, 74);
             this.btnAssistAccType1.Name = "btnAssistAccType1";
-            this.btnAssistAccType1.RoundStyle = CCWin.RoundStyle.None;
+            this.btnAssistAccType1.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnAssistAccType1.Size = new System.Drawing.Size(50, 26);
             this.btnAssistAccType1.TabIndex = 1;
             this.btnAssistAccType1.Tag = "2";
@@ -113,7 +113,7 @@ namespace Bean.Windows.Forms
             this.btnAssistAccType3.IsUseTheme = false;
             this.btnAssistAccType3.Location = new System.Drawing.Point(195, 74);
             this.btnAssistAccType3.Name = "btnAssistAccType3";
-            this.btnAssistAccType3.RoundStyle = CCWin.RoundStyle.None;
+            this.btnAssistAccType3.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnAssistAccType3.Size = new System.Drawing.Size(50, 26);
             this.btnAssistAccType3.TabIndex = 3;
             this.btnAssistAccType3.Tag = "4";
@@ -136,7 +136,7 @@ namespace Bean.Windows.Forms
             this.btnAssistAccType4.IsUseTheme = false;
             this.btnAssistAccType4.Location = new System.Drawing.Point(244, 74);
             this.btnAssistAccType4.Name = "btnAssistAccType4";
-            this.btnAssistAccType4.RoundStyle = CCWin.RoundStyle.None;
+            this.btnAssistAccType4.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnAssistAccType4.Size = new System.Drawing.Size(50, 26);
             this.btnAssistAccType4.TabIndex = 4;
             this.btnAssistAccType4.Tag = "5";
@@ -159,7 +159,7 @@ namespace Bean.Windows.Forms
             this.btnAssistAccType5.IsUseTheme = false;
             this.btnAssistAccType5.Location = new System.Drawing.Point(293, 74);
             this.btnAssistAccType5.Name = "btnAssistAccType5";
-            this.btnAssistAccType5.RoundStyle = CCWin.RoundStyle.Right;
+            this.btnAssistAccType5.RoundStyle = Bean.Windows.Controls.RoundStyle.Right;
             this.btnAssistAccType5.Size = new System.Drawing.Size(50, 26);
             this.btnAssistAccType5.TabIndex = 5;
             this.btnAssistAccType5.Tag = "6";
@@ -373,7 +373,7 @@ namespace Bean.Windows.Forms
             this.btnAssistAccType2.IsUseTheme = false;
             this.btnAssistAccType2.Location = new System.Drawing.Point(146, 74);
             this.btnAssistAccType2.Name = "btnAssistAccType2";
-            this.btnAssistAccType2.RoundStyle = CCWin.RoundStyle.None;
+            this.btnAssistAccType2.RoundStyle = Bean.Windows.Controls.RoundStyle.None;
             this.btnAssistAccType2.Size = new System.Drawing.Size(50, 26);
             this.btnAssistAccType2.TabIndex = 2;
             this.btnAssistAccType2.Tag = "3";
