@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bean.Class.EFDB;
 using Bean.Class.Model;
-using Bean.Class.Pub;
-using Bean.Class.EFModel;
 using System.Data;
 using System.Runtime.Serialization.Json;
 using System.Runtime.CompilerServices;

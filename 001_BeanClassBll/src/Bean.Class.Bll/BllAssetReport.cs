@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BeanPb;
 using Bean.Class.Model;
 using Bean.Class.Dal;
 

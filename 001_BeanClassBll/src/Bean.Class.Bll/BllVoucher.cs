@@ -3,7 +3,6 @@ namespace Bean.Class.Bll
     using Bean.Class.Dal;
     using Bean.Class.Model;
     using Bean.Class.Public;
-    using BeanPb;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using Bean.Class.Dal;
 using Bean.Class.Model;
 using System.Data.Entity;
-using System.Data.Objects;
 using System.Data.Entity.Validation;
 using System.ComponentModel.DataAnnotations;
 using System.Data;

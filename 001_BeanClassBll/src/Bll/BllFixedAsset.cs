@@ -5,9 +5,7 @@ using System.Data;
 using Bean.Class.Model;
 using Bean.Class.Bll;
 using Bean.Class.Public;
-using Bean.Class.Service;
 using Bean.Class.Dal;
-using Bean.Class.Service.Dto;
 using System.Web.UI;
 
 namespace Bean.Class.Bll

@@ -31,12 +31,12 @@ namespace Bean.Class.Bll
         public static int RecoverFromBbr(string fileName, string password, string rcyBookName)
         {
             string rootDir = Path.GetTempPath();
-            string tempDir = "TempBooks\\" + DateTime.Now.ToString("yyMMddHHmmssff") + "\\";
+            string tempDir = Path.Combine("TempBooks", DateTime.Now.ToString("yyMMddHHmmssff")) + Path.DirectorySeparatorChar;
             if (!Directory.Exists(rootDir + tempDir))
             {
                 Directory.CreateDirectory(rootDir + tempDir);
             }
-            if (ZipFileHandler.UnZip(fileName, rootDir + tempDir, "ZIP_PASSWORD_PLACEHOLDER" + password))
+            if (ZipFileHandler.UnZip(fileName, rootDir + tempDir, "AAAAAAAA<材>账<mE>套" + password))
             {
                 long bookTablIndex = 0;
                 //创建数据库

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using Bean.Class.Dal;
-using Bean.Class.Interface;
 using Bean.Class.Model;
 using System.Data;
 using System.Runtime.CompilerServices;
 
-using Bean.Tool;
 using System.Data.Entity;
 
 namespace Bean.Class.Bll

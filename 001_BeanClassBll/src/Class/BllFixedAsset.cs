@@ -6,7 +6,7 @@ using Bean.Class.Public;
 
 namespace Bean.Class.Bll
 {
-    public class BllFixedAsset
+    public partial class BllFixedAsset
     {
         public static string GetMaxAsstsNum(int TypeID)
         {

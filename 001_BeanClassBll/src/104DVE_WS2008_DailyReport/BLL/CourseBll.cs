@@ -8,8 +8,6 @@ using System.Data.Common;
 using System.Data.Entity;
 using Bean.Class.Util;
 using Bean.Class.Model;
-using Bean.Class.Model.Data;
-using Bean.Class.Util.BeanException;
 using System.Runtime.CompilerServices;
 
 namespace Bean.Class.Bll

@@ -11,8 +11,6 @@ using System.Runtime.CompilerServices;
 using Bean.Class.Dal;
 using Bean.Class.Model;
 using Bean.Class.Public;
-using Bean.Class.ErrView;
-using Bean.Class.Inheritance;
 namespace Bean.Class.Bll
 {
     public partial class LedgerReport

@@ -52,7 +52,7 @@ namespace Bean.Class.Bll
                     if (Carryover)
                     {
 
-                        var CourseTable = Allcourse.Where(eve => eve.ID.Equals(formula)).FirstOrDefault();
+                        var CourseTable = Allcourse.Where(eve => eve.cNum.Equals(formula)).FirstOrDefault();
                         if (CourseTable != null)
                         {
 
@@ -104,7 +104,7 @@ namespace Bean.Class.Bll
                     {
                         if (Ctype == 11 && Period == "H")
                         {
-                            var CourseTable = Allcourse.Where(eve => eve.ID.Equals(formula)).FirstOrDefault();
+                            var CourseTable = Allcourse.Where(eve => eve.cNum.Equals(formula)).FirstOrDefault();
                             if (CourseTable != null)
                             {
                                 var iabc = (CourseTable.balance == null ? 0 : double.Parse(CourseTable.balance.ToString()));
@@ -142,7 +142,7 @@ namespace Bean.Class.Bll
                                 }
                             }
 
-                            var CourseTable = Allcourse.Where(eve => eve.ID.Equals(formula)).FirstOrDefault();
+                            var CourseTable = Allcourse.Where(eve => eve.cNum.Equals(formula)).FirstOrDefault();
                             var listVougl = ListDT.Where(eve => eve.courseSID.Equals(formula)).ToList();
 
                             foreach (vwVoucherGLNoCarry CourseNow in listVougl)

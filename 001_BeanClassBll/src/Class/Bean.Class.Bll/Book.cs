@@ -6,7 +6,6 @@ using System.Web;
 using System.IO;
 using System.Data.SqlClient;
 using System.Data;
-using Bean.Class.Security;
 using Bean.Class.Public;
 using Bean.Class.Dal;
 
@@ -75,7 +74,7 @@ namespace Bean.Class.Bll
         public static bool BackupToBbr( string fileName, string password, bool isAuto = false,string dbname="",int BackupCycle=0)
         {
                 string csv_tmpe= Path.GetTempPath();
-                string csv_tmpe1 = "csv_temp" + DateTime.Now.ToString("yyyyMMddHHmmss")+@"\";
+                string csv_tmpe1 = "csv_temp" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.DirectorySeparatorChar;
                 //文件路径 不存在则创建
                 if (!Directory.Exists(csv_tmpe+csv_tmpe1))
                 {
@@ -177,7 +176,7 @@ namespace Bean.Class.Bll
                         Bean.Class.Public.CsvHelper.SaveCSV(bb.utSqlInfo.ToList(), path);
                     #endregion
                         #region 压缩
-                        path = csv_tmpe + csv_tmpe1 + @"Data.db";//备份信息
+                        path = csv_tmpe + csv_tmpe1 + @"配置文件.json";//备份信息
                         if(dbname!="")
                         {
                             WriteBackupInfo(path, dbname);

@@ -71,7 +71,7 @@ namespace Bean.Class.Bll
 			PropertyInfo[] properties = type2.GetProperties();
 			foreach (PropertyInfo propertyInfo in properties)
 			{
-				if (propertyInfo.Name.Substring(0, 2).Equals("DB") && type.GetProperty(propertyInfo.Name) != null)
+				if (propertyInfo.PropertyType.Name.StartsWith("DbSet") && type.GetProperty(propertyInfo.Name) != null)
 				{
 					PropertyInfo property = type.GetProperty(propertyInfo.Name);
 					object value = property.GetValue(beanBodyBakTo, null);

@@ -328,7 +328,7 @@ namespace Bean.Class.Bll
                 if (item == null)
                     continue;
 
-                string dir = Convert.ToString(item.GetType().GetProperty("toGo").GetValue(item, null));
+                string dir = Convert.ToString(item.GetType().GetProperty("period").GetValue(item, null));
                 string courseNum = Convert.ToString(item.GetType().GetProperty("cNum").GetValue(item, null));
 
                 if (courseNum.IndexOf(searchWord) == 0 && dir.Equals(direction))

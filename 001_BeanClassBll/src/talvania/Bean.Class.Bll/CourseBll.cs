@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using Bean.Global;
 using Bean.Class.Model;
 using Bean.Class.Dal;
-using Bean.Model.Method;
 
 namespace Bean.Class.Bll
 {

@@ -1,10 +1,7 @@
 using Bean.Class.Dal;
-using Bean.Class.FrameDataCore.ControllerHelper;
 using Bean.Class.HeadModel;
 using Bean.Class.Model;
 using Bean.Class.Model.BeanBody;
-using Bean.Class.Model.BeanBody.Converter;
-using Bean.Class.Model.BeanBody.DynamicQuery;
 
 using System.Data.Entity;
 using System.Linq;

@@ -29,9 +29,9 @@ namespace Bean.Class.Bll
                     result.Remove(r);
                     continue;
                 }
-                string _voucherType = Convert.ToString(r.GetType().GetProperty("VoucherTypId").GetValue(r, null));
-                string _voucherDate = Convert.ToString(r.GetType().GetProperty("VoucherDate").GetValue(r, null));
-                int _accLedgerLevel = Convert.ToInt32(r.GetType().GetProperty("AccLedgerLevel").GetValue(r, null));
+                string _voucherType = Convert.ToString(r.GetType().GetProperty("cNum").GetValue(r, null));
+                string _voucherDate = Convert.ToString(r.GetType().GetProperty("period").GetValue(r, null));
+                int _accLedgerLevel = Convert.ToInt32(r.GetType().GetProperty("cLevel")?.GetValue(r, null) ?? 1);
 
                 if ((_voucherDate.Length <= 0) || (_voucherType.Length <= 0) || (_accLedgerLevel <= 0)) //空值 或 voucherdate=0
                 {

@@ -118,7 +118,7 @@ namespace Bean.Class.Bll
 
                     }
                     int period2 = int.Parse(endPeriod);
-                    double num12 = ComputeBalance(cour.cNum, period2, "余");
+                    double num12 = ComputeBalance(cour.cNum, period2, "平");
                     if (zero || !num12.Equals(0.0) || !num10.Equals(0.0) || !num11.Equals(0.0))
                     {
                         if (!num12.Equals(0.0))
@@ -154,7 +154,7 @@ namespace Bean.Class.Bll
                         }
                         dataRow["cName"] = cname;
                         int period3 = int.Parse(beginPeriod) - 1;
-                        double num13 = ComputeBalance(cour.cNum, period3, "余");
+                        double num13 = ComputeBalance(cour.cNum, period3, "平");
                         if (!num13.Equals(0.0))
                         {
                             if (cour.toGo.Equals(DebitDirection))

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using Bean.Class.Public;
-using Bean.Class.PbData;
 using Bean.Class.Dal;
 namespace Bean.Class.Bll
 {

@@ -1,7 +1,6 @@
 using System;
 using Bean.Class.Model;
 using System.Security.Cryptography;
-using Bean.Tool.Log;
 namespace Bean.Class.Bll
 {
     public partial class BllAssetReport

@@ -75,7 +75,7 @@ namespace Bean.Class.Bll
             int lastMouth = int.Parse(beginPeriod)-1;
             if(ifadd==0)
             {
-                BaringAmount = ComputeBalance(showCode["cNum"].ToString(), lastMouth, "debit");
+                BaringAmount = ComputeBalance(showCode["cNum"].ToString(), lastMouth, "平");
                 
             }
 

@@ -9,7 +9,7 @@ namespace Bean.Class.Bll
 {
     public partial class LedgerReport
     {
-        private class CourseRecord
+        private partial class CourseRecord
         {
             private int rowKind;
             public string cNum { get; set; }
@@ -124,7 +124,7 @@ namespace Bean.Class.Bll
         {
             return a["id"];
         }
-        public class CourseText
+        public partial class CourseText
         {
             public string cNum { get; set; }
             public string cName { get; set; }

@@ -250,7 +250,7 @@ namespace Bean.Class.Bll
                     }
                     val = Convert.ToDouble(course2.GetType().GetProperty("FirstPeriodBalance").GetValue(course2, null));
                     val2 = Convert.ToDouble(course2.GetType().GetProperty("OccurBalance").GetValue(course2, null));
-                    string courseTrend = Convert.ToString(course2.GetType().GetProperty("Trend").GetValue(course2, null));
+                    string courseTrend = Convert.ToString(course2.GetType().GetProperty("toGo").GetValue(course2, null));
                     if (!courseTrend.Equals("借"))
                     {
                         return val2 - val;
@@ -292,8 +292,8 @@ namespace Bean.Class.Bll
             object course = FindByCodeOrName<JYE>(courseStr, yeList);//科目编号对应的科目信息
             if (course != null)
             {
-                if ((Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) > 0)
-                    || (Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) < 0))
+                if ((Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) > 0)
+                    || (Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) < 0))
                 {
                     return Math.Abs(val);
                 }
@@ -301,8 +301,8 @@ namespace Bean.Class.Bll
             course = FindByCodeOrName<JCT>(courseStr, courseList);
             if (course != null)
             {
-                if ((Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) > 0)
-                    || (Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) < 0))
+                if ((Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) > 0)
+                    || (Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) < 0))
                 {
                     return Math.Abs(val);
                 }
@@ -332,8 +332,8 @@ namespace Bean.Class.Bll
             object course = FindByCodeOrName<JYE>(courseStr, yeList);
             if (course != null)
             {
-                if ((Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) > 0)
-                    || (Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) < 0))
+                if ((Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) > 0)
+                    || (Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) < 0))
                 {
                     return Math.Abs(val);
                 }
@@ -341,8 +341,8 @@ namespace Bean.Class.Bll
             course = FindByCodeOrName<JCT>(courseStr, courseList);
             if (course != null)
             {
-                if ((Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) > 0)
-                    || (Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) < 0))
+                if ((Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(DebitDirection) && val.CompareTo(0) > 0)
+                    || (Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null)).Equals(CarryForwardCode) && val.CompareTo(0) < 0))
                 {
                     return Math.Abs(val);
                 }
@@ -513,7 +513,7 @@ namespace Bean.Class.Bll
 
             double jfValue = ComputeBeginAmount<T>(period, courseCode, isTerm, dt);
             double dfValue = ComputeAccumulatedAmount<T>(period, courseCode, isTerm, dt);
-            string type = Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null));
+            string type = Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null));
             if (type.Equals(StringLookup.StringLookup.mkKFRPdw2B(5568)))
             {
                 return dfValue;
@@ -545,7 +545,7 @@ namespace Bean.Class.Bll
             double yearBalance = GetCourseYearBalance(courseCode, StringLookup.StringLookup.mkKFRPdw2B(5574), false)[0];
             double jfValue = ComputeBeginAmount<T>(period, courseCode, isTerm, dt);
             double dfValue = ComputeAccumulatedAmount<T>(period, courseCode, isTerm, dt);
-            string type = Convert.ToString(course.GetType().GetProperty("Trend").GetValue(course, null));
+            string type = Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null));
             if (type.Equals(StringLookup.StringLookup.mkKFRPdw2B(5568)))
             {
                 return yearBalance + dfValue - jfValue;
@@ -578,7 +578,7 @@ namespace Bean.Class.Bll
             double yearBalance = CalcCourseNetBalance(course);
             double jfValue = ComputeTermAmount<T>(period, course, isTerm, dt);
             double dfValue = ComputeEndAmount<T>(period, course, isTerm, dt);
-            string type = Convert.ToString(dtCourse.GetType().GetProperty("Trend").GetValue(dtCourse, null));
+            string type = Convert.ToString(dtCourse.GetType().GetProperty("toGo").GetValue(dtCourse, null));
             if (type.Equals(DebitDirection))
             {
                 return yearBalance + jfValue - dfValue;
@@ -611,7 +611,7 @@ namespace Bean.Class.Bll
 
             double jfValue = ComputeBeginAmount<T>(period, course, isTerm, dt);
             double dfValue = ComputeAccumulatedAmount<T>(period, course, isTerm, dt);
-            string type = Convert.ToString(dtCourse.GetType().GetProperty("Trend").GetValue(dtCourse, null));
+            string type = Convert.ToString(dtCourse.GetType().GetProperty("toGo").GetValue(dtCourse, null));
             if (type.Equals(StringLookup.StringLookup.mkKFRPdw2B(5568)))
             {
                 return yearAccm + dfValue - jfValue;
@@ -635,7 +635,7 @@ namespace Bean.Class.Bll
 
             double jfValue = ComputeTermAmount<T>(period, course, isTerm, dt);
             double dfValue = ComputeEndAmount<T>(period, course, isTerm, dt);
-            string type = Convert.ToString(dtCourse.GetType().GetProperty("Trend").GetValue(dtCourse, null));
+            string type = Convert.ToString(dtCourse.GetType().GetProperty("toGo").GetValue(dtCourse, null));
             if (type.Equals(DebitDirection))
             {
                 return yearAccm + jfValue - dfValue;
@@ -655,7 +655,7 @@ namespace Bean.Class.Bll
             {
                 periodBalance = Convert.ToDouble(dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12980)).GetValue(dataSource[0], null));
             }
-            return SumMatchingPeriodValues<T>("OccurBalance", period, course, isTerm, dt) + periodBalance;
+            return SumMatchingPeriodValues<T>("credit", period, course, isTerm, dt) + periodBalance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -667,7 +667,7 @@ namespace Bean.Class.Bll
             {
                 periodBalance = Convert.ToDouble(dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12956)).GetValue(dataSource[0], null));
             }
-            return SumMatchingPeriodValues<T>("FirstPeriodBalance", period, course, isTerm, dt) + periodBalance;
+            return SumMatchingPeriodValues<T>("debit", period, course, isTerm, dt) + periodBalance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -583,7 +583,7 @@ namespace Bean.Class.Bll
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private static string GetDataFolder()
         {
-            return SavedData.StrPath + @"\BeanClient\";
+            return Path.Combine(SavedData.StrPath, "BeanClient") + Path.DirectorySeparatorChar;
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
