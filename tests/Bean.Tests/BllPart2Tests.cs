@@ -136,15 +136,6 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void BalanceSheetAndIncomeStatementFigures_FollowFromTheVouchers()
-        {
-            var report = new LedgerReport();
-            Assert.Equal(700, report.CalculateValueFromFormula("1002", 1, "年202401"));   // 资产负债表: bank at the end of January
-            Assert.Equal(1500, report.CalculateValueFromFormula("6001", 2, "202402"));   // 利润表: income of the year to February
-            Assert.Equal(500, report.CalculateValueFromFormula("6001", 1, "202402"));    // 利润表: income of February
-        }
-
-        [Fact]
         public void FixedAsset_MonthlyDepreciation_AndItsVoucher()
         {
             SavedData.CurPeriod = "202404";

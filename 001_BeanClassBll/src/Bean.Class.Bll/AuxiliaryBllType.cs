@@ -38,12 +38,13 @@ namespace Bean.Class.Bll
             return ifExistsNum(fID, 0, dNum);
         }
 
-        /// <summary>类别 fID 下编号为 dNum、且不是 id 的项目数</summary>
+        /// <summary>类别 fID 下编号为 dNum、且不是 id 的项目数（含供应商、部门、职员）</summary>
         public static int ifExistsNum(long fID, long id, string dNum)
         {
             using (BeanBodySqlite body = new BeanBodySqlite())
             {
-                return body.utAuxiliary.Count(a => a.fID == fID && a.ID != id && a.dNum == dNum && (a.status == null || a.status >= 0));
+                string f = fID.ToString(), i = id.ToString();
+                return body.vwAuxiliary.Count(a => a.fID == f && a.ID != i && a.dNum == dNum);
             }
         }
 

@@ -248,24 +248,16 @@ namespace Bean.Class.Bll
             bool cv = false;
             if (reclass)
             {
-                if (cou == "1131") cou = "2203";
                 if (cou == "1131|负") { cou = "2203"; cv = true; }
-                if (cou == "2203") cou = "1131";
                 if (cou == "2203|负") { cou = "1131"; cv = true; }
-                if (cou == "1123") cou = "2201";
                 if (cou == "1123|负") { cou = "2201"; cv = true; }
-                if (cou == "2201") cou = "1123";
                 if (cou == "2201|负") { cou = "1123"; cv = true; }
             }
             else
             {
-                if (cou == "1131") cou = "2203";
                 if (cou == "1131|负") { vls[0] += 0; return; }
-                if (cou == "2203") cou = "1131";
                 if (cou == "2203|负") { vls[0] += 0; return; }
-                if (cou == "1123") cou = "2201";
                 if (cou == "1123|负") { vls[0] += 0; return; }
-                if (cou == "2201") cou = "1123";
                 if (cou == "2201|负") { vls[0] += 0; return; }
             }
             double[] tpvl = new double[2];
@@ -370,18 +362,18 @@ namespace Bean.Class.Bll
                         }
                         foreach (var c in magCrs)
                         {
-                            if (flag == "+") vlTep = (bbs.vwUsedCourse.Where(p => p.cNum == c.cNum).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                            else if (flag == "借") vlTep = (bbs.vwUsedCourse.Where(p => p.cNum == c.cNum).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                            else vlTep = (bbs.vwUsedCourse.Where(p => p.cNum == c.cNum && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.credit) ?? 0);
+                            if (flag == "+") vlTep = (bbs.utCourse.Where(p => p.cNum == c.cNum).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
+                            else if (flag == "借") vlTep = (bbs.utCourse.Where(p => p.cNum == c.cNum).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
+                            else vlTep = (bbs.utCourse.Where(p => p.cNum == c.cNum && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.credit) ?? 0);
                             if (vlTep < 0) vlAllna += vlTep;
                             else vlAll += vlTep;
                         }
                     }
                     else
                     {
-                        if (flag == "+") vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                        else if (flag == "借") vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                        else vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.credit) ?? 0);
+                        if (flag == "+") vlAll = (bbs.utCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
+                        else if (flag == "借") vlAll = (bbs.utCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
+                        else vlAll = (bbs.utCourse.Where(p => p.cNum == crsId && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.credit) ?? 0);
                     }
                     vl = new[] { vlAll, vlAllna };
                 }

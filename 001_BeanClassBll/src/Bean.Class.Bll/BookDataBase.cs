@@ -37,7 +37,25 @@ namespace Bean.Class.Bll
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(headPath)));
             BeanHeadSqlite.DbConn = new SQLiteConnection("Data Source=" + headPath);
             BaseDictionary.DbConn = new SQLiteConnection("Data Source=" + Path.Combine(SavedData.StrPath ?? "", "Data", "labdb_dic.mdb"));
+            LoadDictionary(Path.Combine(SavedData.StrPath ?? "", "Data", "labdb_dic.mdb"));
             return true;
+        }
+
+        /// <summary>
+        /// 基础字典库不存在时，用首次启动随 Data 目录复制来的 labdb_dic.sql（科目版本、预置科目、报表项目等）建库。
+        /// </summary>
+        private static void LoadDictionary(string dicPath)
+        {
+            string sqlPath = Path.ChangeExtension(dicPath, ".sql");
+            if (File.Exists(dicPath) || !File.Exists(sqlPath))
+            {
+                return;
+            }
+            using (BaseDictionary dic = new BaseDictionary())
+            {
+                dic.Database.Initialize(true);
+                dic.Database.ExecuteSqlCommand(File.ReadAllText(sqlPath));
+            }
         }
 
         /// <summary>当前账套数据库（BeanBodySqlite）切换到 dataName</summary>

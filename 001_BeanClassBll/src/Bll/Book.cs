@@ -81,7 +81,7 @@ namespace Bean.Class.Bll
                                 DBedition = rdyBook.dbedition,
                             };
                             backupfrom = rdyBook.backupfrom;
-                            newBook.BooksName = rcyBookName;
+                            if (!string.IsNullOrEmpty(rcyBookName)) newBook.BooksName = rcyBookName;
                             newBook.dataName = dataName;
                             dbheadsqlite.utBooks.Add(newBook);
                             dbheadsqlite.SaveChanges();

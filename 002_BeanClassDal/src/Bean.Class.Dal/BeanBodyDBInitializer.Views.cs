@@ -35,8 +35,14 @@ namespace Bean.Class.Dal
                 + CourseLines + " AND c.isNumAuxi = 1 GROUP BY c.cNum, v.period" },
             new[] { "vwVoucherCount", "SELECT period AS period, COUNT(*) AS voucherCount, SUM(IFNULL(bill, 0)) AS bill FROM utVoucher WHERE status >= 0 GROUP BY period" },
             new[] { "vwBalanceList", "SELECT l.cNum AS cNum, CAST(v.period AS INTEGER) AS period, c.toGo AS toGo, SUM(l.debit) AS debit, SUM(l.credit) AS credit" + LineFrom + " GROUP BY l.cNum, v.period" },
-            new[] { "vwAuxiliary", "SELECT CAST(a.ID AS TEXT) AS ID, CAST(a.fID AS TEXT) AS fID, a.dNum AS dNum, a.dMemo AS dMemo, CAST(a.ID AS TEXT) AS word, a.dNum AS code, a.dMemo AS name, IFNULL(a.fID, 0) AS Financial FROM utAuxiliary a WHERE a.status >= 0 AND IFNULL(a.fID, 0) <> 0" },
+            new[] { "vwAuxiliary", "SELECT CAST(a.ID AS TEXT) AS ID, CAST(a.fID AS TEXT) AS fID, a.dNum AS dNum, a.dMemo AS dMemo, CAST(a.ID AS TEXT) AS word, a.dNum AS code, a.dMemo AS name, IFNULL(a.fID, 0) AS Financial FROM utAuxiliary a WHERE a.status >= 0 AND IFNULL(a.fID, 0) <> 0"
+                + " UNION ALL SELECT CAST(v.ID AS TEXT), " + AuxType("供应商") + ", v.vNum, v.vName, CAST(v.ID AS TEXT), v.vNum, v.vName, 0 FROM utVendor v WHERE v.status >= 0"
+                + " UNION ALL SELECT CAST(d.ID AS TEXT), " + AuxType("部门") + ", d.dNum, d.dName, CAST(d.ID AS TEXT), d.dNum, d.dName, 0 FROM utDepartment d"
+                + " UNION ALL SELECT CAST(e.ID AS TEXT), " + AuxType("职员") + ", e.eNum, e.eName, CAST(e.ID AS TEXT), e.eNum, e.eName, 0 FROM utEmployee e" },
         };
+
+        // Vendors, departments and employees are auxiliary items of the preset type of that name (their own tables).
+        private static string AuxType(string name) => "IFNULL((SELECT CAST(t.ID AS TEXT) FROM utAuxiliary t WHERE IFNULL(t.fID, 0) = 0 AND t.dMemo = '" + name + "' LIMIT 1), '0')";
 
         /// <summary>Creates the tables (base), then replaces the tables made for the vw* entities by the views.</summary>
         public override void InitializeDatabase(BeanBodySqlite context)

@@ -144,6 +144,7 @@ namespace DevExpress.XtraEditors.Controls
             base.Add(it);
             return Count - 1;
         }
+        public int Add(object value, string description) { base.Add(new CheckedListBoxItem(value, description)); return Count - 1; }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) base.Add(i); }
         protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); item.Owner = Owner; Owner?.OnItemInserted(index, item); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Owner?.OnItemRemoved(index); }

@@ -34,10 +34,10 @@ namespace Bean.Class.Bll
                 var v = cf.vwAuxiliary.Where(s => s.fID == auxiID)
                     .Select(ak => new
                     {
-                        ID = ak.ID,
+                        AuxiListID = ak.ID,
                         fID = ak.fID,
-                        dNum = ak.dNum,
-                        dMemo = ak.dMemo
+                        AuxiCode = ak.dNum,
+                        AuxiName = ak.dMemo
                     }).ToList();
 
                 DataTable dt = ListToDataTable(v);

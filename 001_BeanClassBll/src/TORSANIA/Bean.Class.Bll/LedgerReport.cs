@@ -123,7 +123,7 @@ namespace Bean.Class.Bll
             {
                 using (var ctx = new BeanBodySqlite())
                 {
-                    var courses = ctx.vwBalanceNoVoucher.Where(c => c.cNum == crsId).ToList();
+                    var courses = ctx.utCourse.Where(c => c.cNum == crsId).ToList();
                     //获取科目余额方向
                     string toGo = courses[0].toGo;
                     //分离余额
@@ -167,7 +167,7 @@ namespace Bean.Class.Bll
                                 }
 
                             }
-                            else if (toGo.Equals("平") && To != "贷")
+                            else if (toGo.Equals("借") && To != "贷")
                             {
                                 if (tempBalance - debitAccm + creditAccm < 0)
                                 {
@@ -192,7 +192,7 @@ namespace Bean.Class.Bll
 
                         if (toGo.Equals("贷") && To != "平")
                             return new double[] { balance - creditAccm + debitAccm, 0 };
-                        if (toGo.Equals("平") && To != "贷")
+                        if (toGo.Equals("借") && To != "贷")
                             return new double[] { balance - debitAccm + creditAccm, 0 };
                     }
                     return new double[2];

@@ -17,7 +17,7 @@ namespace Bean.Class.Model
         public string mTypeText { get; set; }
         public string nUnit { get; set; }
         public double? startAmount { get; set; }
-        public int? status { get; set; }
+        public long? status { get; set; }
         public string statusText { get; set; }
         public string toGo { get; set; }
     }

@@ -232,7 +232,7 @@ namespace Bean.Class.Bll
                 }
                 Brow["合计"] = dt.Compute("sum([合计])", "直接科目 = '" + per + "' and (vType<>1 or vType is null)");
 
-                Brow[CurcName] = dt.Compute("Max(convert(["+CurcName+"],System.Double))", "直接科目 = '" + per + "' and (vType<>1 or vType is null)");
+                Brow[CurcName] = dt.Compute("Max(["+CurcName+"])", "直接科目 = '" + per + "' and (vType<>1 or vType is null)");
                 Brow["金额"] = dt.Rows[dt.Rows.Count - 1]["金额"];
                 Brow["摘要2"] = dt.Rows[dt.Rows.Count - 1]["摘要2"];
                 dt.Rows.Add(Brow);

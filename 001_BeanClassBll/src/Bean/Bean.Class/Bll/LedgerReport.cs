@@ -83,8 +83,8 @@ namespace Bean.Class.Bll
         private static DataTable BuildBalanceSheetTable(string period, List<utBalanceSheet> utBalanceSheet,List<vwVoucherGL> transaction, List<vwBalanceNoVoucher> balanceNoVoucher)
         {
             DataTable Dt = ToDataTable(utBalanceSheet);
-            Dt.Columns.Add("borrowingFigures", typeof(double));
-            Dt.Columns.Add("lenderFigures", typeof(double));
+            Dt.Columns.Add("BigType", typeof(double));
+            Dt.Columns.Add("BigType00", typeof(double));
             for (int i = 1; i < 5; i++)
             {
                 if (i == 2)
@@ -101,10 +101,10 @@ namespace Bean.Class.Bll
                     string formname = Convert.ToString(dr["formname"]);
                     double formnameValue1 = EvaluateFormula(formname, period, 1, Dt, transaction,
                         balanceNoVoucher);
-                    if (!formnameValue1.Equals(0)) { dr["borrowingFigures"] = formnameValue1; }
+                    if (!formnameValue1.Equals(0)) { dr["BigType"] = formnameValue1; }
                     double formnameValue2 = EvaluateFormula(formname, period, 0, Dt, transaction,
                         balanceNoVoucher);
-                    if (!formnameValue2.Equals(0)) { dr["lenderFigures"] = formnameValue2; }
+                    if (!formnameValue2.Equals(0)) { dr["BigType00"] = formnameValue2; }
 
                 }
             }
@@ -170,9 +170,9 @@ namespace Bean.Class.Bll
                 space = space + Convert.ToString(cmnRows[0]["name"]);
                 Dr[assetsName] = space;
                 Dr[liabilitiesName] = Convert.ToString(cmnRows[0]["LiabilitiesName"]);
-                net = Convert.ToDouble(cmnRows[0]["borrowingFigures"].Equals(DBNull.Value) ? 0 : (cmnRows[0]["borrowingFigures"]));
+                net = Convert.ToDouble(cmnRows[0]["BigType"].Equals(DBNull.Value) ? 0 : (cmnRows[0]["BigType"]));
                 if (!net.Equals(0)) { Dr[assetsNet] = net; }
-                net = Convert.ToDouble(cmnRows[0]["lenderFigures"].Equals(DBNull.Value) ? 0 : (cmnRows[0]["lenderFigures"]));
+                net = Convert.ToDouble(cmnRows[0]["BigType00"].Equals(DBNull.Value) ? 0 : (cmnRows[0]["BigType00"]));
                 if (!net.Equals(0)) { Dr[liabilitiesNet] = net; }
             }
 
@@ -223,9 +223,10 @@ namespace Bean.Class.Bll
             DataTable Dt = ToDataTable(utBalanceSheet);
             Dt.Columns.Add("IsFigures", typeof(double)); //现期
             Dt.Columns.Add("IsFiguresLastYear", typeof(double));//上期
+            LedgerReport report = new LedgerReport();
             for (int i = 1; i <= 5; i++)
             {
-                string isFigures = "IsFigures=" + i;//取资产数据
+                string isFigures = "priority=" + i;//取资产数据
                 DataRow[] cmnRows3 = Dt.Select(isFigures);
                 foreach (DataRow dr in cmnRows3)
                 {
@@ -233,8 +234,8 @@ namespace Bean.Class.Bll
                     int def1crf = balanced ? 4 : 5;
                     int def3icf = balanced ? 2 : 3;
                     string formname = Convert.ToString(dr["formname"]).Trim();
-                    double formnameValue1 = EvaluateFormula(formname, period, def3icf, Dt, transaction, balanceNoVoucher);
-                    double formnameValue2 = EvaluateFormula(formname, period, def1crf, Dt, transaction, balanceNoVoucher);
+                    double formnameValue1 = report.CalculateValueFromFormula(formname, 2, period); // 本年累计
+                    double formnameValue2 = report.CalculateValueFromFormula(formname, 1, period); // 本期金额
                     if (!formnameValue1.Equals(0)) { dr["IsFigures"] = formnameValue1; }
                     if (!formnameValue2.Equals(0)) { dr["IsFiguresLastYear"] = formnameValue2; }
                 }

@@ -533,7 +533,7 @@ namespace Bean.Class.Bll
             {
                 Log.WriteLog(ex.StackTrace + "\r\n" + ex.Message);
             }
-            return String.Format("{0}.{1}", year, month.ToString().PadLeft(2, '0'));
+            return String.Format("{0}{1}", year, month.ToString().PadLeft(2, '0'));
         }
 
         /// <summary>

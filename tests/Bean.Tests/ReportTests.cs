@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using Bean.Class.Bll;
+using Bean.Class.Dal;
+using Bean.Class.Model;
+using Bean.Class.Public;
+using Xunit;
+
+namespace Bean.Tests
+{
+    /// <summary>
+    /// A data folder holding the shipped base dictionary (004_AlroZo/Data/labdb_dic.sql, copied as the first start copies
+    /// the program's Data folder), a 企业会计准则 book created from it with opening balances bank 10000 / paid-in capital
+    /// 10000, vouchers 202401 sales 1000 and expenses 300, 202402 sales 500, and the profit-and-loss carry of both months.
+    /// </summary>
+    public class ReportBookFixture : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "BeanReports_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        public string BookDb;
+
+        public ReportBookFixture()
+        {
+            string sql = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(sql, "004_AlroZo", "Data", "labdb_dic.sql")))
+                sql = Path.GetDirectoryName(sql.TrimEnd(Path.DirectorySeparatorChar));
+            Directory.CreateDirectory(Path.Combine(Dir, "Data"));
+            File.Copy(Path.Combine(sql, "004_AlroZo", "Data", "labdb_dic.sql"), Path.Combine(Dir, "Data", "labdb_dic.sql"));
+            SavedData.StrPath = Dir;
+            Assert.True(Book.InitDataBaseType("access"));
+            var users = new BllUsers();
+            var group = new utUserGroup { gName = "管理组", power = "@01,", status = 0 };
+            users.CreateGroup(group);
+            users.CreateUser(new utUsers { gID = (int)group.ID, uName = "tester", passWord = "", status = 0 });
+            SavedData.UserName = "tester";
+            Assert.True(Book.CreateDemoBook());
+            Assert.True(Book.CreateBook("报表账套", "测试公司", "", "CNY", "2024", "1", "企业会计准则", false));
+            BookDb = Book.FindBookByName("报表账套").dataName;
+            Use();
+            using (var db = new BeanBodySqlite())
+            {
+                db.utCourse.Single(c => c.cNum == "1002").balance = 10000;
+                db.utCourse.Single(c => c.cNum == "4001").balance = 10000;
+                db.SaveChanges();
+            }
+            VoucherBookFixture.Save("202401", 1, ("1002", 1000, 0), ("6001", 0, 1000));
+            VoucherBookFixture.Save("202401", 2, ("6602", 300, 0), ("1002", 0, 300));
+            VoucherBookFixture.Save("202402", 1, ("1002", 500, 0), ("6001", 0, 500));
+            SavedData.CurPeriod = "202401";
+            Assert.True(BllVoucher.CreateCarry("结转损益", "记", "3", "2024-01-31", "tester"));
+            SavedData.CurPeriod = "202402";
+            Assert.True(BllVoucher.CreateCarry("结转损益", "记", "2", "2024-02-29", "tester"));
+        }
+
+        public void Use()
+        {
+            SavedData.StrPath = Dir;
+            Book.InitDataBaseType("access");
+            Book.SwitchDataBase(BookDb);
+            SavedData.StartDate = "2024-01-01";
+            SavedData.CurPeriod = "202402";
+            SavedData.basecourse = "企业会计准则";
+            SavedData.Creater = "tester";
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    public class ReportTests : IClassFixture<ReportBookFixture>
+    {
+        public ReportTests(ReportBookFixture fixture)
+        {
+            fixture.Use();
+        }
+
+        private static double Num(object o) => o == DBNull.Value ? 0 : Convert.ToDouble(o);
+
+        [Fact]
+        public void BookFromTheShippedDictionary_HasItsEditionsCourses_AndStatementRows()
+        {
+            Assert.Equal(new[] { "小企业会计准则", "企业会计准则" }, Book.EnumCrsEdition().Select(e => e.CName).ToArray());
+            Assert.Contains(CourseBll.GetCourseQuery(2, ""), c => c.cNum == "2221" && c.cName == "应交税费");
+            Assert.Contains(CourseBll.GetCourseQuery(5, ""), c => c.cNum == "6602" && c.toGo == "借");
+            DataTable cash = new LedgerReport().GetCashflowStatement("202402");
+            Assert.Contains(cash.Rows.Cast<DataRow>(), r => (string)r["name"] == "经营活动产生的现金流量净额");
+            using (var db = new BeanBodySqlite())
+            {
+                Assert.Contains(db.utBalanceSheet, r => r.name == "资产总计");
+                Assert.Contains(db.utIncomeStatement, r => r.name == "四、净利润");
+            }
+        }
+
+        [Fact]
+        public void BalanceSheet_FollowsFromTheVouchers_AndBalancesAfterTheCarry()
+        {
+            DataTable bs = new BllVoucherReport().GetBalanceSheet(202402);
+            DataRow assets = bs.Select("AssetsName like '%资产总计'").Single();
+            DataRow equity = bs.Select("AssetsName1 like '%负债和所有者权益总计'").Single();
+            DataRow profit = bs.Select("AssetsName1 like '%未分配利润'").Single();
+            Assert.Equal(new[] { 11200.0, 10000 }, new[] { Num(assets["AssetsNet"]), Num(assets["LiabilitiesNet"]) });   // 期末余额, 年初余额
+            Assert.Equal(new[] { 11200.0, 10000 }, new[] { Num(equity["AssetsNet1"]), Num(equity["LiabilitiesNet1"]) });
+            Assert.Equal(1200, Num(profit["AssetsNet1"]));
+        }
+
+        [Fact]
+        public void IncomeStatement_ShowsThePeriodAndTheYearToDate()
+        {
+            DataTable inc = LedgerReport.GetIncomeStatement("202402");
+            Func<string, DataRow> row = name => inc.Rows.Cast<DataRow>().Single(r => ((string)r["name"]).Trim() == name);
+            Assert.Equal(new[] { 500.0, 1500 }, new[] { Num(row("一、营业收入")["IsFiguresLastYear"]), Num(row("一、营业收入")["IsFigures"]) });   // 本期金额, 本年累计
+            Assert.Equal(new[] { 0.0, 300 }, new[] { Num(row("管理费用")["IsFiguresLastYear"]), Num(row("管理费用")["IsFigures"]) });
+            Assert.Equal(new[] { 500.0, 1200 }, new[] { Num(row("四、净利润")["IsFiguresLastYear"]), Num(row("四、净利润")["IsFigures"]) });
+        }
+    }
+}
