@@ -37,7 +37,6 @@ namespace AlroZo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public SuggestDataGridView()
 		{
-			MBZgFueeECAKCjZaZD.yuN2KCL5dPi7LgPkLP.MaHV5e8zK21PF();
 			this.suggestionSources = new System.Collections.Hashtable();
 			this.suggestionList = new Bean.Windows.Forms.frmVoucher.CustomListBox();
 			this.originalValue = System.String.Empty;

@@ -1,6 +1,5 @@
 using Bean.Class.Bll;
 using Bean.Class.Public;
-using Bean.Expand.Function;
 using Bean.Windows.Controls;
 using Bean.Windows.Forms.PrintSystem;
 using DevExpress.Utils;
@@ -16,7 +15,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Bean.Windows.Forms.ReportDesigner;
 using Bean.Class;
 
 namespace Bean.Windows.Forms {

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using Bean.Class.Public;
 using Bean.Windows.Controls;
 using Bean.Class.Bll;
-using Bean.Class.Dll.RelationalDB;
 using Bean.Class;
 using Bean.Windows.Forms.PrintSystem;
 using Bean.Windows.Controls.SearchBox;

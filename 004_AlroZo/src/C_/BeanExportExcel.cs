@@ -43,7 +43,7 @@ namespace AlroZo.Export
                     PropertyInfo property = type.GetProperty(columnName);
                     if (property != null)
                     {
-                        row[columnName] = property.GetValue(item, null);
+                        row[columnName] = property.GetValue(item, null) ?? DBNull.Value;
                     }
                 }
                 table.Rows.Add(row);
@@ -52,21 +52,18 @@ namespace AlroZo.Export
             ExportTable(table, fieldNames, fieldCaptions, title, version, date, company, dbo, path);
         }
 
-        private static void AutoFitColumns(Aspose.Cells.Worksheet sheet)
+        private static void AutoFitColumns(NPOI.SS.UserModel.ISheet sheet)
         {
-            Aspose.Cells.Cells cells = sheet.Cells;
-
             //自动列宽
-            int maxColumn = cells.MaxColumn;
-            int maxRow = cells.MaxRow;
+            int maxColumn = sheet.GetRow(3).LastCellNum - 1;
             for (int k = 0; k <= maxColumn; k++)
             {
-                sheet.AutoFitColumn(k, 0, maxRow);
+                sheet.AutoSizeColumn(k);
             }
             //额外宽度
             for (int k = 0; k <= maxColumn; k++)
             {
-                cells.SetColumnWidthPixel(k, cells.GetColumnWidthPixel(k) + 40);
+                sheet.SetColumnWidth(k, Math.Min(255 * 256, sheet.GetColumnWidth(k) + 40 * 256 / 7));
             }
         }
 

@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using System.Data;
-using Aspose.Cells;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
+using NPOI.HSSF.UserModel;
+using NPOI.XSSF.UserModel;
 using System.IO;
 
 namespace AlroZo.Export
@@ -13,46 +16,45 @@ namespace AlroZo.Export
         /// </summary>
         private static void WriteWorkbook(DataTable dt, string[] fieldNames, string[] fieldCaptions, string title, string version, string date, string company, string dbo, string path)
         {
-            Workbook workbook = new Workbook();
-            Worksheet sheet = workbook.Worksheets[0];
-            Cells cells = sheet.Cells;
-            sheet.Name = title;
+            IWorkbook workbook = path.EndsWith("x", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet(WorkbookUtil.CreateSafeSheetName(title));
+            NpoiCells cells = new NpoiCells(sheet);
 
 
-            Style titleStyle = workbook.Styles[workbook.Styles.Add()];//新增样式 
-            titleStyle.HorizontalAlignment = TextAlignmentType.Center;//单元格内容水平居中             
-            titleStyle.Font.Size = 20;
-            titleStyle.Font.IsBold = true;//设置为粗体 
+            ICellStyle titleStyle = workbook.CreateCellStyle();//新增样式 
+            titleStyle.Alignment = HorizontalAlignment.Center;//单元格内容水平居中             
+            IFont titleFont = workbook.CreateFont(); titleFont.FontHeightInPoints = 20; titleStyle.SetFont(titleFont);
+            titleFont.IsBold = true;//设置为粗体 
 
-            Style headerStyle = workbook.Styles[workbook.Styles.Add()];//新增样式 
-            headerStyle.IsTextWrapped = true;//单元格内容自动换行 
-            headerStyle.Font.IsBold = true;//设置为粗体 
-            headerStyle.Borders[BorderType.LeftBorder].LineStyle = CellBorderType.Thin;//应用边界线 左边界 
-            headerStyle.Borders[BorderType.TopBorder].LineStyle = CellBorderType.Thin;//应用边界线 上边界 
-            headerStyle.Borders[BorderType.RightBorder].LineStyle = CellBorderType.Thin;//应用边界线 右边界 
-            headerStyle.Borders[BorderType.BottomBorder].LineStyle = CellBorderType.Thin;//应用边界线 下边界 
+            ICellStyle headerStyle = workbook.CreateCellStyle();//新增样式 
+            headerStyle.WrapText = true;//单元格内容自动换行 
+            IFont boldFont = workbook.CreateFont(); boldFont.IsBold = true; headerStyle.SetFont(boldFont);//设置为粗体 
+            headerStyle.BorderLeft = BorderStyle.Thin;//应用边界线 左边界 
+            headerStyle.BorderTop = BorderStyle.Thin;//应用边界线 上边界 
+            headerStyle.BorderRight = BorderStyle.Thin;//应用边界线 右边界 
+            headerStyle.BorderBottom = BorderStyle.Thin;//应用边界线 下边界 
 
-            Style style1 = workbook.Styles[workbook.Styles.Add()];//新增样式 
-            style1.HorizontalAlignment = TextAlignmentType.Left;
-            style1.VerticalAlignment = TextAlignmentType.Left;
-            style1.Borders[BorderType.LeftBorder].LineStyle = CellBorderType.Thin;//应用边界线 左边界 
-            style1.Borders[BorderType.TopBorder].LineStyle = CellBorderType.Thin;//应用边界线 上边界 
-            style1.Borders[BorderType.RightBorder].LineStyle = CellBorderType.Thin;//应用边界线 右边界 
-            style1.Borders[BorderType.BottomBorder].LineStyle = CellBorderType.Thin;//应用边界线 下边界 
+            ICellStyle style1 = workbook.CreateCellStyle();//新增样式 
+            style1.Alignment = HorizontalAlignment.Left;
+            style1.VerticalAlignment = VerticalAlignment.Center;
+            style1.BorderLeft = BorderStyle.Thin;//应用边界线 左边界 
+            style1.BorderTop = BorderStyle.Thin;//应用边界线 上边界 
+            style1.BorderRight = BorderStyle.Thin;//应用边界线 右边界 
+            style1.BorderBottom = BorderStyle.Thin;//应用边界线 下边界 
 
-            Style style2 = workbook.Styles[workbook.Styles.Add()];//新增样式 
-            style2.HorizontalAlignment = TextAlignmentType.Right;
-            style2.VerticalAlignment = TextAlignmentType.Right;
-            style2.Number = 4;
-            style2.Borders[BorderType.LeftBorder].LineStyle = CellBorderType.Thin;//应用边界线 左边界 
-            style2.Borders[BorderType.TopBorder].LineStyle = CellBorderType.Thin;//应用边界线 上边界 
-            style2.Borders[BorderType.RightBorder].LineStyle = CellBorderType.Thin;//应用边界线 右边界 
-            style2.Borders[BorderType.BottomBorder].LineStyle = CellBorderType.Thin;//应用边界线 下边界 
+            ICellStyle style2 = workbook.CreateCellStyle();//新增样式 
+            style2.Alignment = HorizontalAlignment.Right;
+            style2.VerticalAlignment = VerticalAlignment.Center;
+            style2.DataFormat = 4;
+            style2.BorderLeft = BorderStyle.Thin;//应用边界线 左边界 
+            style2.BorderTop = BorderStyle.Thin;//应用边界线 上边界 
+            style2.BorderRight = BorderStyle.Thin;//应用边界线 右边界 
+            style2.BorderBottom = BorderStyle.Thin;//应用边界线 下边界 
 
-            Style ctStyle = workbook.Styles[workbook.Styles.Add()];//新增样式 
-            ctStyle.HorizontalAlignment = TextAlignmentType.Center;//单元格内容水平居中 
-            ctStyle.Font.IsBold = true;
-            ctStyle.VerticalAlignment = TextAlignmentType.Right;
+            ICellStyle ctStyle = workbook.CreateCellStyle();//新增样式 
+            ctStyle.Alignment = HorizontalAlignment.Center;//单元格内容水平居中 
+            ctStyle.SetFont(boldFont);
+            ctStyle.VerticalAlignment = VerticalAlignment.Center;
 
             int columnLength = fieldCaptions.Length;
             int rowsLength = dt.Rows.Count;
@@ -107,14 +109,14 @@ namespace AlroZo.Export
                     {
                         //日期格式
                         cells[rowIndex + rb, cloumnIndex].PutValue(DateTime.Parse(dt.Rows[rowIndex][fieldNames[cloumnIndex]].ToString()).ToString(Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(10422)));
-                        Style o = workbook.Styles[workbook.Styles.Add()];//新增样式 
-                        o.HorizontalAlignment = TextAlignmentType.Left;
-                        o.VerticalAlignment = TextAlignmentType.Left;
-                        o.Borders[BorderType.LeftBorder].LineStyle = CellBorderType.Thin;//应用边界线 左边界 
-                        o.Borders[BorderType.TopBorder].LineStyle = CellBorderType.Thin;//应用边界线 上边界 
-                        o.Borders[BorderType.RightBorder].LineStyle = CellBorderType.Thin;//应用边界线 右边界 
-                        o.Borders[BorderType.BottomBorder].LineStyle = CellBorderType.Thin;//应用边界线 下边界 
-                        o.Custom = Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(10422);
+                        ICellStyle o = workbook.CreateCellStyle();//新增样式 
+                        o.Alignment = HorizontalAlignment.Left;
+                        o.VerticalAlignment = VerticalAlignment.Center;
+                        o.BorderLeft = BorderStyle.Thin;//应用边界线 左边界 
+                        o.BorderTop = BorderStyle.Thin;//应用边界线 上边界 
+                        o.BorderRight = BorderStyle.Thin;//应用边界线 右边界 
+                        o.BorderBottom = BorderStyle.Thin;//应用边界线 下边界 
+                        o.DataFormat = workbook.CreateDataFormat().GetFormat(Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(10422));
                         cells[rowIndex + rb, cloumnIndex].SetStyle(o);
                     }
                     else
@@ -125,7 +127,7 @@ namespace AlroZo.Export
                 }
             }
             ExcelExporter.AutoFitColumns(sheet);
-            MemoryStream stream = workbook.SaveToStream();
+            MemoryStream stream = new MemoryStream(); workbook.Write(stream);
             byte[] buffer = stream.ToArray();
             using (FileStream f = new FileStream(path, FileMode.Create, FileAccess.Write))
             {

@@ -8,11 +8,8 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils.Menu;
-using StyleMaintenance;
 using Bean.Class.Bll;
 using Bean.Class.Public;
-using Bean.Window.Properties;
-using Bean.ClassBll.Bll;
 using Bean.Windows.Controls;
 using Bean.Windows.Forms.Common;
 using Bean.Windows.Forms.PrintSystem;
@@ -232,7 +229,7 @@ string date =endTime.ToString("yyyy-MM-dd");
             DXMenuItem item = sender as DXMenuItem;
             if (item.Caption == Words.Print)
             {
-                m_printer.PrintReport(m_gridControl, Words.BalanceSheet);
+                m_printer.PrintReport(m_gridControl, Words.BalanceSheet, false);
             }
             else if (item.Caption == Words.PrintSetting)
             {
@@ -249,7 +246,7 @@ string date =endTime.ToString("yyyy-MM-dd");
             }
             if (sender.ToString().Equals(Words.Print))
             {
-                m_printer.PrintReport(m_gridControl, Words.BalanceSheet);
+                m_printer.PrintReport(m_gridControl, Words.BalanceSheet, false);
             }
             else if (sender.ToString().Equals(Words.PrintSetting))
             {

@@ -143,12 +143,10 @@ namespace Bean.Windows.Forms.Properties
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Settings()
         {
-            MBZgFueeECAKCjZaZD.yuN2KCL5dPi7LgPkLP.MaHV5e8zK21PF();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static Settings()
         {
-            MBZgFueeECAKCjZaZD.yuN2KCL5dPi7LgPkLP.MaHV5e8zK21PF();
             defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         }
     }

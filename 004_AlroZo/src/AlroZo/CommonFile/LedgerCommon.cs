@@ -4,7 +4,7 @@ using Bean.Class.Public;
 
 namespace Bean.Windows.Forms
 {
-    public class LedgerCommon
+    public partial class LedgerCommon
     {
         public const int UserPowerGl = 4;
         public const int UserPowerSl = 5;

@@ -121,10 +121,10 @@ namespace Bean.Windows.Forms.PrintSystem
             report.PaperKind = paperSize.Kind;
             report.PaperName = paperSize.PaperName;
             Margins m = new Margins();
-            m.Top = printSetting.topMargin;
-            m.Bottom = printSetting.bottomMargin;
-            m.Left = printSetting.leftMargin;
-            m.Right = printSetting.rightMargin;
+            m.Top = printSetting.topMargin ?? 0;
+            m.Bottom = printSetting.bottomMargin ?? 0;
+            m.Left = printSetting.leftMargin ?? 0;
+            m.Right = printSetting.rightMargin ?? 0;
             report.Margins = m;
 
             GetVoucherInfoList(vouhcerIdSet); 
@@ -400,10 +400,10 @@ namespace Bean.Windows.Forms.PrintSystem
             pageWidth = paperSize.Width;
             pageHeight = paperSize.Height;
 
-            ReportPageMargins.Top = printSetting.topMargin;
-            ReportPageMargins.Bottom = printSetting.bottomMargin;
-            ReportPageMargins.Left = printSetting.leftMargin;
-            ReportPageMargins.Right = printSetting.rightMargin;
+            ReportPageMargins.Top = printSetting.topMargin ?? 0;
+            ReportPageMargins.Bottom = printSetting.bottomMargin ?? 0;
+            ReportPageMargins.Left = printSetting.leftMargin ?? 0;
+            ReportPageMargins.Right = printSetting.rightMargin ?? 0;
             FixPageMargins();
             
             link.Margins = ReportPageMargins;

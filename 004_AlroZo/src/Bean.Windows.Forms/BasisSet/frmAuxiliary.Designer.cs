@@ -195,8 +195,8 @@ namespace Bean.Windows.Forms.BasisSet
             {
                 DevExpress.XtraGrid.Views.Grid.GridView dExline = (DevExpress.XtraGrid.Views.Grid.GridView)gridAuxiliary.MainView;
 
-                sDepartmentName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "lnIDRow").ToString();
-                string sDetailName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "lnDetailCode").ToString() + this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "fnDetailName").ToString();
+                sDepartmentName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "ID").ToString();
+                string sDetailName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "dNum").ToString() + this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "dMemo").ToString();
                 bool b = false;
                 if (Class.Bll.AuxiliaryBll.AuxiliaryIsUsed(sDetailName))
                 {
@@ -236,8 +236,8 @@ namespace Bean.Windows.Forms.BasisSet
         {
             if (this.GridViweAuxiliary.RowCount > 0)
             {
-                string sDetailName = this.GridViweAuxiliary.GetRowCellValue(e.FocusedRowHandle, "fnDetailName").ToString();
-                string sID = this.GridViweAuxiliary.GetRowCellValue(e.FocusedRowHandle, "lnIDRow").ToString();
+                string sDetailName = this.GridViweAuxiliary.GetRowCellValue(e.FocusedRowHandle, "dMemo").ToString();
+                string sID = this.GridViweAuxiliary.GetRowCellValue(e.FocusedRowHandle, "ID").ToString();
                 sName = sDetailName;
                 sDepartmentName = sID;
             }
@@ -250,8 +250,8 @@ namespace Bean.Windows.Forms.BasisSet
                 if (DevExpress.XtraEditors.XtraMessageBox.Show("确定要删除这些信息吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
                     DevExpress.XtraGrid.Views.Grid.GridView dExline = (DevExpress.XtraGrid.Views.Grid.GridView)gridAuxiliary.MainView;
-                    string sIDRow = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "lnIDRow").ToString();
-                    string sDetailName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "lnDetailCode").ToString() + this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "fnDetailName").ToString();
+                    string sIDRow = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "ID").ToString();
+                    string sDetailName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "dNum").ToString() + this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "dMemo").ToString();
 
                     if (Class.Bll.AuxiliaryBll.AuxiliaryIsUsed(sDetailName))
                     {
@@ -414,8 +414,8 @@ namespace Bean.Windows.Forms.BasisSet
             string sName;
 
             DevExpress.XtraGrid.Views.Grid.GridView dExline = (DevExpress.XtraGrid.Views.Grid.GridView)gridAuxiliary.MainView;
-            sName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "fnDetailName").ToString();
-            string sIDrow = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "lnIDRow").ToString();
+            sName = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "dMemo").ToString();
+            string sIDrow = this.GridViweAuxiliary.GetRowCellValue(dExline.FocusedRowHandle, "ID").ToString();
             if (GridViweAuxiliary.RowCount > 0)
             {
                 this.sName = sName;
@@ -832,13 +832,13 @@ namespace Bean.Windows.Forms.BasisSet
             // Gcol_IDRow
             // 
             this.Gcol_IDRow.Caption = "ID";
-            this.Gcol_IDRow.FieldName = "lnIDRow";
+            this.Gcol_IDRow.FieldName = "ID";
             this.Gcol_IDRow.Name = "Gcol_IDRow";
             // 
             // Gcol_DeatilName
             // 
             this.Gcol_DeatilName.Caption = "名称";
-            this.Gcol_DeatilName.FieldName = "fnDetailName";
+            this.Gcol_DeatilName.FieldName = "dMemo";
             this.Gcol_DeatilName.Name = "Gcol_DeatilName";
             this.Gcol_DeatilName.OptionsColumn.AllowEdit = false;
             this.Gcol_DeatilName.OptionsColumn.AllowFocus = false;
@@ -851,7 +851,7 @@ namespace Bean.Windows.Forms.BasisSet
             // Gcol_DeatilCode
             // 
             this.Gcol_DeatilCode.Caption = "编码";
-            this.Gcol_DeatilCode.FieldName = "lnDetailCode";
+            this.Gcol_DeatilCode.FieldName = "dNum";
             this.Gcol_DeatilCode.Name = "Gcol_DeatilCode";
             // 
             // Gcol_charStr

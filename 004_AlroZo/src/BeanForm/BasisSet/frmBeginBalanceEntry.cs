@@ -14,7 +14,6 @@ using Bean.Windows.Forms.Common;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using Bean.Class.Report;
 using Bean.Class.Public;
 using Bean.Windows.Forms.BasisSet;
 namespace Bean.Windows.Forms.BasisSet

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Bean.Class.Bll;
 using Bean.Class.Model;
-using LJD.Excel;
 using Bean.Class.Public;
 using Bean.Class.Model.BeanBody;
 using Bean.Windows.Controls;
@@ -625,7 +624,7 @@ namespace Bean.Windows.Forms
                     LoadingWait.CreateWaitDialog();
                     string[] colName = new string[] { "cNum", "cName", "mTypeText", "startAmount", "creditAccmu", "nUnit", "statusText" };
                     string[] headtext = new string[] { "科目编码", "科目名称", "科目类别", "期初余额", "贷方发生额", "辅度核算", "状态" };
-                    ExcelHelper<CourseModel>.IoExcel(data, colName, headtext, "科目信息:", "", "", SavedData.CompanyName, "", save.FileName);
+                    AlroZo.Export.ExcelExporter.ExportList(data, colName, headtext, "科目信息:", "", "", SavedData.CompanyName, "", save.FileName);
                     LoadingWait.CloseWaitDialog();
                     XtraMessageBox.Show("文件保存成功：" + save.FileName + " 是否需要打开？", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     try

@@ -18,7 +18,6 @@ using Bean.Class.Model;
 using Bean.Class;
 using Bean.Windows.Controls;
 using Bean.Windows.Forms.Common;
-using Bean.Class.Piblic;
 using System.Threading;
 using System.Net;
 using System.Drawing;
@@ -56,7 +55,7 @@ namespace Bean.Windows.Forms
                 }
 
                 // 复制帐套数据库文件
-                if (!PubFuction.CopyOldLabFilesToNewLab(SavedData.Runpath + @"\DATA" , SavedData.StrPath+@"Data" ,new string[]{"labdb"}))
+                if (!PubFuction.CopyOldLabFilesToNewLab(Path.Combine(SavedData.Runpath, "Data") , SavedData.StrPath+@"Data" ,new string[]{"labdb"}))
                 {
                     XtraMessageBox.Show(Bean.Windows.Forms.Common.PubProps.locMsgs.paUnexpectedErrExitAndCpLabFiles);
                     return ;
@@ -116,12 +115,12 @@ namespace Bean.Windows.Forms
 
             #region 添加数据库的更新
 
-            if (System.IO.Directory.Exists(SavedData.Runpath + @"\DBUpdate"))
+            if (System.IO.Directory.Exists(SavedData.Runpath + Path.DirectorySeparatorChar + "DBUpdate"))
             {
-                if (PubFuction.CopyOldLabFilesToNewLab(SavedData.Runpath + @"\DBUpdate", SavedData.Runpath + @"\Data", new string[] { "SqlServer" ,"Others" ,"Access","Info.xml"}))
+                if (PubFuction.CopyOldLabFilesToNewLab(SavedData.Runpath + Path.DirectorySeparatorChar + "DBUpdate", Path.Combine(SavedData.Runpath, "Data"), new string[] { "SqlServer" ,"Others" ,"Access","Info.xml"}))
                 {
                     // 如果更新的脚本存在
-                    if (System.IO.Directory.GetFiles(SavedData.Runpath + @"\DBUpdate" , "*.xml" ).Length  > 0)
+                    if (System.IO.Directory.GetFiles(SavedData.Runpath + Path.DirectorySeparatorChar + "DBUpdate" , "*.xml" ).Length  > 0)
                     {
                         string userid = PubFuction.IniReadValue("dbUserName", PubProps.locMsgs.paConfigIniElementName);
                         string userPasswrd = "";
@@ -130,7 +129,7 @@ namespace Bean.Windows.Forms
                         else
                             userPasswrd = PubFuction.IniReadValue("dbPassWord", PubProps.locMsgs.paConfigIniElementName);
                         List<string[]> list = new List<string[]>();
-                        foreach (string fItem in System.IO.Directory.GetFiles(SavedData.Runpath + @"\DBUpdate"))
+                        foreach (string fItem in System.IO.Directory.GetFiles(SavedData.Runpath + Path.DirectorySeparatorChar + "DBUpdate"))
                         {
                             if (fItem.ToString().EndsWith("sql"))　// 系统的update脚本有可能会有多个不一样的，分为access aqlserver 其他
                             {
@@ -161,7 +160,7 @@ namespace Bean.Windows.Forms
                             }
                         }
                     }
-                    System.IO.Directory.Delete(SavedData.Runpath + @"\DBUpdate", true);
+                    System.IO.Directory.Delete(SavedData.Runpath + Path.DirectorySeparatorChar + "DBUpdate", true);
                 }
             }
 
@@ -195,7 +194,7 @@ namespace Bean.Windows.Forms
         /// <summary>
         /// 扫码登录API Url值
         /// </summary>
-        string api_Url = "http://203.0.113.10:8080/HomeNet/user/";
+        string api_Url = ConfigurationManager.AppSettings["SignInApi"];
         /// <summary>
         /// API AppId值
         /// </summary>
@@ -497,7 +496,7 @@ namespace Bean.Windows.Forms
                 // 创建管理组
                 Bean.Class.Model.utUserGroup fGroup = new Bean.Class.Model.utUserGroup();
                 fGroup.ID = 0;
-                fGroup.power = "";
+                fGroup.power = FullPower;
                 fGroup.bID = 0;
                 fGroup.gName = "管理组";
                 fGroup.status = 0;
@@ -508,14 +507,14 @@ namespace Bean.Windows.Forms
                 fUsers.ID = 0;
                 fUsers.gID = (int)fGroup.ID;//管理员组
                 fUsers.uName = "test";
-                fUsers.passWord = "";
+                fUsers.passWord = ""; fUsers.books = ",0,";
                 fUsers.status = 0;
                 new Bean.Class.Bll.BllUsers().CreateUser(fUsers);
 
                 // 创建账套组
                 Bean.Class.Model.utUserGroup fBook = new Bean.Class.Model.utUserGroup();
                 fBook.ID = 0;
-                fBook.power = "";
+                fBook.power = FullPower;
                 fBook.bID = 0;
                 fBook.gName = "账套组";
                 fBook.status = 0;
@@ -526,13 +525,13 @@ namespace Bean.Windows.Forms
                 fBookU.ID = 0;
                 fBookU.gID = (int)fBook.ID;// 账套组
                 fBookU.uName = "book";
-                fBookU.passWord = "";
+                fBookU.passWord = ""; fBookU.books = ",0,";
                 fBookU.status = 0;
                 new Bean.Class.Bll.BllUsers().CreateUser(fBookU);
                 // 导入科目
-                Bean.Class.Bll.Book.RecoverFromBbr(System.Windows.Forms.Application.StartupPath + @"\Data\test.bbr", "", "");
+                Bean.Class.Bll.Book.RecoverFromBbr(Path.Combine(System.Windows.Forms.Application.StartupPath, "Data", "test.bbr"), "", "");
                 // 导入示例数据
-                Bean.Class.Bll.Book.RecoverFromBbr(System.Windows.Forms.Application.StartupPath + @"\Data\testBook.bbr", "", "");
+                Bean.Class.Bll.Book.RecoverFromBbr(Path.Combine(System.Windows.Forms.Application.StartupPath, "Data", "testBook.bbr"), "", "");
                 enumBooks = Book.EnumBooks();
             }
             if ( enumBooks == null )

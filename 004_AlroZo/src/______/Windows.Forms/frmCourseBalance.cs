@@ -166,7 +166,7 @@ namespace Bean.Windows.Forms
                 string[] headTitletic = { "CourseCode", "CourseName", "BeginningbalanceDebitTotal", "BeginningbalanceDebit", "BeginningbalanceCreditTotal", "BeginningbalanceCredit", "CurrentpostingDebitTotal", "CurrentpostingCredit", "YeartodateDebitTotal", "YeartodateCredit" };
                 string[] headText = { "科目编码", "科目名称", "期初借方", "期初贷方", "本期发生额借方", "本期发生额贷方", "本年累计借方", "本年累计贷方", "期末余额借方", "期末余额贷方" };
 
-                ExcelHelper.ExportToExcel(dt, headTitletic, headText, sheetName, subtitle, "", SavedData.CompanyName,
+                AlroZo.Export.ExcelExporter.ExportTable(dt, headTitletic, headText, sheetName, subtitle, "", SavedData.CompanyName,
                    "单位：" + (SavedData.MainCurrency.Contains("人民币") ? "元" : "外币"), saveFileDialog.FileName);
                 
                 Bean.Windows.Controls.LoadingWait.CloseWaitDialog();

@@ -1,21 +1,18 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Bean.Class.Pb.Export;
 using Bean.Class.Public;
 using Bean.Windows.Controls.SearchBox;
 using DevExpress.XtraEditors;
 using EasyConfig;
 using System.Drawing.Printing;
 using Bean.Class.Bll;
-using Bean.Basal.Forms;
 using System.IO;
-using Bean.Class.Pb;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 namespace Bean.Windows.Forms.Common
 {
-    public class PubFuction
+    public partial class PubFuction
     {
         private static string LengthTip(int limitLenth)
         {
@@ -347,9 +344,9 @@ namespace Bean.Windows.Forms.Common
                 {
                     for (int j = 0; j < folders.Length; j++)
                     {
-                        Directory.GetDirectories(sourcePath + "\\" + Path.GetFileName(folders[j]));
-                        CopyOldLabFilesToNewLab(sourcePath + "\\" + Path.GetFileName(folders[j])
-                             , savePath + "\\" + Path.GetFileName(folders[j]), names);
+                        Directory.GetDirectories(sourcePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j]));
+                        CopyOldLabFilesToNewLab(sourcePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j])
+                             , savePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j]), names);
                     }
                 }
             }

@@ -488,7 +488,7 @@ namespace Bean.Windows.Forms
 			}
 			Bean.Class.Model.utTableDisplayCol displayCol = new Bean.Class.Model.utTableDisplayCol
 			{
-				ID = 4L,
+				ID = 4,
 				DisplayCols = text
 			};
 			Bean.Class.Bll.PrintSettingBll.UpdateTableDisplayCol(displayCol);

@@ -524,7 +524,7 @@ namespace Bean.Windows.Forms.BasisSet
                 emp.identitycardId = tb.Rows[i][12].ToString();
                 emp.bankName = tb.Rows[i][13].ToString();
                 emp.bankAccount = tb.Rows[i][14].ToString();
-                emp.isDisable = string.IsNullOrWhiteSpace(tb.Rows[i][15].ToString()) ? 0 : int.Parse(tb.Rows[i][15].ToString());
+                emp.isDisable = tb.Rows[i][15].ToString() == "是" ? 1 : 0;
                 if (emp.employedStatus=="在职"&&emp.isDisable==1)
                 {
                     throw new Exception("第" + (i + 1).ToString() + "行数据有错：\"在职状态为【在职】\"，\"启用状态\"不能为\"是\"。");

@@ -92,8 +92,8 @@ namespace Bean.Windows.Forms
             {
                 string cNum = lbCourse.SelectedValue.ToString();//科目编码
                 //显示表格内容
-                int minperiod = LedgerCommon.ConvertSpeTextToPeriod(cbBeginPer.Text);
-                int maxperiod = LedgerCommon.ConvertSpeTextToPeriod(cbEndPer.Text);
+                var minperiod = LedgerCommon.ConvertSpeTextToPeriod(cbBeginPer.Text);
+                var maxperiod = LedgerCommon.ConvertSpeTextToPeriod(cbEndPer.Text);
                 dtData = LedgerReport.GetAccountItemsDetails(minperiod, maxperiod, cNum, sourceCNum);//取得数据视图DataView
             }
 

@@ -268,7 +268,7 @@ namespace Bean.Windows.Forms
             }
             string strCourseID = treeList1.Selection[0].GetValue(treeListColumn_Code).ToString();
             Class.Model.utCourse model = CourseBll.GetCourse(strCourseID, 0);
-            frmAddCourse frmAdd = new frmAddCourse(Int32.Parse(_strCourseTypeID), model, 2, true, strCourseID);
+            frmAddCourse frmAdd = new frmAddCourse(Int32.Parse(_strCourseTypeID), model, 2, true, strCourseID, null, "", "");
             frmAdd.ShowDialog(this);
             if (frmAdd.DialogResult == DialogResult.OK)
             {

@@ -260,7 +260,7 @@ namespace Bean.Windows.Forms.PrintSystem
             // xrTableCellDate
             // 
             this.xrTableCellDate.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "date")});
+            new XRBinding("Text", null, "period")});
             this.xrTableCellDate.Name = "xrTableCellDate";
             this.xrTableCellDate.StylePriority.UseTextAlignment = false;
             this.xrTableCellDate.Text = "xrTableCellDate";
@@ -270,7 +270,7 @@ namespace Bean.Windows.Forms.PrintSystem
             // xrTableCellVoucherNo
             // 
             this.xrTableCellVoucherNo.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "voucherNo")});
+            new XRBinding("Text", null, "credWord")});
             this.xrTableCellVoucherNo.Name = "xrTableCellVoucherNo";
             this.xrTableCellVoucherNo.StylePriority.UseTextAlignment = false;
             this.xrTableCellVoucherNo.Text = "xrTableCellVoucherNo";
@@ -312,7 +312,7 @@ namespace Bean.Windows.Forms.PrintSystem
             // xrTableCellDirection
             // 
             this.xrTableCellDirection.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "direction")});
+            new XRBinding("Text", null, "balanceDirect")});
             this.xrTableCellDirection.Name = "xrTableCellDirection";
             this.xrTableCellDirection.StylePriority.UseTextAlignment = false;
             this.xrTableCellDirection.Text = "xrTableCellDirection";

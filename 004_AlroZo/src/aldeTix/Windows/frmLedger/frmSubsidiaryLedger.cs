@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors;
 using Bean.Class.Bll;
-using BeanMessage;
 using Bean.Windows.Forms.PrintSystem;
 using Bean.Windows.Forms.frmLedger;
 using Bean.Class;

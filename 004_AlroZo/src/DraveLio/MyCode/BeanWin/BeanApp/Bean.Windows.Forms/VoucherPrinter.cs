@@ -268,8 +268,8 @@ namespace Bean.Windows.Forms
         /// </summary>
         private void GetPositions()
         {
-            int topMargin = printSetting == null ? 0 : printSetting.topMargin;
-            int leftMargin = printSetting == null ? 0 : printSetting.leftMargin;
+            int topMargin = printSetting == null ? 0 : printSetting.topMargin ?? 0;
+            int leftMargin = printSetting == null ? 0 : printSetting.leftMargin ?? 0;
             if ("241_140".Equals(strPaperName))
             {
                 iv.titlePoint = new Point(360 + leftMargin, 20 + topMargin);

@@ -223,7 +223,7 @@ namespace Bean.Windows.Forms.frmSalary
         {
             if (!isEdit)
             {
-                IList<utAuxiliary> data = AuxiliaryBll.GetAuxiliaryType("部门辅助项目");
+                IList<utAuxiliary> data = AuxiliaryBll.GetAuxiliaryType("部门");
                 tedtDepartmentCode.Text = AuxiliaryBll.AutoNum(data[0].ID);
             }
         }

@@ -330,6 +330,7 @@ namespace Bean.Windows.Forms.frmSalary
 
             #endregion
 
+            if (items.Count == 0) CreateSalaryItems(); // first save: make the whole item set (totals 14..16 too) before setting 1..10
             int dIndex = 1;
             for (int i = 0; i < cbOptions.Count; i++)
             {

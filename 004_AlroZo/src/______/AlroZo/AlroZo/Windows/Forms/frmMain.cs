@@ -8,7 +8,7 @@ namespace Bean.Windows.Forms
 
         void toolStripMenuItem_Click1(object sender, EventArgs e)
         {
-            switch (((Control)sender).Name)
+            switch (sender is ToolStripItem menuItem ? menuItem.Name : ((Control)sender).Name)
             {
                 case "基础资料ToolStripMenuItem"://基础资料
                     if (Bean.Class.Public.SavedData.UserName != "admin")

@@ -1,0 +1,210 @@
+// Members of frmSalaryTypein that no copy of this build holds: IsEditStatus/SaveSalary and EditStatusList ported from
+// the bc copy (bc/frmSalary/frmSalaryTypein.cs), and the methods the constructor and Load call
+// (ResetSocialRateSet, LimitCtrlsForBS, LoadOnDutyEmployee, BindSalaryItemCtrls) with the designer's handlers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Bean.Class.Bll;
+using Bean.Class.Model;
+using Bean.Class.Public;
+using DevExpress.XtraEditors;
+using Bean.Windows.Forms.Common;
+
+namespace Bean.Windows.Forms.frmSalary
+{
+    public partial class frmSalaryTypein
+    {
+        // 编辑状态枚举
+        private enum EditStatusList
+        {
+            /// <summary>编辑</summary>
+            Edit = 1,
+            /// <summary>保存</summary>
+            Save,
+            /// <summary>取消编辑</summary>
+            CancelEdit,
+        }
+
+        EditStatusList editStatus = EditStatusList.Save;
+        bool loadingData;
+
+        /// <summary>
+        /// 保存工资资料
+        /// </summary>
+        public void SaveSalary()
+        {
+            // 保存常规工资 (in this build overtime, assessment, discount and the other items are salary items of
+            // the same month record, so SaveNorSalary saves them all)
+            SaveNorSalary();
+        }
+
+        /// <summary>
+        /// 是否为编辑状态
+        /// </summary>
+        public bool IsEditStatus()
+        {
+            return editStatus == EditStatusList.Edit;
+        }
+
+        private void SaveNorSalary()
+        {
+            if (this.gridView1.FocusedRowHandle < 0)
+            {
+                return;
+            }
+            CalcuSalaryTotals();
+            SaveBaseSalaryRecord();
+            MarkCurrentTypein();
+            editStatus = EditStatusList.Save;
+            OperateLogBll.CallOperateLog(StringResource.Get(30252), "保存一个月数据", StringResource.Get(2546));
+        }
+
+        private void ResetSocialRateSet()
+        {
+            this.socialRateSet = new SocialRateSet();
+        }
+
+        /// <summary>
+        /// 录入框只接受金额
+        /// </summary>
+        private void LimitCtrlsForBS()
+        {
+            foreach (TextEdit te in this.bsTbs.Concat(new[] { this.txtFundBase, this.txtEndowmentBase, this.txtMedicalBase, this.txtUnemployedBase }))
+            {
+                te.Validating += (s, e) => e.Cancel = !PubFuction.DecimalOK(((TextEdit)s).Text, true, 0, 9999999999.99, 13, false);
+            }
+            this.numDailyDays.ValueChanged += SalaryEdit_EditValueChanged;
+        }
+
+        /// <summary>
+        /// 载入在职人员（按筛选条件）
+        /// </summary>
+        private void LoadOnDutyEmployee()
+        {
+            List<utEmployee> es = EmployeeBll.EnumEmployeeByPeriod(spCurPeriod) ?? new List<utEmployee>();
+            if (this.enumDepartment.SelectedIndex > 0)
+            {
+                es = es.Where(a => a.departmentName == this.enumDepartment.Text).ToList();
+            }
+            if (this.enumAppStatus.SelectedIndex > 0)
+            {
+                es = es.Where(a => a.employedStatus == this.enumAppStatus.Text).ToList();
+            }
+            MarkSalaryEntry(ref es);
+            if (this.enumDepts.SelectedIndex == 1)
+            {
+                es = es.Where(a => a.isTypeinStr == StringResource.Get(8316)).ToList();
+            }
+            else if (this.enumDepts.SelectedIndex == 2)
+            {
+                es = es.Where(a => a.isTypeinStr != StringResource.Get(8316)).ToList();
+            }
+            this.onDuties = es;
+            this.loadingData = true;
+            this.gridControl1.DataSource = es;
+            this.loadingData = false;
+        }
+
+        /// <summary>
+        /// 工资项目 ID 1..16 对应 bsTbs[0..15]（SalaryBll.Salary1Num..TakePayNum）；前 13 项录入，标题取工资项目设置，
+        /// 后 3 项（应发、扣款、实发合计）由保存时计算
+        /// </summary>
+        private void BindSalaryItemCtrls()
+        {
+            this.salaryTemtxtTb.Clear();
+            Dictionary<int, utSalaryItem> items = (SalaryBll.EnumSalaryItem() ?? new List<utSalaryItem>()).ToDictionary(a => a.ID);
+            for (int i = 0; i < this.bsTbs.Count; i++)
+            {
+                this.salaryTemtxtTb[i + 1] = this.bsTbs[i];
+                if (i >= this.layoutDynItems.Count) continue;
+                utSalaryItem item;
+                bool used = items.TryGetValue(i + 1, out item) && item.status == 1;
+                if (item != null) this.layoutDynItems[i].Text = item.siName;
+                this.layoutDynItems[i].Visible = used;
+                this.bsTbs[i].Visible = used;
+            }
+            this.layoutControl1.Arrange();
+        }
+
+        // 应发合计 = 工资项 1..6，扣款合计 = 社保、公积金、扣款与个税（7..13），实发 = 应发 - 扣款
+        private void CalcuSalaryTotals()
+        {
+            Func<int, double> money = i => { double m; double.TryParse(this.bsTbs[i].Text, out m); return m; };
+            double should = Enumerable.Range(SalaryBll.Salary1Num, 6).Sum(money);
+            double deduct = Enumerable.Range(SalaryBll.EndowmentNum, 7).Sum(money);
+            this.bsTbs[SalaryBll.ShouldPayNum].EditValue = should;
+            this.bsTbs[SalaryBll.DeductPayNum].EditValue = deduct;
+            this.bsTbs[SalaryBll.TakePayNum].EditValue = should - deduct;
+        }
+
+        private void Filter_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.layoutDynItems.Count == 0) return;   // still loading
+            LoadOnDutyEmployee();
+            LoadPeriodData();
+        }
+
+        private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            if (this.loadingData || this.layoutDynItems.Count == 0) return;
+            this.loadingData = true;
+            LoadPeriodData();
+            this.loadingData = false;
+            editStatus = EditStatusList.Save;
+        }
+
+        private void SalaryEdit_EditValueChanged(object sender, EventArgs e)
+        {
+            // only what the user types (values loaded from the month's record do not count)
+            if (!this.loadingData && ((System.Windows.Forms.Control)sender).ContainsFocus) editStatus = EditStatusList.Edit;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (SalaryBll.IsAlreadyGenSalaryVoucher(spCurPeriod))
+            {
+                XtraMessageBox.Show("本月工资凭证已生成，不能修改工资数据！");
+                return;
+            }
+            SaveSalary();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.loadingData = true;
+            LoadPeriodData();
+            this.loadingData = false;
+            editStatus = EditStatusList.CancelEdit;
+        }
+
+        private void btnPrev_Click(object sender, EventArgs e)
+        {
+            if (this.gridView1.FocusedRowHandle > 0) this.gridView1.FocusedRowHandle--;
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            if (this.gridView1.FocusedRowHandle < this.onDuties.Count - 1) this.gridView1.FocusedRowHandle++;
+        }
+
+        private void btnSalaryItem_Click(object sender, EventArgs e)
+        {
+            new frmSalaryItemSetting(this.fm).ShowDialog(this);
+            BindSalaryItemCtrls();
+            LoadPeriodData();
+        }
+    }
+}
+
+namespace cs_DevExpress
+{
+    // Stands in for the grid/list look helper of the lost cs_DevExpress library (frmSalaryTypein calls Init on
+    // itself); the stand-in grids already have their look, so there is nothing to apply.
+    internal static class ListViewHelper
+    {
+        public static void Init(System.Windows.Forms.Control owner)
+        {
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using Bean.Class.Bll;
+using Bean.Class.Public;
+using Bean.Windows.Controls;
+using Bean.Windows.Forms.PrintSystem;
+using DevExpress.XtraEditors;
+
+namespace Bean.Windows.Forms.frmReport
+{
+    /// <summary>
+    /// 直接法现金流量表：行次来自 utCashflowStatement，按凭证的现金流量项目取数
+    /// </summary>
+    public partial class frmCashflowDirect : XtraForm
+    {
+        private const string Title = "直接法现金流量表";
+        private Printer m_printer = new Printer(ReportType.CashflowStatement);
+
+        public frmCashflowDirect()
+        {
+            LoadingWait.CreateWaitDialog();
+            InitializeComponent();
+            ReportFormCommon.InitPeriodSpins(m_spnPeriod);
+            ReportFormCommon.InitPrintButton(m_drpPrint, m_gridControl, m_printer, ReportType.CashflowStatement, () => Title);
+            UpdateDataSource();
+        }
+
+        private void UpdateDataSource()
+        {
+            m_gridControl.DataSource = null; // until new LedgerReport().GetCashflowDirect(period) is in 001 (REQUESTS.md)
+            m_printer.SetReportPeiod(string.Format("{0}年{1}月", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Value));
+        }
+
+        private void m_btnQuery_Click(object sender, EventArgs e)
+        {
+            LoadingWait.CreateWaitDialog();
+            UpdateDataSource();
+            LoadingWait.CloseWaitDialog();
+        }
+
+        private void m_btnExport_Click(object sender, EventArgs e)
+        {
+            ReportFormCommon.Export(this, m_gridControl, ReportType.CashflowStatement, Title,
+                string.Format("{0}年{1}月", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Value));
+        }
+
+        private void frmCashflowDirect_Load(object sender, EventArgs e)
+        {
+            OperateLogBll.CallOperateLog(OperatingFunctionType.现金流量表.ToString(), OperateContent.进入.ToString(), OperateResult.成功.ToString());
+            LoadingWait.CloseWaitDialog();
+        }
+    }
+}

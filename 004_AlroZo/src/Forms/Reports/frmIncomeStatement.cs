@@ -1,0 +1,51 @@
+using System;
+using Bean.Class.Bll;
+using Bean.Class.Public;
+using Bean.Windows.Controls;
+using Bean.Windows.Forms.PrintSystem;
+using DevExpress.XtraEditors;
+
+namespace Bean.Windows.Forms
+{
+    /// <summary>
+    /// 利润表：行次与公式来自 utIncomeStatement
+    /// </summary>
+    public partial class frmIncomeStatement : XtraForm
+    {
+        private Printer m_printer = new Printer(ReportType.IncomeStatement);
+
+        public frmIncomeStatement()
+        {
+            LoadingWait.CreateWaitDialog();
+            InitializeComponent();
+            ReportFormCommon.InitPeriodSpins(m_spnPeriod);
+            ReportFormCommon.InitPrintButton(m_drpPrint, m_gridControl, m_printer, ReportType.IncomeStatement, () => ReportTypes.TYPE_PROFIT);
+            UpdateDataSource();
+        }
+
+        private void UpdateDataSource()
+        {
+            m_gridControl.DataSource = LedgerReport.GetIncomeStatement(ReportFormCommon.Period(m_spnPeriod));
+            m_printer.SetReportPeiod(string.Format("{0}年{1}月", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Value));
+        }
+
+        private void m_btnQuery_Click(object sender, EventArgs e)
+        {
+            LoadingWait.CreateWaitDialog();
+            UpdateDataSource();
+            LoadingWait.CloseWaitDialog();
+        }
+
+        private void m_btnExport_Click(object sender, EventArgs e)
+        {
+            ReportFormCommon.Export(this, m_gridControl, ReportType.IncomeStatement, ReportTypes.TYPE_PROFIT,
+                string.Format("{0}年{1}月", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Value));
+        }
+
+        private void frmIncomeStatement_Load(object sender, EventArgs e)
+        {
+            OperateLogBll.CallOperateLog(OperatingFunctionType.利润表.ToString(), OperateContent.进入.ToString(), OperateResult.成功.ToString());
+            LoadingWait.CloseWaitDialog();
+        }
+    }
+}
