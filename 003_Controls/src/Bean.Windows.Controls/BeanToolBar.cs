@@ -43,6 +43,12 @@ namespace Bean.Windows.Controls
 
         public event EventHandler SelectedItemChanged;
 
+        public int SelectedIndex
+        {
+            get => Items.IndexOf(SelectedItem);
+            set => SelectedItem = value >= 0 && value < Items.Count ? Items[value] : null;
+        }
+
         public BeanToolItem SelectedItem
         {
             get { return selectedItem; }

@@ -176,7 +176,7 @@ namespace Bean.Windows.Forms
             // m_EmptyBalanceCol
             // 
             this.m_EmptyBalanceCol.Caption = "A1";
-            this.m_EmptyBalanceCol.FieldName = "A";
+            this.m_EmptyBalanceCol.FieldName = "AssetsName";
             this.m_EmptyBalanceCol.Name = "m_EmptyBalanceCol";
             this.m_EmptyBalanceCol.Visible = true;
             this.m_EmptyBalanceCol.VisibleIndex = 0;
@@ -186,7 +186,7 @@ namespace Bean.Windows.Forms
             this.m_BeginYearBalanceCol.AppearanceCell.Options.UseTextOptions = true;
             this.m_BeginYearBalanceCol.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.m_BeginYearBalanceCol.Caption = "B2";
-            this.m_BeginYearBalanceCol.FieldName = "B";
+            this.m_BeginYearBalanceCol.FieldName = "LiabilitiesName";
             this.m_BeginYearBalanceCol.Name = "m_BeginYearBalanceCol";
             this.m_BeginYearBalanceCol.Visible = true;
             this.m_BeginYearBalanceCol.VisibleIndex = 1;
@@ -196,7 +196,7 @@ namespace Bean.Windows.Forms
             this.m_LeftBalanceCol.Caption = "C3";
             this.m_LeftBalanceCol.DisplayFormat.FormatString = "n2";
             this.m_LeftBalanceCol.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.m_LeftBalanceCol.FieldName = "C1";
+            this.m_LeftBalanceCol.FieldName = "AssetsNet";
             this.m_LeftBalanceCol.Name = "m_LeftBalanceCol";
             this.m_LeftBalanceCol.Visible = true;
             this.m_LeftBalanceCol.VisibleIndex = 2;
@@ -206,7 +206,7 @@ namespace Bean.Windows.Forms
             this.m_RightBalanceCol.Caption = "D4";
             this.m_RightBalanceCol.DisplayFormat.FormatString = "n2";
             this.m_RightBalanceCol.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.m_RightBalanceCol.FieldName = "G1";
+            this.m_RightBalanceCol.FieldName = "LiabilitiesNet";
             this.m_RightBalanceCol.Name = "m_RightBalanceCol";
             this.m_RightBalanceCol.Visible = true;
             this.m_RightBalanceCol.VisibleIndex = 3;
@@ -214,7 +214,7 @@ namespace Bean.Windows.Forms
             // m_RemarkCol1
             // 
             this.m_RemarkCol1.Caption = "F6";
-            this.m_RemarkCol1.FieldName = "H";
+            this.m_RemarkCol1.FieldName = "AssetsName1";
             this.m_RemarkCol1.Name = "m_RemarkCol1";
             this.m_RemarkCol1.Visible = true;
             this.m_RemarkCol1.VisibleIndex = 4;
@@ -224,7 +224,7 @@ namespace Bean.Windows.Forms
             this.m_EmptyBalanceCol2.AppearanceCell.Options.UseTextOptions = true;
             this.m_EmptyBalanceCol2.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.m_EmptyBalanceCol2.Caption = "B2";
-            this.m_EmptyBalanceCol2.FieldName = "I";
+            this.m_EmptyBalanceCol2.FieldName = "LiabilitiesName1";
             this.m_EmptyBalanceCol2.Name = "m_EmptyBalanceCol2";
             this.m_EmptyBalanceCol2.Visible = true;
             this.m_EmptyBalanceCol2.VisibleIndex = 5;
@@ -234,7 +234,7 @@ namespace Bean.Windows.Forms
             this.m_LeftBalanceCol2.Caption = "C3";
             this.m_LeftBalanceCol2.DisplayFormat.FormatString = "n2";
             this.m_LeftBalanceCol2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.m_LeftBalanceCol2.FieldName = "J1";
+            this.m_LeftBalanceCol2.FieldName = "AssetsNet1";
             this.m_LeftBalanceCol2.Name = "m_LeftBalanceCol2";
             this.m_LeftBalanceCol2.Visible = true;
             this.m_LeftBalanceCol2.VisibleIndex = 6;
@@ -244,7 +244,7 @@ namespace Bean.Windows.Forms
             this.m_RightBalanceCol2.Caption = "D4";
             this.m_RightBalanceCol2.DisplayFormat.FormatString = "n2";
             this.m_RightBalanceCol2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.m_RightBalanceCol2.FieldName = "K1";
+            this.m_RightBalanceCol2.FieldName = "LiabilitiesNet1";
             this.m_RightBalanceCol2.Name = "m_RightBalanceCol2";
             this.m_RightBalanceCol2.Visible = true;
             this.m_RightBalanceCol2.VisibleIndex = 7;

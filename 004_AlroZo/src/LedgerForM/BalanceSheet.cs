@@ -155,7 +155,7 @@ namespace Bean.Windows.Forms
                         baseCourse = "示例实业";
                     }
 
-                    string[] strFirst = new string[] { "A", "B", "C", "G", "H", "I", "J", "K" };
+                    string[] strFirst = new string[] { "AssetsName", "LiabilitiesName", "AssetsNet", "LiabilitiesNet", "AssetsName1", "LiabilitiesName1", "AssetsNet1", "LiabilitiesNet1" };
                     string[] strSecond = new string[] { "A1", "B2", "C3", "D4", "E5", "B2", "C3", "D4" };
 string t=Bean.Class.Public.SavedData.CurPeriod.Substring(0,4)+ "-" + m_spnPeriod.Value.ToString() +"-1";
 DateTime deadline = DateTime.Parse(t);

@@ -72,17 +72,4 @@ namespace Bean.Windows.Forms
             ResetForm();
         }
     }
-
-    // BeanToolBar (003) has no SelectedIndex, which NewDesign's ResetForm sets (requested from 003 in REQUESTS.md).
-    internal static class BeanToolBarIndex
-    {
-        extension(Bean.Windows.Controls.BeanToolBar bar)
-        {
-            public int SelectedIndex
-            {
-                get => bar.Items.IndexOf(bar.SelectedItem);
-                set => bar.SelectedItem = value >= 0 && value < bar.Items.Count ? bar.Items[value] : null;
-            }
-        }
-    }
 }

@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bean.Class.Bll;
+using Bean.Class.Dal;
+using Bean.Class.HeadModel;
+using Bean.Class.Model;
+using Bean.Class.Public;
+using Bean.Windows.Controls;
+using Bean.Windows.Forms;
+using Bean.Windows.Forms.Common;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Bean.Tests
+{
+    /// <summary>
+    /// The demo books that the login form restores when there is no book (Data/test.bbr, Data/testBook.bbr) are made
+    /// here by the program's own code: a book created from a course edition, then Book.BackupToBbr. With the
+    /// environment variable BEAN_DEMO_OUT set to a folder (004_AlroZo/Data), the files are written there.
+    /// </summary>
+    public class StartTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "BeanStartTests_" + Guid.NewGuid().ToString("N"));
+
+        private static readonly string[][] Chart =
+        {
+            new[] { "1001", "库存现金", "借", "1" }, new[] { "1002", "银行存款", "借", "1" }, new[] { "1122", "应收账款", "借", "1" },
+            new[] { "1221", "其他应收款", "借", "1" }, new[] { "1403", "原材料", "借", "1" }, new[] { "1405", "库存商品", "借", "1" },
+            new[] { "1601", "固定资产", "借", "1" }, new[] { "1602", "累计折旧", "贷", "1" }, new[] { "2202", "应付账款", "贷", "2" },
+            new[] { "2211", "应付职工薪酬", "贷", "2" }, new[] { "2221", "应交税费", "贷", "2" }, new[] { "3001", "实收资本", "贷", "4" },
+            new[] { "3103", "本年利润", "贷", "4" }, new[] { "3104", "利润分配", "贷", "4" }, new[] { "5001", "主营业务收入", "贷", "5" },
+            new[] { "5401", "主营业务成本", "借", "5" }, new[] { "5601", "销售费用", "借", "5" }, new[] { "5602", "管理费用", "借", "5" },
+        };
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private void UseDataFolder(string name)
+        {
+            SavedData.StrPath = Path.Combine(dir, name) + Path.DirectorySeparatorChar;
+            Assert.True(Book.InitDataBaseType("access"));
+        }
+
+        private static void CreateTestUser()
+        {
+            var users = new BllUsers();
+            var group = new utUserGroup { gName = "管理组", power = "", status = 0 };
+            users.CreateGroup(group);
+            users.CreateUser(new utUsers { gID = (int)group.ID, uName = "test", passWord = "", status = 0 });
+        }
+
+        [Fact]
+        public void DemoBooks_AreMadeByBackup_AndRestoredAtFirstLogin()
+        {
+            UseDataFolder("maker");
+            using (var dic = new BaseDictionary())
+            {
+                var edition = dic.utCourseEdition.Add(new utCourseEdition { CName = "小企业会计准则" });
+                dic.SaveChanges();
+                foreach (string[] c in Chart)
+                    dic.utBaseCourse.Add(new utBaseCourse { edition = edition.ID, Num = c[0], cName = c[1], toGo = c[2], mType = long.Parse(c[3]) });
+                dic.SaveChanges();
+            }
+            CreateTestUser();
+            SavedData.UserName = "test";
+            Assert.True(Book.CreateDemoBook());
+            Assert.True(Book.CreateBook("演示账套", "示例软件有限公司", "", "CNY", "2024", "1", "小企业会计准则", false));
+            string demoDb = Book.FindBookByName("演示账套").dataName;
+            string outDir = Environment.GetEnvironmentVariable("BEAN_DEMO_OUT") ?? Path.Combine(dir, "out");
+            Directory.CreateDirectory(outDir);
+            Assert.True(Book.BackupToBbr(Path.Combine(outDir, "test.bbr"), "", false, demoDb));
+            Book.SwitchDataBase(demoDb);
+            CourseBll.SaveCourse(new utCourse { cNum = "100201", cName = "工商银行", cLevel = 2, toGo = "借方", status = 0 });
+            Assert.True(Book.BackupToBbr(Path.Combine(outDir, "testBook.bbr"), "", false, demoDb));
+
+            // first login on a new machine: the login form restores both files into an empty data folder
+            UseDataFolder("user");
+            CreateTestUser();
+            SavedData.UserName = "";
+            Assert.Equal(0, Book.RecoverFromBbr(Path.Combine(outDir, "test.bbr"), "", ""));
+            Assert.Equal(0, Book.RecoverFromBbr(Path.Combine(outDir, "testBook.bbr"), "", ""));
+            var books = Book.EnumBooks();
+            Assert.Equal(2, books.Count);
+            Book.SwitchDataBase(books[1].dataName);
+            Assert.Contains("100201", CourseBll.GetCourseQuery(0, "").Select(c => c.cNum));
+        }
+    }
+
+    /// <summary>The login form and the main window (run under xvfb-run).</summary>
+    public class StartFormTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "BeanStartForms_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        /// <summary>Runs the action and closes every message box it opens; returns their texts.</summary>
+        private static List<string> Answering(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        texts.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                        f.Close();
+                    }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+            return texts;
+        }
+
+        private static object Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+
+        private static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
+        /// <summary>The data folder as the first start leaves it: config values, the users test/book, the demo books.</summary>
+        private frmBookLogin FirstStartLogin()
+        {
+            SavedData.StrPath = dir;
+            PubFuction.IniWrite("DefaultDB", "access", PubProps.locMsgs.paConfigIniElementName);
+            PubFuction.IniWrite("dbPassWord", "book=labdb", PubProps.locMsgs.paConfigIniElementName);
+            SavedData.UserName = "";
+            var login = new frmBookLogin(Point.Empty);
+            Call(login, "SetUIByBookDbType"); // what Load does once signed in: no book yet -> the users test/book are made
+            // the demo books it then restores from <program folder>/Data, here from the test's copy of the program's Data
+            foreach (string bbr in new[] { "test.bbr", "testBook.bbr" })
+                Assert.Equal(0, Book.RecoverFromBbr(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", bbr), "", ""));
+            Call(login, "ShowBooksDropOption", -1L);
+            return login;
+        }
+
+        [Fact]
+        public void Login_ToTheDemoBook_IsAccepted_AWrongPasswordAndAnEmptyUserAreRefused()
+        {
+            frmBookLogin login = FirstStartLogin();
+            var user = Field<TextEdit>(login, "tbSoftWareLoginUserName");
+            var password = Field<TextEdit>(login, "tbPassword");
+            Assert.Equal("test", user.Text);
+
+            password.Text = "wrong";
+            Assert.Contains(Answering(() => Call(login, "ucSoftwareSignIn_btLoginClick", null, EventArgs.Empty)), t => t.Contains("密码验证错误"));
+            user.Text = "";
+            Assert.Contains(Answering(() => Call(login, "ucSoftwareSignIn_btLoginClick", null, EventArgs.Empty)), t => t.Contains("请输入用户名"));
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+
+            user.Text = "test";
+            password.Text = "";
+            Call(login, "ucSoftwareSignIn_btLoginClick", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("test", SavedData.UserName);
+            Assert.Contains(Book.EnumBooks(), b => b.ID == SavedData.BookId);
+            Assert.StartsWith("@01,", SavedData.UserPower); // the rights the first start gives its groups
+        }
+
+        [Fact]
+        public void MainMenu_HoldsEveryNavigationEntry_AndAnEntryChecksTheRight()
+        {
+            string[] entries =
+            {
+                "基础资料ToolStripMenuItem", "凭证录入ToolStripMenuItem", "凭证审核ToolStripMenuItem", "期初余额设置ToolStripMenuItem",
+                "计提期末ToolStripMenuItem", "会计科目ToolStripMenuItem", "科目余额表", "数量总账", "明细账", "凭证汇总表", "数量明细账", "多栏账",
+                "科目三栏式设置", "辅助往来余额表", "资产负债表", "利润表", "现金流量表", "直接法现金流量表", "工资项目", "工资数据录入", "工资分配",
+                "工资分配表", "应付工资汇总表", "工资明细查询", "固定资产", "资产清单", "减少固定资产", "计提折旧", "计提减值准备", "固定资产明细账",
+                "折旧表", "资产类型", "类型折旧明细账", "折旧金额流量表", "固定资产变动表", "会计科目", "凭证字体设置ToolStripMenuItem", "账簿设置",
+                "辅助核算目录设置ToolStripMenuItem", "工资人员", "操作用户", "操作日志", "管理用户", "NewBook", "OpenBook", "miExit",
+            };
+            var main = new frmMain();
+            LoadingWait.CloseWaitDialog();
+            var items = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+            Assert.Empty(entries.Except(items.Select(i => i.Name)));
+
+            // a user without the right to the chart of accounts (module 2) is refused, no page opens
+            SavedData.UserName = "clerk";
+            SavedData.UserPower = "@01," + string.Concat(Enumerable.Repeat("|000000000", 34));
+            var tabs = Field<BeanTabControl>(main, "tabControl1");
+            Assert.Contains(Answering(() => items.First(i => i.Name == "会计科目").PerformClick()), t => t.Contains("没有权限"));
+            Assert.Equal(1, tabs.TabCount);
+            main.Dispose();
+        }
+    }
+}
