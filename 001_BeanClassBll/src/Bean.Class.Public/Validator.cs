@@ -33,12 +33,12 @@ namespace Bean.Class.Public
 
         public static bool PercentOK(string input, bool isIncludeZore, double min, double max, int limitLenth)
         {
-            return DecimalOK(input, isIncludeZore, min, max, limitLenth);
+            return DecimalOK((input ?? "").Replace("%", "").Trim(), isIncludeZore, min, max, limitLenth);
         }
 
         public static bool PercentOK(string input, bool isIncludeZore, int limitLenth)
         {
-            return DecimalOK(input, isIncludeZore, 0, 100, limitLenth);
+            return DecimalOK((input ?? "").Replace("%", "").Trim(), isIncludeZore, 0, 100, limitLenth);
         }
 
         public static bool EmailOK(string input, int limitLenth)

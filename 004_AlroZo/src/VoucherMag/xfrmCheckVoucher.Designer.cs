@@ -463,7 +463,7 @@ namespace Bean.Windows.Forms
             this.drds_PrintFormat.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(73)))), ((int)(((byte)(65)))));
             this.drds_PrintFormat.Boardcolor = System.Drawing.Color.FromArgb(((int)(((byte)(201)))), ((int)(((byte)(49)))), ((int)(((byte)(46)))));
             this.drds_PrintFormat.Cursor = System.Windows.Forms.Cursors.Default;
-            this.drds_PrintFormat.DropDownItems = ((System.Collections.Generic.List<string>)(resources.GetObject(Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(13076))));
+            this.drds_PrintFormat.DropDownItems = new System.Collections.Generic.List<string>();
             this.drds_PrintFormat.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(201)))), ((int)(((byte)(49)))), ((int)(((byte)(46)))));
             this.drds_PrintFormat.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(201)))), ((int)(((byte)(49)))), ((int)(((byte)(46)))));
             this.drds_PrintFormat.ForeColor = System.Drawing.Color.White;

@@ -26,6 +26,7 @@ namespace DevExpress.XtraGrid
         public const int InvalidRowHandle = int.MinValue;
         internal readonly DataGridView Grid;
         internal int InitLevel;
+        internal bool Rebinding; // while the old rows are unbound, the focus moves are not the view's
         BaseView mainView;
         object dataSource;
 
@@ -96,7 +97,7 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get => dataSource;
-            set { dataSource = value; if (Grid.DataSource != null && !ReferenceEquals(Grid.DataSource, value)) Grid.DataSource = null; mainView?.Bind(); }
+            set { dataSource = value; if (Grid.DataSource != null && !ReferenceEquals(Grid.DataSource, value)) { Rebinding = true; try { Grid.DataSource = null; } finally { Rebinding = false; } } mainView?.Bind(); }
         }
 
         public void BeginUpdate() => Grid.SuspendLayout();

@@ -468,6 +468,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void OnCurrentCellChanged()
         {
             var g = G;
+            if (GridControl.Rebinding) return;
             int now = g.CurrentRow?.Index ?? GridControl.InvalidRowHandle;
             if (now == LastFocused) return;
             if (now >= 0) FallbackFocus = now;

@@ -258,19 +258,25 @@ namespace Bean.Windows.Forms
                     XtraMessageBox.Show("一行记录里不能同时录入金额。");
                     return false;
                 }
-                if (!ValidateCourse(row.Cells[1].Value.ToString(), tag))
+                string[] parts = tag.Split('|');
+                string auxi = parts.Length > 1 && parts[1] != "0" ? parts[1] : "";
+                if (bllVoucher.IsHaveChildCourse(parts[0]))
                 {
-                    XtraMessageBox.Show("第 " + (row.Index + 1) + " 行，" + gridEntries.ErrorMessage);
+                    XtraMessageBox.Show("第 " + (row.Index + 1) + " 行，请选择末级科目！");
+                    return false;
+                }
+                if (auxi == "" && CourseBll.IsHaveAuxiliary(parts[0]))
+                {
+                    XtraMessageBox.Show("第 " + (row.Index + 1) + " 行，该科目设有辅助核算，请选择辅助核算项目！");
                     return false;
                 }
                 debitTotal += (decimal)debit;
                 creditTotal += (decimal)credit;
-                string[] parts = tag.Split('|');
                 lines.Add(new utVoucherList
                 {
                     summary = summary,
                     cNum = parts[0],
-                    auxiID = parts.Length > 1 ? parts[1] : "",
+                    auxiID = auxi,
                     debit = debit,
                     credit = credit,
                     amount = CellAmount(row.Cells[2]),

@@ -20,8 +20,13 @@ namespace Bean.Windows.Forms
 
         private void xfrmFixeAssets_Load(object sender, EventArgs e)
         {
-            btnAdd.Visible = btnImport.Visible = btnEdit.Visible = changeMode == 0;
-            btnReduce.Visible = changeMode != -1;
+            int x = 10;
+            foreach (var b in new[] { btnAdd, btnEdit, btnReduce, btnImport, btnRefresh })
+            {
+                bool shown = b == btnRefresh || (b == btnReduce ? changeMode != -1 : changeMode == 0);
+                b.Visible = shown;
+                if (shown) { b.Left = x; x += 78; }
+            }
             LoadAssets();
             OperateLogBll.CallOperateLog("固定资产", "打开界面", changeMode == 1 ? "减少固定资产" : changeMode == -1 ? "资产清单" : "固定资产");
         }

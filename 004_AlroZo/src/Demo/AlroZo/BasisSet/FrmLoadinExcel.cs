@@ -513,7 +513,7 @@ namespace Bean.Windows.Forms.BasisSet
                     {
                         throw new Exception("第" + (i + 1).ToString() + "行数据所属部门不存在。");
                     }
-                    emp.departmentID = int.Parse(dep.dNum);
+                    emp.departmentID = (int)dep.ID;
                 }
                 
                 if (!string.IsNullOrWhiteSpace(tb.Rows[i][10].ToString()))

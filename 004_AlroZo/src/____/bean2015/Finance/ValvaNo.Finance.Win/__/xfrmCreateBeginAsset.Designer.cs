@@ -90,6 +90,7 @@ namespace Bean.Windows.Forms
             this.Controls.Add(this.btnNext);
             this.Name = "xfrmCreateBeginAsset";
             this.Text = "期初资产卡片";
+            this.lbTitle.Text = "期初资产卡片";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Load += new System.EventHandler(this.xfrmCreateBeginAsset_Load);
             this.ResumeLayout(false);

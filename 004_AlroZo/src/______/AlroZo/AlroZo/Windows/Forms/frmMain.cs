@@ -357,6 +357,7 @@ namespace Bean.Windows.Forms
                         }
                     }
                     Bean.Windows.Forms.xfrmDepr InterMot = new xfrmDepr();
+                    InterMot.title = "计提折旧";
                     InterMot.ShowDialog(this);
                     this.TopLevelControl.BringToFront();
                     break;

@@ -23,7 +23,7 @@ namespace Bean.Windows.Forms
             this.components = new System.ComponentModel.Container();
             this.toolTip1 = new ToolTip(this.components);
             this.groupBox1 = new GroupBox { Text = "基本信息", Location = new Point(12, 40), Size = new Size(700, 250) };
-            this.groupBox2 = new GroupBox { Text = "原值与折旧", Location = new Point(12, 296), Size = new Size(700, 190) };
+            this.groupBox2 = new GroupBox { Text = "原值与折旧", Location = new Point(12, 296), Size = new Size(700, 214) };
             this.txt_Assert_Code = new TextEdit { Name = "txt_Assert_Code" };
             this.textEdit1 = new TextEdit { Name = "txtAssetName" };
             this.cb_Eocomic = new ComboBoxEdit { Name = "cb_Eocomic" };
@@ -79,17 +79,17 @@ namespace Bean.Windows.Forms
             this.toolTip1.SetToolTip(this.textEdit7, "科目编码，可带辅助核算：科目编码|辅助核算ID");
 
             this.beanButtonNew1.Text = "保存";
-            this.beanButtonNew1.SetBounds(440, 496, 84, 28);
+            this.beanButtonNew1.SetBounds(440, 520, 84, 28);
             this.beanButtonNew1.Click += new System.EventHandler(this.btnSave_Click);
             this.beanButtonNew2.Text = "关闭";
-            this.beanButtonNew2.SetBounds(530, 496, 84, 28);
+            this.beanButtonNew2.SetBounds(530, 520, 84, 28);
             this.beanButtonNew2.Click += new System.EventHandler(this.btnClose_Click);
             this.btnRefersh.Text = "撤回";
             this.btnRefersh.Visible = false;
-            this.btnRefersh.SetBounds(620, 496, 84, 28);
+            this.btnRefersh.SetBounds(620, 520, 84, 28);
             this.btnRefersh.Click += new System.EventHandler(this.btnRefersh_Click);
 
-            this.ClientSize = new Size(724, 536);
+            this.ClientSize = new Size(724, 560);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.beanButtonNew1);
@@ -97,6 +97,7 @@ namespace Bean.Windows.Forms
             this.Controls.Add(this.btnRefersh);
             this.Name = "xfrmCreateAsset";
             this.Text = "资产卡片";
+            this.lbTitle.Text = "资产卡片";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Load += new System.EventHandler(this.xfrmCreateAsset_Load);
             this.ResumeLayout(false);

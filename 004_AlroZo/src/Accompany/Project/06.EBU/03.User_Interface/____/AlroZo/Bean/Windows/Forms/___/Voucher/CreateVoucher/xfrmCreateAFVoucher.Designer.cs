@@ -567,7 +567,7 @@ namespace Bean.Windows.Forms
             // picHeader
             // 
             this.picHeader.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.picHeader.Image = ((System.Drawing.Image)(resources.GetObject("picHeader.Image")));
+            this.picHeader.Image = new System.Drawing.Bitmap(1, 1);
             this.picHeader.Location = new System.Drawing.Point(71, 146);
             this.picHeader.Name = "picHeader";
             this.picHeader.Size = new System.Drawing.Size(717, 39);
@@ -620,7 +620,7 @@ namespace Bean.Windows.Forms
             // 
             // picTip
             // 
-            this.picTip.Image = ((System.Drawing.Image)(resources.GetObject("picTip.Image")));
+            this.picTip.Image = new System.Drawing.Bitmap(1, 1);
             this.picTip.Location = new System.Drawing.Point(526, 457);
             this.picTip.Name = "picTip";
             this.picTip.Size = new System.Drawing.Size(16, 17);

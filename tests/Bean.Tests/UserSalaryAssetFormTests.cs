@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bean.Class.Bll;
+using Bean.Class.Dal;
+using Bean.Class.HeadModel;
+using Bean.Class.Model;
+using Bean.Class.Public;
+using Bean.Windows.Controls;
+using Bean.Windows.Forms;
+using Bean.Windows.Forms.frmSalary;
+using Bean.Windows.Forms.PrintSystem;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Bean.Tests
+{
+    /// <summary>A book (企业会计准则 courses) with two departments of one employee each, opened at 2024-01.</summary>
+    public class UserSalaryAssetBookFixture : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "BeanForms_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        public string BookDb;
+        public long BookId;
+
+        public UserSalaryAssetBookFixture()
+        {
+            SavedData.StrPath = Dir;
+            Assert.True(Book.InitDataBaseType("access"));
+            using (var dic = new BaseDictionary())
+            {
+                var edition = dic.utCourseEdition.Add(new utCourseEdition { CName = "企业会计准则" });
+                dic.SaveChanges();
+                foreach (var c in new[] { "1002 银行存款 借 1", "1601 固定资产 借 1", "1602 累计折旧 贷 1", "2211 应付职工薪酬 贷 2", "6602 管理费用 借 5" })
+                {
+                    var p = c.Split(' ');
+                    dic.utBaseCourse.Add(new utBaseCourse { edition = edition.ID, Num = p[0], cName = p[1], toGo = p[2], mType = int.Parse(p[3]) });
+                }
+                dic.SaveChanges();
+            }
+            var group = new utUserGroup { gName = "管理组", power = "@01,", status = 0 };
+            new BllUsers().CreateGroup(group);
+            new BllUsers().CreateUser(new utUsers { gID = (int)group.ID, uName = "王五", passWord = "", books = ",0,", status = 0 });
+            SavedData.UserName = "王五";   // the book is made by a signed-in user
+            Assert.True(Book.CreateDemoBook());
+            Assert.True(Book.CreateBook("窗体账套", "测试公司", "", "CNY", "2024", "1", "企业会计准则", false));
+            utBooks book = Book.FindBookByName("窗体账套");
+            BookDb = book.dataName;
+            BookId = book.ID;
+            Use();
+            foreach (var d in new[] { "行政部", "生产部" })
+            {
+                Assert.True(DepartmentBll.InsertDepartment(new utDepartment { dNum = d == "行政部" ? "01" : "02", dName = d }));
+                var dept = DepartmentBll.FindDepartmentByName(d);
+                Assert.True(EmployeeBll.InsertEmployee(new utEmployee { eNum = "00" + dept.ID, eName = d + "员工", departmentID = (int)dept.ID, departmentName = d, identitycardId = "11" + dept.ID, employedDate = "2024-01-01", status = 0 }));
+            }
+        }
+
+        public void Use()
+        {
+            SavedData.StrPath = Dir;
+            Book.InitDataBaseType("access");
+            Book.SwitchDataBase(BookDb);
+            SavedData.StartDate = "2024-01-01";
+            SavedData.Creater = "admin";
+            SavedData.UserName = "admin";
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>Drives the forms as the main window opens them: fields by name, buttons clicked, message boxes answered.</summary>
+    internal static class FormDriver
+    {
+        public static T F<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        public static void Set(object form, string name, string text) => F<Control>(form, name).Text = text;
+
+        /// <summary>Clicks the button; every message box it shows is answered with answer. Returns the texts shown.</summary>
+        public static List<string> Click(object form, string name, DialogResult answer = DialogResult.OK) =>
+            Answer(() => typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<Button>(form, name), new object[] { EventArgs.Empty }), answer);
+
+        public static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Runs act; every message box it shows is answered with answer. Returns the texts shown.</summary>
+        public static List<string> Answer(Action act, DialogResult answer = DialogResult.OK)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box) as string)));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+
+    public class UserSalaryAssetFormTests : IClassFixture<UserSalaryAssetBookFixture>
+    {
+        private readonly UserSalaryAssetBookFixture book;
+
+        public UserSalaryAssetFormTests(UserSalaryAssetBookFixture fixture)
+        {
+            book = fixture;
+            book.Use();
+        }
+
+        [Fact]
+        public void UserMadeInAGroupWithRights_SignsIn_AndSeesOnlyWhatTheRightsAllow()
+        {
+            var form = FormDriver.Open(new xfrmUser());
+            FormDriver.Click(form, "btnAddGroup");
+            FormDriver.Set(form, "txtName", "出纳组");
+            FormDriver.Click(form, "btnNameOk");
+            FormDriver.F<CheckedListBoxControl>(form, "checkedList4").SetItemChecked(0, true);    // 总账：查看
+            FormDriver.F<CheckedListBoxControl>(form, "checkedList22").SetItemChecked(1, true);   // 工资：工资数据录入
+            FormDriver.Click(form, "btnAddUser");
+            FormDriver.Set(form, "txtName", "李四");
+            FormDriver.Click(form, "btnNameOk");
+            var books = FormDriver.F<CheckedListBoxControl>(form, "listLimitAccount");
+            books.SetItemChecked(books.Items.IndexOf(books.Items.Single(i => (long)i.Value == book.BookId)), true);
+            FormDriver.Click(form, "btnOk");
+            form.Close();
+
+            // what frmBookLogin checks, then the rights the main window's menu checks
+            Assert.True(BllUsers.Login("李四", ""));
+            Assert.Contains("," + book.BookId + ",", new BllUsers().GetUser("李四").books);
+            SavedData.UserName = "李四";
+            SavedData.UserPower = new BllUsers().GetUserPower("李四");
+            Assert.Contains("@01,", SavedData.UserPower);
+            Assert.True(LedgerCommon.HasCheckPower(ReportType.GeneralLedger));
+            Assert.False(LedgerCommon.HasCheckPower(ReportType.BalanceSheet));
+            Assert.Equal("1", SavedData.UserPower.Split('|')[22].Substring(1, 1));
+            Assert.Equal("0", SavedData.UserPower.Split('|')[22].Substring(0, 1));
+            Assert.Equal(-1, SavedData.UserPower.Split('|')[28].IndexOf("1"));
+
+            // the main window's menu: 工资项目 is refused, 工资数据录入 opens its page
+            SavedData.CurPeriod = "202402";
+            var main = new frmMain();
+            LoadingWait.CloseWaitDialog();
+            var menu = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+            var tabs = FormDriver.F<BeanTabControl>(main, "tabControl1");
+            int pages = tabs.TabCount;
+            Assert.Contains(FormDriver.Answer(() => menu.First(i => i.Name == "工资项目").PerformClick()), t => t.Contains("没有权限"));
+            Assert.Equal(pages, tabs.TabCount);
+            FormDriver.Answer(() => menu.First(i => i.Name == "工资数据录入").PerformClick());
+            Assert.Equal(pages + 1, tabs.TabCount);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void User_ChangesOwnPasswordAndQuestion()
+        {
+            SavedData.UserName = "王五";
+            var form = FormDriver.Open(new frmModifyBookPwd(0) { userName = "王五" });
+            FormDriver.Set(form, "txtPwd", "");
+            FormDriver.Set(form, "txtOldPwd", "abc123");
+            FormDriver.Set(form, "txtPwd2", "abc123");
+            FormDriver.Set(form, "cmbQuestion", "您的出生地?");
+            FormDriver.Set(form, "txtAnswer", "上海");
+            var shown = FormDriver.Click(form, "btnOK");
+
+            Assert.Contains(shown, s => s.Contains("操作成功"));
+            Assert.True(BllUsers.Login("王五", "abc123"));
+            Assert.False(BllUsers.Login("王五", ""));
+            Assert.Equal("上海", new BllUsers().GetUser("王五").answer);
+        }
+
+        [Fact]
+        public void SalaryItemSet_RenamesTheItem_AndKeepsTheTotals()
+        {
+            var form = FormDriver.Open(new frmSalaryItemSetting(null));
+            FormDriver.Set(form, "txtItem03", "岗位工资");
+            FormDriver.Click(form, "btnOk");
+
+            var items = SalaryBll.EnumSalaryItem();
+            Assert.Equal("岗位工资", items.Single(i => i.ID == 2).siName);
+            Assert.Contains(items, i => i.ID == SalaryBll.ShouldPayNum + 1);
+        }
+
+        [Fact]
+        public void SalaryMonthForTwoEmployees_IsAllocatedIntoASalaryVoucher()
+        {
+            SavedData.CurPeriod = "202402";
+            var typein = FormDriver.Open(new frmSalaryTypein(null, null, null, null));
+            var view = FormDriver.F<GridView>(typein, "gridView1");
+            foreach (var (row, money) in new[] { (0, "5000"), (1, "6000") })
+            {
+                view.FocusedRowHandle = row;
+                FormDriver.Set(typein, "textEdit20", money);
+                FormDriver.Set(typein, "txtEndowmentBase", "0");
+                FormDriver.Click(typein, "beanButtonNew1");
+            }
+            typein.Close();
+            Assert.Equal(11000, DepartmentBll.EnumDepartment().Sum(d => SalaryBll.CalcuDepartSalaryAmountSum(d.ID, SalaryBll.ShouldPayNum + 1, "202402")));
+
+            var alloc = FormDriver.Open(new frmSalaryAlloc(null, null));
+            foreach (var row in (List<frmSalaryAlloc.DepartMentandSalary>)FormDriver.F<GridView>(alloc, "gvSCAItem").DataSource)
+            {
+                row.costCourseNum = "6602";
+                row.salaryCourseNum = "2211";
+            }
+            FormDriver.Click(alloc, "btnOK");
+            var shown = FormDriver.Click(alloc, "btnGenSalaryVoucher", DialogResult.Yes);
+
+            Assert.Contains(shown, s => s.Contains("当期工资凭证生成成功"));
+            var bll = new BllVoucher();
+            var lines = bll.GetVoucherListByVID(bll.GetVoucherIDByPeriod("202402").Single());
+            Assert.Equal(11000, lines.Single(l => l.cNum == "6602").debit);
+            Assert.Equal(11000, lines.Single(l => l.cNum == "2211").credit);
+        }
+
+        [Fact]
+        public void AssetTypeAndCard_AreDepreciatedForAMonth_AndARerunReplacesTheVoucher()
+        {
+            SavedData.CurPeriod = "202403";
+            var type = FormDriver.Open(new xfrmCreateAssetType());
+            FormDriver.Set(type, "txName", "电子设备");
+            FormDriver.Set(type, "tbEncodingType", "DZ1");
+            FormDriver.Set(type, "tbUsefulYear", "5");
+            FormDriver.Set(type, "tbNetSalvageRate", "0");
+            Assert.Contains(FormDriver.Click(type, "SaveButton"), s => s.Contains("添加分类成功"));
+            var card = FormDriver.Open(new xfrmCreateAsset());
+            FormDriver.Set(card, "txt_Assert_Code", "A001");
+            FormDriver.Set(card, "textEdit1", "电脑");
+            FormDriver.Set(card, "txt_PRIME_COST", "12000");
+            FormDriver.Set(card, "txt_Use_Month", "60");
+            FormDriver.F<DateEdit>(card, "txt_Date").DateTime = new DateTime(2024, 2, 15);
+            Assert.Contains(FormDriver.Click(card, "beanButtonNew1"), s => s.Contains("保存成功"));
+
+            for (int run = 0; run < 2; run++)
+            {
+                var depr = FormDriver.Open(new xfrmDepr { title = "计提折旧" });   // as the menu "计提折旧" opens it
+                FormDriver.Set(depr, "cbbWord", "记");
+                var shown = FormDriver.Click(depr, "btnOk");
+                Assert.Contains(shown, s => s.Contains("计提折旧成功"));
+                Assert.Equal(run == 1, shown.Any(s => s.Contains("是否要重新计提")));
+            }
+            var bll = new BllVoucher();
+            var lines = bll.GetVoucherListByVID(bll.GetVoucherIDByPeriod("202403").Single());
+            Assert.Equal(200, lines.Single(l => l.cNum == "6602").debit);
+            Assert.Equal(200, lines.Single(l => l.cNum == "1602").credit);
+        }
+
+        [Fact]
+        public void OpeningAssetCard_IsListedAsAnOpeningAsset_WithItsDepreciationSoFar()
+        {
+            Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "02", aName = "运输设备", encodingType = "YS1", useYear = 10, netSalvage = 0, depreciation = "", status = 0 }));
+            var card = FormDriver.Open(new xfrmCreateBeginAsset { changeMode = 0 });   // as xfrmBeginAssets "新增" opens it
+            FormDriver.Set(card, "textEdit1", "Q001");
+            FormDriver.Set(card, "txtAssetName", "旧车");
+            FormDriver.Set(card, "txtOriginalAmount", "90000");
+            FormDriver.Set(card, "txtUsePeriods", "120");
+            FormDriver.Set(card, "txtBeginDepreciation", "95000");
+            Assert.Contains(FormDriver.Click(card, "beanButtonNew1"), s => s.Contains("不能大于原值"));
+            FormDriver.Set(card, "txtBeginDepreciation", "9000");
+            FormDriver.Set(card, "textEdit2", "12");
+            Assert.Contains(FormDriver.Click(card, "beanButtonNew1"), s => s.Contains("保存成功"));
+
+            var row = BllFixedAsset.GetBeginAssets().Rows.Cast<System.Data.DataRow>().Single(r => (string)r["AssetCode"] == "Q001");
+            Assert.Equal("9000", row["BeginAmortSum"]);
+            Assert.Equal("81000", row["BeginValue"]);
+        }
+    }
+}
