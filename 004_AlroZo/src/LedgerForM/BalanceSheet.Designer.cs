@@ -175,7 +175,7 @@ namespace Bean.Windows.Forms
             // 
             // m_EmptyBalanceCol
             // 
-            this.m_EmptyBalanceCol.Caption = "A1";
+            this.m_EmptyBalanceCol.Caption = "资产";
             this.m_EmptyBalanceCol.FieldName = "AssetsName";
             this.m_EmptyBalanceCol.Name = "m_EmptyBalanceCol";
             this.m_EmptyBalanceCol.Visible = true;
@@ -185,7 +185,7 @@ namespace Bean.Windows.Forms
             // 
             this.m_BeginYearBalanceCol.AppearanceCell.Options.UseTextOptions = true;
             this.m_BeginYearBalanceCol.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.m_BeginYearBalanceCol.Caption = "B2";
+            this.m_BeginYearBalanceCol.Caption = "行次";
             this.m_BeginYearBalanceCol.FieldName = "LiabilitiesName";
             this.m_BeginYearBalanceCol.Name = "m_BeginYearBalanceCol";
             this.m_BeginYearBalanceCol.Visible = true;
@@ -193,7 +193,7 @@ namespace Bean.Windows.Forms
             // 
             // m_LeftBalanceCol
             // 
-            this.m_LeftBalanceCol.Caption = "C3";
+            this.m_LeftBalanceCol.Caption = "期末余额";
             this.m_LeftBalanceCol.DisplayFormat.FormatString = "n2";
             this.m_LeftBalanceCol.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_LeftBalanceCol.FieldName = "AssetsNet";
@@ -203,7 +203,7 @@ namespace Bean.Windows.Forms
             // 
             // m_RightBalanceCol
             // 
-            this.m_RightBalanceCol.Caption = "D4";
+            this.m_RightBalanceCol.Caption = "年初余额";
             this.m_RightBalanceCol.DisplayFormat.FormatString = "n2";
             this.m_RightBalanceCol.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_RightBalanceCol.FieldName = "LiabilitiesNet";
@@ -213,7 +213,7 @@ namespace Bean.Windows.Forms
             // 
             // m_RemarkCol1
             // 
-            this.m_RemarkCol1.Caption = "F6";
+            this.m_RemarkCol1.Caption = "负债和所有者权益";
             this.m_RemarkCol1.FieldName = "AssetsName1";
             this.m_RemarkCol1.Name = "m_RemarkCol1";
             this.m_RemarkCol1.Visible = true;
@@ -223,7 +223,7 @@ namespace Bean.Windows.Forms
             // 
             this.m_EmptyBalanceCol2.AppearanceCell.Options.UseTextOptions = true;
             this.m_EmptyBalanceCol2.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.m_EmptyBalanceCol2.Caption = "B2";
+            this.m_EmptyBalanceCol2.Caption = "行次";
             this.m_EmptyBalanceCol2.FieldName = "LiabilitiesName1";
             this.m_EmptyBalanceCol2.Name = "m_EmptyBalanceCol2";
             this.m_EmptyBalanceCol2.Visible = true;
@@ -231,7 +231,7 @@ namespace Bean.Windows.Forms
             // 
             // m_LeftBalanceCol2
             // 
-            this.m_LeftBalanceCol2.Caption = "C3";
+            this.m_LeftBalanceCol2.Caption = "期末余额";
             this.m_LeftBalanceCol2.DisplayFormat.FormatString = "n2";
             this.m_LeftBalanceCol2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_LeftBalanceCol2.FieldName = "AssetsNet1";
@@ -241,7 +241,7 @@ namespace Bean.Windows.Forms
             // 
             // m_RightBalanceCol2
             // 
-            this.m_RightBalanceCol2.Caption = "D4";
+            this.m_RightBalanceCol2.Caption = "年初余额";
             this.m_RightBalanceCol2.DisplayFormat.FormatString = "n2";
             this.m_RightBalanceCol2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.m_RightBalanceCol2.FieldName = "LiabilitiesNet1";

@@ -156,7 +156,7 @@ namespace Bean.Windows.Forms
                     }
 
                     string[] strFirst = new string[] { "AssetsName", "LiabilitiesName", "AssetsNet", "LiabilitiesNet", "AssetsName1", "LiabilitiesName1", "AssetsNet1", "LiabilitiesNet1" };
-                    string[] strSecond = new string[] { "A1", "B2", "C3", "D4", "E5", "B2", "C3", "D4" };
+                    string[] strSecond = new string[] { "资产", "行次", "期末余额", "年初余额", "负债和所有者权益", "行次", "期末余额", "年初余额" };
 string t=Bean.Class.Public.SavedData.CurPeriod.Substring(0,4)+ "-" + m_spnPeriod.Value.ToString() +"-1";
 DateTime deadline = DateTime.Parse(t);
 //当月第一天  

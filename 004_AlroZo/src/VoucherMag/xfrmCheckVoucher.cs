@@ -102,7 +102,7 @@ namespace Bean.Windows.Forms
                 frmCheckVoucherConditionSetting.Kind==Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(21306)?"":frmCheckVoucherConditionSetting.Kind,
                 frmCheckVoucherConditionSetting.Money,
                 frmCheckVoucherConditionSetting.Abstract);
-            glcVoucherDatail.DataSource = dataTable;
+            glcVoucherDatail.DataSource = VoucherList(dataTable);
 
             //添加日志
             OperateLogBll.CallOperateLog(Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(83188), 

@@ -120,6 +120,8 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SortOrder SortOrder { get => sortOrder; set { sortOrder = value; Sorted = value != SortOrder.None; } }
         public object StyleController { get; set; }
+        // without a DataSource the selected item itself is the value
+        public new object SelectedValue { get => DataSource == null ? SelectedItem : base.SelectedValue; set => base.SelectedValue = value; }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -91,7 +91,12 @@ namespace DevExpress.XtraEditors.Controls
         internal ComboBox Owner;
         public new int Add(object item) { base.Add(item); return Count - 1; }
         public void AddRange(object[] items) { foreach (var i in items) Add(i); }
-        protected override void InsertItem(int index, object item) { base.InsertItem(index, item); Owner?.Items.Insert(index, item); }
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item); Owner?.Items.Insert(index, item);
+            // an EditValue set before its item was added (designer) selects the item, as DevExpress shows it
+            if (Owner is ComboBoxEdit e && e.SelectedIndex < 0 && e.EditValue != null && Convert.ToString(e.EditValue) == Convert.ToString(item)) e.SelectedIndex = index;
+        }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Owner?.Items.RemoveAt(index); }
         protected override void SetItem(int index, object item) { base.SetItem(index, item); if (Owner != null) Owner.Items[index] = item; }
         protected override void ClearItems() { base.ClearItems(); Owner?.Items.Clear(); }

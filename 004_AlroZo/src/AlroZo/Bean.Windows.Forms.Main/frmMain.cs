@@ -355,7 +355,7 @@ namespace Bean.Windows.Forms
                     foreach (Bean.Class.HeadModel.utBooks book in bookList)
                     {
                         string autoBackRoute = PubFuction.IniReadValue(new string(new char[] { 'A', 'u', 't', 'o', 'B', 'a', 'c', 'k', 'U', 'p', 'P', 'a', 't', 'h' }), "state");
-                        string filePath = (autoBackRoute.EndsWith("\\")) ? autoBackRoute : (autoBackRoute + "\\");
+                        string filePath = (autoBackRoute.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString())) ? autoBackRoute : (autoBackRoute + System.IO.Path.DirectorySeparatorChar);
                         if (!System.IO.Directory.Exists(filePath))
                         {
                             try
@@ -367,7 +367,7 @@ namespace Bean.Windows.Forms
                                 return;
                             }
                         }
-                        string path = filePath + book.BooksName + "_" + System.DateTime.Now.ToString("yyyy/MM/dd/HH/mm/ss") + ".bbr";
+                        string path = filePath + book.BooksName + "_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".bbr";
                         Random rd=new Random();
                         rd.Next(1, 100000);
                         while (SavedData.IsCreatting){

@@ -66,6 +66,8 @@ namespace Bean.Windows.Forms.PrintSystem
         private PaperSize GetPaperSizeByName(string paperName)
         {
             PrintDocument printDocument = new PrintDocument();
+            try
+            {
             for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
             {
                 PaperSize paperSize = printDocument.PrinterSettings.PaperSizes[i];
@@ -73,6 +75,11 @@ namespace Bean.Windows.Forms.PrintSystem
                 {
                     return paperSize;
                 }
+            }
+            }
+            catch (InvalidPrinterException)
+            {
+                return paperName == "A5" ? new PaperSize(paperName, 583, 827) { RawKind = (int)PaperKind.A5 } : new PaperSize(paperName ?? "A4", 827, 1169) { RawKind = (int)PaperKind.A4 };
             }
             return null;
         }

@@ -91,8 +91,8 @@ namespace Bean.Windows.Forms
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
             this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
-            this.btnImport.Visible = false;
-            this.btnCopy.Visible = false;
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
+            this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 

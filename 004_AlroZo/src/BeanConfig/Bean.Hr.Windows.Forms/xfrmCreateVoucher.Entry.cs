@@ -14,6 +14,8 @@ namespace Bean.Windows.Forms
 {
     public partial class xfrmCreateVoucher
     {
+        private long templateVoucherID;
+
         /// <summary>
         /// 显示凭证：lID 为 0 时为空白新凭证
         /// </summary>
@@ -22,7 +24,6 @@ namespace Bean.Windows.Forms
             isModified = false;
             voucher = new utVoucher();
             voucherLines = new List<utVoucherList>();
-            DataTable table = null;
             if (lID != 0)
             {
                 List<utVoucher> found = bllVoucher.GetVoucherByID(lID);
@@ -53,23 +54,7 @@ namespace Bean.Windows.Forms
                 lblMakerValue.Text = string.IsNullOrEmpty(voucher.creater) ? creater : voucher.creater;
                 lblAuditor.Text = "审核：" + voucher.chencker;
                 lblPoster.Text = "记账：" + voucher.carryer;
-                for (int i = 0; i < voucherLines.Count; i++)
-                {
-                    utVoucherList line = voucherLines[i];
-                    DataGridViewRow row = gridEntries.Rows[i];
-                    string auxi = line.auxiID == null || line.auxiID == "0" ? "" : line.auxiID;
-                    row.Cells[0].Value = line.summary;
-                    row.Cells[1].Value = CourseText(line.cNum, auxi);
-                    row.Cells[1].Tag = line.cNum + "|" + auxi;
-                    if ((line.amount ?? 0) != 0)
-                    {
-                        ShowQuantityColumns();
-                        row.Cells[2].Value = line.amount;
-                        row.Cells[3].Value = line.price;
-                    }
-                    row.Cells[4].Value = line.debit == 0 ? null : (object)line.debit;
-                    row.Cells[5].Value = line.credit == 0 ? null : (object)line.credit;
-                }
+                FillLines(voucherLines);
             }
             else
             {
@@ -97,6 +82,31 @@ namespace Bean.Windows.Forms
             }
             CalcTotal();
             isInPut = isLoading || asstsList.Count > 0;
+        }
+
+        private void FillLines(List<utVoucherList> lines)
+        {
+            while (gridEntries.Rows.Count < lines.Count)
+            {
+                gridEntries.Rows.Add();
+            }
+            for (int i = 0; i < lines.Count; i++)
+            {
+                utVoucherList line = lines[i];
+                DataGridViewRow row = gridEntries.Rows[i];
+                string auxi = line.auxiID == null || line.auxiID == "0" ? "" : line.auxiID;
+                row.Cells[0].Value = line.summary;
+                row.Cells[1].Value = CourseText(line.cNum, auxi);
+                row.Cells[1].Tag = line.cNum + "|" + auxi;
+                if ((line.amount ?? 0) != 0)
+                {
+                    ShowQuantityColumns();
+                    row.Cells[2].Value = line.amount;
+                    row.Cells[3].Value = line.price;
+                }
+                row.Cells[4].Value = line.debit == 0 ? null : (object)line.debit;
+                row.Cells[5].Value = line.credit == 0 ? null : (object)line.credit;
+            }
         }
 
         private void ShowQuantityColumns()
@@ -225,8 +235,10 @@ namespace Bean.Windows.Forms
         /// <summary>
         /// 保存凭证
         /// </summary>
-        private bool SaveVoucher(bool notify)
+        private bool SaveVoucher(bool notify, bool isTemplate = false)
         {
+            bool keepMoney = !isTemplate || frmVoucher.xfrmCreateVoucherTemplate.SaveMoney;
+            bool keepAuxiliary = !isTemplate || frmVoucher.xfrmCreateVoucherTemplate.SaveAuxiliary;
             gridEntries.EndEdit();
             decimal debitTotal = 0, creditTotal = 0;
             List<utVoucherList> lines = new List<utVoucherList>();
@@ -248,7 +260,7 @@ namespace Bean.Windows.Forms
                     XtraMessageBox.Show("请选择来源科目。");
                     return false;
                 }
-                if (debit == 0 && credit == 0)
+                if (debit == 0 && credit == 0 && !isTemplate)
                 {
                     XtraMessageBox.Show("至少需要录入借方或贷方任一项的金额。");
                     return false;
@@ -265,7 +277,7 @@ namespace Bean.Windows.Forms
                     XtraMessageBox.Show("第 " + (row.Index + 1) + " 行，请选择末级科目！");
                     return false;
                 }
-                if (auxi == "" && CourseBll.IsHaveAuxiliary(parts[0]))
+                if (auxi == "" && keepAuxiliary && CourseBll.IsHaveAuxiliary(parts[0]))
                 {
                     XtraMessageBox.Show("第 " + (row.Index + 1) + " 行，该科目设有辅助核算，请选择辅助核算项目！");
                     return false;
@@ -276,9 +288,9 @@ namespace Bean.Windows.Forms
                 {
                     summary = summary,
                     cNum = parts[0],
-                    auxiID = auxi,
-                    debit = debit,
-                    credit = credit,
+                    auxiID = keepAuxiliary ? auxi : "",
+                    debit = keepMoney ? debit : 0,
+                    credit = keepMoney ? credit : 0,
                     amount = CellAmount(row.Cells[2]),
                     price = CellAmount(row.Cells[3])
                 });
@@ -288,7 +300,7 @@ namespace Bean.Windows.Forms
                 XtraMessageBox.Show("至少要录入一条借方或贷方的金额信息。");
                 return false;
             }
-            if (debitTotal != creditTotal)
+            if (debitTotal != creditTotal && !isTemplate)
             {
                 XtraMessageBox.Show("凭证借贷不平衡,请调整。");
                 return false;
@@ -296,7 +308,7 @@ namespace Bean.Windows.Forms
             DateTime billDate = DateTime.Parse(dateVoucher.Text);
             string voucherPeriod = billDate.ToString("yyyyMM");
             long number = (long)spnNumber.Value;
-            if (bllVoucher.ifEXistsVoucherNum(cmbWord.Text, voucherPeriod, number, lID))
+            if (!isTemplate && bllVoucher.ifEXistsVoucherNum(cmbWord.Text, voucherPeriod, number, lID))
             {
                 XtraMessageBox.Show("凭证号已存在，已经自动更换为系统建议的可用凭证号，或者您可以手工修改该凭证号。");
                 spnNumber.Text = (bllVoucher.GetMaxVoucherNum(cmbWord.Text, voucherPeriod) + 1).ToString();
@@ -305,7 +317,7 @@ namespace Bean.Windows.Forms
             long bill;
             utVoucher saved = new utVoucher
             {
-                ID = lID,
+                ID = isTemplate ? 0 : lID,
                 cWord = cmbWord.Text,
                 cNo = number,
                 creater = lblMakerValue.Text,
@@ -314,13 +326,18 @@ namespace Bean.Windows.Forms
                 bill = long.TryParse(txtAttachments.Text, out bill) ? bill : 0,
                 billDate = billDate,
                 createDate = DateTime.Now,
-                status = 0
+                status = isTemplate ? -1 : 0
             };
             long oldID = lID;
             if (!BllVoucher.CreateVoucher(saved, lines))
             {
                 XtraMessageBox.Show("保存失败！");
                 return false;
+            }
+            if (isTemplate)
+            {
+                templateVoucherID = saved.ID;
+                return true;
             }
             int index = iV.IndexOf(oldID);
             if (index >= 0)
@@ -380,6 +397,49 @@ namespace Bean.Windows.Forms
             if (ConfirmSave())
             {
                 NewVoucher();
+            }
+        }
+
+        /// <summary>
+        /// 调用模板：载入所选模板凭证的分录
+        /// </summary>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            frmVoucher.xfrmCheckVoucherTemplate.VID = "";
+            frmVoucher.xfrmCheckVoucherTemplate frm = new frmVoucher.xfrmCheckVoucherTemplate();
+            if (frm.ShowDialog(this) != DialogResult.OK || string.IsNullOrEmpty(frmVoucher.xfrmCheckVoucherTemplate.VID) || !ConfirmSave())
+            {
+                return;
+            }
+            long vid = long.Parse(frmVoucher.xfrmCheckVoucherTemplate.VID);
+            NewVoucher();
+            List<utVoucher> template = bllVoucher.GetVoucherByID(vid);
+            if (template.Count > 0)
+            {
+                cmbWord.Text = template[0].cWord;
+                spnNumber.Text = (bllVoucher.GetMaxVoucherNum(cmbWord.Text, period) + 1).ToString();
+            }
+            FillLines(bllVoucher.GetVoucherListByVID(vid));
+            CalcTotal();
+            isInPut = isModified = true;
+        }
+
+        /// <summary>
+        /// 存为模板：xfrmCreateVoucherTemplate 建立模板后，把本凭证存为模板凭证（status -1）并记入模板
+        /// </summary>
+        private void btnCopy_Click(object sender, EventArgs e)
+        {
+            frmVoucher.xfrmCreateVoucherTemplate frm = new frmVoucher.xfrmCreateVoucherTemplate();
+            if (frm.ShowDialog(this) != DialogResult.OK || ID == null || !SaveVoucher(false, true))
+            {
+                return;
+            }
+            BllVoucherTemplate bllTemplate = new BllVoucherTemplate();
+            utVouchertpl template = bllTemplate.GetVoucherTemplateByID(long.Parse(ID));
+            if (template != null)
+            {
+                template.VID = templateVoucherID;
+                bllTemplate.UpdateTemplate(template);
             }
         }
 

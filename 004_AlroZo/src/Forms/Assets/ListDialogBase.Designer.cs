@@ -46,7 +46,7 @@ namespace Bean.Windows.Forms
             this.gcMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvMain });
             this.gvMain.GridControl = this.gcMain;
             this.gvMain.Name = "gvMain";
-            this.gvMain.DoubleClick += new System.EventHandler(this.btnOk_Click);
+            this.gvMain.DoubleClick += new System.EventHandler(this.gvMain_DoubleClick);
             this.btnOk.Location = new System.Drawing.Point(302, 350);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(68, 28);

@@ -74,6 +74,12 @@ namespace Bean.Windows.Forms
             Close();
         }
 
+        private void gvMain_DoubleClick(object sender, EventArgs e)
+        {
+            if (btnOk.Visible) btnOk_Click(sender, e);
+            else if (btnEdit.Visible) btnEdit_Click(sender, e);
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();

@@ -94,27 +94,18 @@ namespace Bean.Windows.Forms.frmReport
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // colname
-            // 
             this.colname.Caption = "项目";
             this.colname.FieldName = "name";
             this.colname.Name = "colname";
             this.colname.Visible = true;
             this.colname.VisibleIndex = 0;
             this.colname.Width = 400;
-            // 
-            // colrowString
-            // 
             this.colrowString.Caption = "行次";
             this.colrowString.FieldName = "rowString";
             this.colrowString.Name = "colrowString";
             this.colrowString.Visible = true;
             this.colrowString.VisibleIndex = 1;
             this.colrowString.Width = 60;
-            // 
-            // colEndingBalance
-            // 
             this.colEndingBalance.Caption = "本期金额";
             this.colEndingBalance.DisplayFormat.FormatString = "n2";
             this.colEndingBalance.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -123,9 +114,6 @@ namespace Bean.Windows.Forms.frmReport
             this.colEndingBalance.Visible = true;
             this.colEndingBalance.VisibleIndex = 2;
             this.colEndingBalance.Width = 150;
-            // 
-            // colOpeningBalance
-            // 
             this.colOpeningBalance.Caption = "上期金额";
             this.colOpeningBalance.DisplayFormat.FormatString = "n2";
             this.colOpeningBalance.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 namespace Bean.Windows.Forms.frmReport
 {
     /// <summary>
-    /// 直接法现金流量表：行次来自 utCashflowStatement，按凭证的现金流量项目取数
+    /// 直接法现金流量表：行次来自 utCashflowStatement
     /// </summary>
     public partial class frmCashflowDirect : XtraForm
     {
@@ -26,7 +26,8 @@ namespace Bean.Windows.Forms.frmReport
 
         private void UpdateDataSource()
         {
-            m_gridControl.DataSource = null; // until new LedgerReport().GetCashflowDirect(period) is in 001 (REQUESTS.md)
+            // 现金流量项目行的取数（按凭证的现金流量类型）尚无 Bll 入口（REQUESTS.md）：暂按 utCashflowStatement 的公式取数
+            m_gridControl.DataSource = new LedgerReport().GetCashflowStatement(ReportFormCommon.Period(m_spnPeriod));
             m_printer.SetReportPeiod(string.Format("{0}年{1}月", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Value));
         }
 

@@ -94,27 +94,18 @@ namespace Bean.Windows.Forms
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // colname
-            // 
             this.colname.Caption = "项目";
             this.colname.FieldName = "name";
             this.colname.Name = "colname";
             this.colname.Visible = true;
             this.colname.VisibleIndex = 0;
             this.colname.Width = 350;
-            // 
-            // colrowNumber
-            // 
             this.colrowNumber.Caption = "行次";
             this.colrowNumber.FieldName = "rowNumber";
             this.colrowNumber.Name = "colrowNumber";
             this.colrowNumber.Visible = true;
             this.colrowNumber.VisibleIndex = 1;
             this.colrowNumber.Width = 60;
-            // 
-            // colIsFiguresLastYear
-            // 
             this.colIsFiguresLastYear.Caption = "本期金额";
             this.colIsFiguresLastYear.DisplayFormat.FormatString = "n2";
             this.colIsFiguresLastYear.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -123,9 +114,6 @@ namespace Bean.Windows.Forms
             this.colIsFiguresLastYear.Visible = true;
             this.colIsFiguresLastYear.VisibleIndex = 2;
             this.colIsFiguresLastYear.Width = 150;
-            // 
-            // colIsFigures
-            // 
             this.colIsFigures.Caption = "本年累计金额";
             this.colIsFigures.DisplayFormat.FormatString = "n2";
             this.colIsFigures.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

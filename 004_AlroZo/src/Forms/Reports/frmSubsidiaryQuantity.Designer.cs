@@ -143,36 +143,24 @@ namespace Bean.Windows.Forms
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // colbillDate
-            // 
             this.colbillDate.Caption = "日期";
             this.colbillDate.FieldName = "billDate";
             this.colbillDate.Name = "colbillDate";
             this.colbillDate.Visible = true;
             this.colbillDate.VisibleIndex = 0;
             this.colbillDate.Width = 90;
-            // 
-            // colcWord
-            // 
             this.colcWord.Caption = "凭证字号";
             this.colcWord.FieldName = "cWord";
             this.colcWord.Name = "colcWord";
             this.colcWord.Visible = true;
             this.colcWord.VisibleIndex = 1;
             this.colcWord.Width = 80;
-            // 
-            // colAbstract
-            // 
             this.colAbstract.Caption = "摘要";
             this.colAbstract.FieldName = "Abstract";
             this.colAbstract.Name = "colAbstract";
             this.colAbstract.Visible = true;
             this.colAbstract.VisibleIndex = 2;
             this.colAbstract.Width = 160;
-            // 
-            // cold_amount
-            // 
             this.cold_amount.Caption = "收入数量";
             this.cold_amount.DisplayFormat.FormatString = "n2";
             this.cold_amount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -181,9 +169,6 @@ namespace Bean.Windows.Forms
             this.cold_amount.Visible = true;
             this.cold_amount.VisibleIndex = 3;
             this.cold_amount.Width = 80;
-            // 
-            // cold_price
-            // 
             this.cold_price.Caption = "收入单价";
             this.cold_price.DisplayFormat.FormatString = "n2";
             this.cold_price.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -192,9 +177,6 @@ namespace Bean.Windows.Forms
             this.cold_price.Visible = true;
             this.cold_price.VisibleIndex = 4;
             this.cold_price.Width = 80;
-            // 
-            // coldebit
-            // 
             this.coldebit.Caption = "收入金额";
             this.coldebit.DisplayFormat.FormatString = "n2";
             this.coldebit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -203,9 +185,6 @@ namespace Bean.Windows.Forms
             this.coldebit.Visible = true;
             this.coldebit.VisibleIndex = 5;
             this.coldebit.Width = 100;
-            // 
-            // colc_amount
-            // 
             this.colc_amount.Caption = "发出数量";
             this.colc_amount.DisplayFormat.FormatString = "n2";
             this.colc_amount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -214,9 +193,6 @@ namespace Bean.Windows.Forms
             this.colc_amount.Visible = true;
             this.colc_amount.VisibleIndex = 6;
             this.colc_amount.Width = 80;
-            // 
-            // colc_price
-            // 
             this.colc_price.Caption = "发出单价";
             this.colc_price.DisplayFormat.FormatString = "n2";
             this.colc_price.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -225,9 +201,6 @@ namespace Bean.Windows.Forms
             this.colc_price.Visible = true;
             this.colc_price.VisibleIndex = 7;
             this.colc_price.Width = 80;
-            // 
-            // colcredit
-            // 
             this.colcredit.Caption = "发出金额";
             this.colcredit.DisplayFormat.FormatString = "n2";
             this.colcredit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -236,18 +209,12 @@ namespace Bean.Windows.Forms
             this.colcredit.Visible = true;
             this.colcredit.VisibleIndex = 8;
             this.colcredit.Width = 100;
-            // 
-            // coldirection
-            // 
             this.coldirection.Caption = "方向";
             this.coldirection.FieldName = "direction";
             this.coldirection.Name = "coldirection";
             this.coldirection.Visible = true;
             this.coldirection.VisibleIndex = 9;
             this.coldirection.Width = 40;
-            // 
-            // colamount
-            // 
             this.colamount.Caption = "结存数量";
             this.colamount.DisplayFormat.FormatString = "n2";
             this.colamount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -256,9 +223,6 @@ namespace Bean.Windows.Forms
             this.colamount.Visible = true;
             this.colamount.VisibleIndex = 10;
             this.colamount.Width = 80;
-            // 
-            // colprice
-            // 
             this.colprice.Caption = "结存单价";
             this.colprice.DisplayFormat.FormatString = "n2";
             this.colprice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -267,9 +231,6 @@ namespace Bean.Windows.Forms
             this.colprice.Visible = true;
             this.colprice.VisibleIndex = 11;
             this.colprice.Width = 80;
-            // 
-            // colbalance
-            // 
             this.colbalance.Caption = "结存金额";
             this.colbalance.DisplayFormat.FormatString = "n2";
             this.colbalance.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

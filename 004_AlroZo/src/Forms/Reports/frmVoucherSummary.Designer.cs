@@ -115,27 +115,18 @@ namespace Bean.Windows.Forms
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // colcNum
-            // 
             this.colcNum.Caption = "科目编码";
             this.colcNum.FieldName = "cNum";
             this.colcNum.Name = "colcNum";
             this.colcNum.Visible = true;
             this.colcNum.VisibleIndex = 0;
             this.colcNum.Width = 150;
-            // 
-            // colcName
-            // 
             this.colcName.Caption = "科目名称";
             this.colcName.FieldName = "cName";
             this.colcName.Name = "colcName";
             this.colcName.Visible = true;
             this.colcName.VisibleIndex = 1;
             this.colcName.Width = 250;
-            // 
-            // coldebitAmount
-            // 
             this.coldebitAmount.Caption = "借方金额";
             this.coldebitAmount.DisplayFormat.FormatString = "n2";
             this.coldebitAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -144,9 +135,6 @@ namespace Bean.Windows.Forms
             this.coldebitAmount.Visible = true;
             this.coldebitAmount.VisibleIndex = 2;
             this.coldebitAmount.Width = 150;
-            // 
-            // colcreditAmount
-            // 
             this.colcreditAmount.Caption = "贷方金额";
             this.colcreditAmount.DisplayFormat.FormatString = "n2";
             this.colcreditAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

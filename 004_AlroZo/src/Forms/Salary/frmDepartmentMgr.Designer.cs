@@ -81,45 +81,30 @@ namespace Bean.Windows.Forms.frmSalary
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // coldNum
-            // 
             this.coldNum.Caption = "部门编码";
             this.coldNum.FieldName = "dNum";
             this.coldNum.Name = "coldNum";
             this.coldNum.Visible = true;
             this.coldNum.VisibleIndex = 0;
             this.coldNum.Width = 100;
-            // 
-            // coldName
-            // 
             this.coldName.Caption = "部门名称";
             this.coldName.FieldName = "dName";
             this.coldName.Name = "coldName";
             this.coldName.Visible = true;
             this.coldName.VisibleIndex = 1;
             this.coldName.Width = 160;
-            // 
-            // colmanager
-            // 
             this.colmanager.Caption = "负责人";
             this.colmanager.FieldName = "manager";
             this.colmanager.Name = "colmanager";
             this.colmanager.Visible = true;
             this.colmanager.VisibleIndex = 2;
             this.colmanager.Width = 100;
-            // 
-            // colphoneNum
-            // 
             this.colphoneNum.Caption = "电话";
             this.colphoneNum.FieldName = "phoneNum";
             this.colphoneNum.Name = "colphoneNum";
             this.colphoneNum.Visible = true;
             this.colphoneNum.VisibleIndex = 3;
             this.colphoneNum.Width = 120;
-            // 
-            // colremarks
-            // 
             this.colremarks.Caption = "备注";
             this.colremarks.FieldName = "remarks";
             this.colremarks.Name = "colremarks";

@@ -97,72 +97,48 @@ namespace Bean.Windows.Forms.frmSalary
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // coleNum
-            // 
             this.coleNum.Caption = "工号";
             this.coleNum.FieldName = "eNum";
             this.coleNum.Name = "coleNum";
             this.coleNum.Visible = true;
             this.coleNum.VisibleIndex = 0;
             this.coleNum.Width = 80;
-            // 
-            // coleName
-            // 
             this.coleName.Caption = "姓名";
             this.coleName.FieldName = "eName";
             this.coleName.Name = "coleName";
             this.coleName.Visible = true;
             this.coleName.VisibleIndex = 1;
             this.coleName.Width = 90;
-            // 
-            // colsex
-            // 
             this.colsex.Caption = "性别";
             this.colsex.FieldName = "sex";
             this.colsex.Name = "colsex";
             this.colsex.Visible = true;
             this.colsex.VisibleIndex = 2;
             this.colsex.Width = 50;
-            // 
-            // coldepartmentName
-            // 
             this.coldepartmentName.Caption = "部门";
             this.coldepartmentName.FieldName = "departmentName";
             this.coldepartmentName.Name = "coldepartmentName";
             this.coldepartmentName.Visible = true;
             this.coldepartmentName.VisibleIndex = 3;
             this.coldepartmentName.Width = 120;
-            // 
-            // colemployeeType
-            // 
             this.colemployeeType.Caption = "人员类别";
             this.colemployeeType.FieldName = "employeeType";
             this.colemployeeType.Name = "colemployeeType";
             this.colemployeeType.Visible = true;
             this.colemployeeType.VisibleIndex = 4;
             this.colemployeeType.Width = 90;
-            // 
-            // coldutyName
-            // 
             this.coldutyName.Caption = "职务";
             this.coldutyName.FieldName = "dutyName";
             this.coldutyName.Name = "coldutyName";
             this.coldutyName.Visible = true;
             this.coldutyName.VisibleIndex = 5;
             this.coldutyName.Width = 90;
-            // 
-            // colidentitycardId
-            // 
             this.colidentitycardId.Caption = "身份证号";
             this.colidentitycardId.FieldName = "identitycardId";
             this.colidentitycardId.Name = "colidentitycardId";
             this.colidentitycardId.Visible = true;
             this.colidentitycardId.VisibleIndex = 6;
             this.colidentitycardId.Width = 160;
-            // 
-            // colemployedStatus
-            // 
             this.colemployedStatus.Caption = "工作状态";
             this.colemployedStatus.FieldName = "employedStatus";
             this.colemployedStatus.Name = "colemployedStatus";

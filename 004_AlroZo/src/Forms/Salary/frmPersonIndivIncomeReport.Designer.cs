@@ -108,54 +108,36 @@ namespace Bean.Windows.Forms.frmSalary
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // coleNum
-            // 
             this.coleNum.Caption = "工号";
             this.coleNum.FieldName = "eNum";
             this.coleNum.Name = "coleNum";
             this.coleNum.Visible = true;
             this.coleNum.VisibleIndex = 0;
             this.coleNum.Width = 70;
-            // 
-            // coleName
-            // 
             this.coleName.Caption = "姓名";
             this.coleName.FieldName = "eName";
             this.coleName.Name = "coleName";
             this.coleName.Visible = true;
             this.coleName.VisibleIndex = 1;
             this.coleName.Width = 80;
-            // 
-            // coleId
-            // 
             this.coleId.Caption = "身份证号";
             this.coleId.FieldName = "eId";
             this.coleId.Name = "coleId";
             this.coleId.Visible = true;
             this.coleId.VisibleIndex = 2;
             this.coleId.Width = 150;
-            // 
-            // colearnItem
-            // 
             this.colearnItem.Caption = "所得项目";
             this.colearnItem.FieldName = "earnItem";
             this.colearnItem.Name = "colearnItem";
             this.colearnItem.Visible = true;
             this.colearnItem.VisibleIndex = 3;
             this.colearnItem.Width = 100;
-            // 
-            // colearnPeriod
-            // 
             this.colearnPeriod.Caption = "所得期间";
             this.colearnPeriod.FieldName = "earnPeriod";
             this.colearnPeriod.Name = "colearnPeriod";
             this.colearnPeriod.Visible = true;
             this.colearnPeriod.VisibleIndex = 4;
             this.colearnPeriod.Width = 80;
-            // 
-            // colsalaryIncome
-            // 
             this.colsalaryIncome.Caption = "收入额";
             this.colsalaryIncome.DisplayFormat.FormatString = "n2";
             this.colsalaryIncome.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -164,9 +146,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colsalaryIncome.Visible = true;
             this.colsalaryIncome.VisibleIndex = 5;
             this.colsalaryIncome.Width = 100;
-            // 
-            // coldeductBase
-            // 
             this.coldeductBase.Caption = "减除费用";
             this.coldeductBase.DisplayFormat.FormatString = "n2";
             this.coldeductBase.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -175,9 +154,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.coldeductBase.Visible = true;
             this.coldeductBase.VisibleIndex = 6;
             this.coldeductBase.Width = 90;
-            // 
-            // colshouldPaidMoney
-            // 
             this.colshouldPaidMoney.Caption = "应纳税所得额";
             this.colshouldPaidMoney.DisplayFormat.FormatString = "n2";
             this.colshouldPaidMoney.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -186,9 +162,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colshouldPaidMoney.Visible = true;
             this.colshouldPaidMoney.VisibleIndex = 7;
             this.colshouldPaidMoney.Width = 100;
-            // 
-            // colindivTax
-            // 
             this.colindivTax.Caption = "税率(%)";
             this.colindivTax.DisplayFormat.FormatString = "n2";
             this.colindivTax.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -197,9 +170,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colindivTax.Visible = true;
             this.colindivTax.VisibleIndex = 8;
             this.colindivTax.Width = 70;
-            // 
-            // colquickNum
-            // 
             this.colquickNum.Caption = "速算扣除数";
             this.colquickNum.DisplayFormat.FormatString = "n2";
             this.colquickNum.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -208,9 +178,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colquickNum.Visible = true;
             this.colquickNum.VisibleIndex = 9;
             this.colquickNum.Width = 90;
-            // 
-            // colindivPaidMoney
-            // 
             this.colindivPaidMoney.Caption = "扣缴税额";
             this.colindivPaidMoney.DisplayFormat.FormatString = "n2";
             this.colindivPaidMoney.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

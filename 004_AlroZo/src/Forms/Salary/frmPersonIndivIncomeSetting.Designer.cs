@@ -106,18 +106,12 @@ namespace Bean.Windows.Forms.frmSalary
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // colID
-            // 
             this.colID.Caption = "级数";
             this.colID.FieldName = "ID";
             this.colID.Name = "colID";
             this.colID.Visible = true;
             this.colID.VisibleIndex = 0;
             this.colID.Width = 50;
-            // 
-            // collevelMoneyLower
-            // 
             this.collevelMoneyLower.Caption = "应纳税所得额下限";
             this.collevelMoneyLower.DisplayFormat.FormatString = "n2";
             this.collevelMoneyLower.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -126,9 +120,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.collevelMoneyLower.Visible = true;
             this.collevelMoneyLower.VisibleIndex = 1;
             this.collevelMoneyLower.Width = 150;
-            // 
-            // collevelMoneyUpper
-            // 
             this.collevelMoneyUpper.Caption = "应纳税所得额上限";
             this.collevelMoneyUpper.DisplayFormat.FormatString = "n2";
             this.collevelMoneyUpper.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -137,9 +128,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.collevelMoneyUpper.Visible = true;
             this.collevelMoneyUpper.VisibleIndex = 2;
             this.collevelMoneyUpper.Width = 150;
-            // 
-            // coltaxRate
-            // 
             this.coltaxRate.Caption = "税率(%)";
             this.coltaxRate.DisplayFormat.FormatString = "n2";
             this.coltaxRate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -148,9 +136,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.coltaxRate.Visible = true;
             this.coltaxRate.VisibleIndex = 3;
             this.coltaxRate.Width = 80;
-            // 
-            // colquickCalNum
-            // 
             this.colquickCalNum.Caption = "速算扣除数";
             this.colquickCalNum.DisplayFormat.FormatString = "n2";
             this.colquickCalNum.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

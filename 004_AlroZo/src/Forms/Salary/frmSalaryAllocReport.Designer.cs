@@ -96,45 +96,30 @@ namespace Bean.Windows.Forms.frmSalary
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // coldepartment
-            // 
             this.coldepartment.Caption = "部门";
             this.coldepartment.FieldName = "department";
             this.coldepartment.Name = "coldepartment";
             this.coldepartment.Visible = true;
             this.coldepartment.VisibleIndex = 0;
             this.coldepartment.Width = 150;
-            // 
-            // colsalaryItem
-            // 
             this.colsalaryItem.Caption = "工资项目";
             this.colsalaryItem.FieldName = "salaryItem";
             this.colsalaryItem.Name = "colsalaryItem";
             this.colsalaryItem.Visible = true;
             this.colsalaryItem.VisibleIndex = 1;
             this.colsalaryItem.Width = 150;
-            // 
-            // colsalaryCourseNum
-            // 
             this.colsalaryCourseNum.Caption = "工资科目";
             this.colsalaryCourseNum.FieldName = "salaryCourseNum";
             this.colsalaryCourseNum.Name = "colsalaryCourseNum";
             this.colsalaryCourseNum.Visible = true;
             this.colsalaryCourseNum.VisibleIndex = 2;
             this.colsalaryCourseNum.Width = 150;
-            // 
-            // colcostCourseNum
-            // 
             this.colcostCourseNum.Caption = "费用科目";
             this.colcostCourseNum.FieldName = "costCourseNum";
             this.colcostCourseNum.Name = "colcostCourseNum";
             this.colcostCourseNum.Visible = true;
             this.colcostCourseNum.VisibleIndex = 3;
             this.colcostCourseNum.Width = 150;
-            // 
-            // colmoney
-            // 
             this.colmoney.Caption = "金额";
             this.colmoney.DisplayFormat.FormatString = "n2";
             this.colmoney.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

@@ -128,45 +128,30 @@ namespace Bean.Windows.Forms.frmSalary
             this.m_gridView.OptionsView.ColumnAutoWidth = false;
             this.m_gridView.OptionsView.ShowGroupPanel = false;
             this.m_gridView.OptionsView.ShowIndicator = false;
-            // 
-            // coleNum
-            // 
             this.coleNum.Caption = "工号";
             this.coleNum.FieldName = "eNum";
             this.coleNum.Name = "coleNum";
             this.coleNum.Visible = true;
             this.coleNum.VisibleIndex = 0;
             this.coleNum.Width = 70;
-            // 
-            // coleName
-            // 
             this.coleName.Caption = "姓名";
             this.coleName.FieldName = "eName";
             this.coleName.Name = "coleName";
             this.coleName.Visible = true;
             this.coleName.VisibleIndex = 1;
             this.coleName.Width = 80;
-            // 
-            // coldepartment
-            // 
             this.coldepartment.Caption = "部门";
             this.coldepartment.FieldName = "department";
             this.coldepartment.Name = "coldepartment";
             this.coldepartment.Visible = true;
             this.coldepartment.VisibleIndex = 2;
             this.coldepartment.Width = 90;
-            // 
-            // coleType
-            // 
             this.coleType.Caption = "人员类别";
             this.coleType.FieldName = "eType";
             this.coleType.Name = "coleType";
             this.coleType.Visible = true;
             this.coleType.VisibleIndex = 3;
             this.coleType.Width = 80;
-            // 
-            // coldutyDays
-            // 
             this.coldutyDays.Caption = "出勤天数";
             this.coldutyDays.DisplayFormat.FormatString = "n1";
             this.coldutyDays.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -175,9 +160,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.coldutyDays.Visible = true;
             this.coldutyDays.VisibleIndex = 4;
             this.coldutyDays.Width = 70;
-            // 
-            // colsalary1
-            // 
             this.colsalary1.Caption = "工资项目1";
             this.colsalary1.DisplayFormat.FormatString = "n2";
             this.colsalary1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -186,9 +168,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colsalary1.Visible = true;
             this.colsalary1.VisibleIndex = 5;
             this.colsalary1.Width = 90;
-            // 
-            // colsalary2
-            // 
             this.colsalary2.Caption = "工资项目2";
             this.colsalary2.DisplayFormat.FormatString = "n2";
             this.colsalary2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -197,9 +176,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colsalary2.Visible = true;
             this.colsalary2.VisibleIndex = 6;
             this.colsalary2.Width = 90;
-            // 
-            // colsalary3
-            // 
             this.colsalary3.Caption = "工资项目3";
             this.colsalary3.DisplayFormat.FormatString = "n2";
             this.colsalary3.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -208,9 +184,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colsalary3.Visible = true;
             this.colsalary3.VisibleIndex = 7;
             this.colsalary3.Width = 90;
-            // 
-            // colsalary4
-            // 
             this.colsalary4.Caption = "工资项目4";
             this.colsalary4.DisplayFormat.FormatString = "n2";
             this.colsalary4.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -219,9 +192,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colsalary4.Visible = true;
             this.colsalary4.VisibleIndex = 8;
             this.colsalary4.Width = 90;
-            // 
-            // colsalary5
-            // 
             this.colsalary5.Caption = "工资项目5";
             this.colsalary5.DisplayFormat.FormatString = "n2";
             this.colsalary5.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -230,9 +200,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colsalary5.Visible = true;
             this.colsalary5.VisibleIndex = 9;
             this.colsalary5.Width = 90;
-            // 
-            // colsalary6
-            // 
             this.colsalary6.Caption = "工资项目6";
             this.colsalary6.DisplayFormat.FormatString = "n2";
             this.colsalary6.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -241,9 +208,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colsalary6.Visible = true;
             this.colsalary6.VisibleIndex = 10;
             this.colsalary6.Width = 90;
-            // 
-            // colshouldSalary
-            // 
             this.colshouldSalary.Caption = "应发工资";
             this.colshouldSalary.DisplayFormat.FormatString = "n2";
             this.colshouldSalary.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -252,9 +216,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colshouldSalary.Visible = true;
             this.colshouldSalary.VisibleIndex = 11;
             this.colshouldSalary.Width = 90;
-            // 
-            // colendowmentDeduct
-            // 
             this.colendowmentDeduct.Caption = "养老保险";
             this.colendowmentDeduct.DisplayFormat.FormatString = "n2";
             this.colendowmentDeduct.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -263,9 +224,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colendowmentDeduct.Visible = true;
             this.colendowmentDeduct.VisibleIndex = 12;
             this.colendowmentDeduct.Width = 80;
-            // 
-            // colmedicalDeduct
-            // 
             this.colmedicalDeduct.Caption = "医疗保险";
             this.colmedicalDeduct.DisplayFormat.FormatString = "n2";
             this.colmedicalDeduct.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -274,9 +232,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colmedicalDeduct.Visible = true;
             this.colmedicalDeduct.VisibleIndex = 13;
             this.colmedicalDeduct.Width = 80;
-            // 
-            // colunemployedDeduct
-            // 
             this.colunemployedDeduct.Caption = "失业保险";
             this.colunemployedDeduct.DisplayFormat.FormatString = "n2";
             this.colunemployedDeduct.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -285,9 +240,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colunemployedDeduct.Visible = true;
             this.colunemployedDeduct.VisibleIndex = 14;
             this.colunemployedDeduct.Width = 80;
-            // 
-            // colfundDeduct
-            // 
             this.colfundDeduct.Caption = "住房公积金";
             this.colfundDeduct.DisplayFormat.FormatString = "n2";
             this.colfundDeduct.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -296,9 +248,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colfundDeduct.Visible = true;
             this.colfundDeduct.VisibleIndex = 15;
             this.colfundDeduct.Width = 80;
-            // 
-            // colcheckinDeduct
-            // 
             this.colcheckinDeduct.Caption = "考勤扣款";
             this.colcheckinDeduct.DisplayFormat.FormatString = "n2";
             this.colcheckinDeduct.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -307,9 +256,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colcheckinDeduct.Visible = true;
             this.colcheckinDeduct.VisibleIndex = 16;
             this.colcheckinDeduct.Width = 80;
-            // 
-            // colotherDeduct
-            // 
             this.colotherDeduct.Caption = "其他扣款";
             this.colotherDeduct.DisplayFormat.FormatString = "n2";
             this.colotherDeduct.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -318,9 +264,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colotherDeduct.Visible = true;
             this.colotherDeduct.VisibleIndex = 17;
             this.colotherDeduct.Width = 80;
-            // 
-            // colpersonIndivTax
-            // 
             this.colpersonIndivTax.Caption = "个人所得税";
             this.colpersonIndivTax.DisplayFormat.FormatString = "n2";
             this.colpersonIndivTax.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -329,9 +272,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.colpersonIndivTax.Visible = true;
             this.colpersonIndivTax.VisibleIndex = 18;
             this.colpersonIndivTax.Width = 80;
-            // 
-            // coldeductSalary
-            // 
             this.coldeductSalary.Caption = "扣款合计";
             this.coldeductSalary.DisplayFormat.FormatString = "n2";
             this.coldeductSalary.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -340,9 +280,6 @@ namespace Bean.Windows.Forms.frmSalary
             this.coldeductSalary.Visible = true;
             this.coldeductSalary.VisibleIndex = 19;
             this.coldeductSalary.Width = 90;
-            // 
-            // coltakeSalary
-            // 
             this.coltakeSalary.Caption = "实发工资";
             this.coltakeSalary.DisplayFormat.FormatString = "n2";
             this.coltakeSalary.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

@@ -38,7 +38,6 @@ namespace Bean.Windows.Forms
                 return;
             }
             var before = Book.EnumBooks().Select(b => b.ID).ToList();
-            Visible = false;
             DialogResult result = new frmCreateBookVerify(Location, user).ShowDialog(Owner);
             var created = Book.EnumBooks().FirstOrDefault(b => !before.Contains(b.ID));
             if (result == DialogResult.OK && created != null)

@@ -68,6 +68,7 @@ namespace Bean.Windows.Forms {
                         return;
                     }
                 }
+                ActiveControl = GCtHH9bTOg; // Mono: focus left in a removed page reads a stale SelectedIndex
                 while(GCtHH9bTOg.Controls.Count > 1 && !na3fSnL1JT) {
                     GCtHH9bTOg.Controls.RemoveAt(1);
                 }
@@ -95,6 +96,7 @@ namespace Bean.Windows.Forms {
                         return;
                     }
                 }
+                ActiveControl = GCtHH9bTOg; // Mono: focus left in a removed page reads a stale SelectedIndex
                 while(GCtHH9bTOg.Controls.Count > 1 && !na3fSnL1JT) {
                     GCtHH9bTOg.Controls.RemoveAt(1);
                 }
@@ -273,6 +275,7 @@ namespace Bean.Windows.Forms {
                         return;
                     }
                 }
+                ActiveControl = GCtHH9bTOg; // Mono: focus left in a removed page reads a stale SelectedIndex
                 while(GCtHH9bTOg.Controls.Count > 1 && !na3fSnL1JT) {
                     GCtHH9bTOg.Controls.RemoveAt(1);
                 }

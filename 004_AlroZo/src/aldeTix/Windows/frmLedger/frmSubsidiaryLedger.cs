@@ -143,7 +143,7 @@ namespace Bean.Windows.Forms
                 return;
             string number = "";
 
-            number = id.Substring(0, id.IndexOf(' ')).Trim();
+            number = id.Substring(0, id.IndexOf('_')).Trim();
 
             DataTable dtAll = LedgerReport.GetSubsidiaryLedger(
                             LedgerCommon.ConvertSpeTextToPeriod(txtBeginPeriod.Text),

@@ -172,7 +172,7 @@ namespace Bean.Windows.Forms
             {
                 comboSubjectType.SelectedItem = CourseBll.GetDicType(Convert.ToInt64(a.mType)).dMemo;
             }
-            if (a.toGo == "借方")
+            if (a.toGo == "借")
             {
                 RadioDebit.Checked = true;
             }
@@ -294,7 +294,7 @@ namespace Bean.Windows.Forms
                 comboSubjectType.Properties.Items.Add(objTable.dMemo);
             }
             // 是否借方或贷方
-            if (subToGo == "借方")
+            if (subToGo == "借")
             {
                 RadioDebit.Checked = true;
             }
@@ -469,7 +469,7 @@ namespace Bean.Windows.Forms
                             sc.mType = new long?(11L);
                         }
                         sc.cLevel = (textCnum.Text.Trim().Length == 4) ? 1 : ((textCnum.Text.Trim().Length == 6) ? 2 : ((textCnum.Text.Trim().Length == 8) ? 3 : 4));
-                        sc.toGo = RadioDebit.Checked ? "借方" : "贷方";
+                        sc.toGo = RadioDebit.Checked ? "借" : "贷";
                         sc.Auxiliary = "";
                         if (checkAuxiTeach.Checked)
                         {
@@ -796,7 +796,7 @@ namespace Bean.Windows.Forms
                 comboParent.Text = this.mList[0].cNum + " " + this.mList[0].cName;
             }
             comboSubjectType.Enabled = false;
-            if (a.toGo == "借方")
+            if (a.toGo == "借")
             {
                 RadioDebit.Checked = true;
             }

@@ -81,6 +81,7 @@ namespace Bean.Windows.Forms
                             }
 
                             //判断窗体是否被强行关闭
+                            ActiveControl = tabForm; // Mono: focus left in a removed page reads a stale SelectedIndex
                             while (this.tabForm.Controls.Count > 1 && !boolfrmEnd)
                             {
                                 this.tabForm.Controls.RemoveAt(1);

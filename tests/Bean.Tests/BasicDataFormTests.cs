@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bean.Class.Bll;
+using Bean.Class.Dal;
+using Bean.Class.Model;
+using Bean.Class.Public;
+using Bean.Windows.Forms;
+using Bean.Windows.Forms.BasisSet;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace Bean.Tests
+{
+    /// <summary>
+    /// Basic data (issue 8): the forms the main window opens for 会计科目, 辅助核算目录设置 and 基础资料, driven through their
+    /// buttons. Modal dialogs and message boxes are answered from a timer while the form waits in ShowDialog.
+    /// </summary>
+    public class BasicDataFormTests : IClassFixture<BookFixture>
+    {
+        private readonly BookFixture book;
+
+        public BasicDataFormTests(BookFixture fixture)
+        {
+            book = fixture;
+            book.Use();
+            SavedData.UserPower = "0|0|1111111111|1111111111";
+            SavedData.StartDate = "2024-01-01";
+            using (var db = new BeanBodySqlite())
+            {
+                if (!db.utDictionary.Any())
+                {
+                    db.utDictionary.Add(new utDictionary { ID = 1, fID = 1, dMemo = "流动资产" });
+                    db.utDictionary.Add(new utDictionary { ID = 2, fID = 2, dMemo = "流动负债" });
+                }
+                if (!db.utAuxiliary.Any(a => a.dMemo == "职员"))
+                    db.utAuxiliary.Add(new utAuxiliary { ID = 100, fID = 0, dNum = "03", dMemo = "职员", type = 0, status = 0 });
+                db.SaveChanges();
+            }
+        }
+
+        #region driving the forms
+
+        /// <summary>Message boxes shown while the last Run was going, in order.</summary>
+        private readonly List<string> messages = new List<string>();
+
+        private void Run(Action action) => Run<Form>(action);
+
+        /// <summary>
+        /// Runs action; every form of type T that opens meanwhile is passed once to handle, every message box is recorded and
+        /// answered with answer (Mono shows MessageBox as a MessageBoxForm whose text is in msgbox_text).
+        /// </summary>
+        private void Run<T>(Action action, Action<T> handle = null, DialogResult answer = DialogResult.Yes) where T : Form
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var seen = new HashSet<Form>(before);
+            var timer = new Timer { Interval = 30 };
+            DateTime giveUp = DateTime.Now.AddSeconds(20);
+            timer.Tick += (s, e) =>
+            {
+                if (DateTime.Now > giveUp)
+                    Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || !seen.Add(f))
+                        continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        messages.Add((string)text.GetValue(f));
+                        f.DialogResult = answer;
+                        f.Close();
+                    }
+                    else
+                    {
+                        if (handle != null && f is T t) f.BeginInvoke(handle, t);
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                foreach (Form f in seen.Except(before))
+                    f.Dispose(); // dialogs the forms leave undisposed would be finalized later, which Mono's WinForms does not survive
+            }
+        }
+
+        private static T Get<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null)
+                    return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        private static List<object> Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field) =>
+            Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellValue(r, field)).ToList();
+
+        private static void Click(object form, string button) => Get<Button>(form, button).PerformClick();
+
+        private static void Set(object form, string control, string text) => Get<Control>(form, control).Text = text;
+
+        #endregion
+
+        [Fact]
+        public void Course_AddedFromFrmCourse_IsSavedUnderItsParent()
+        {
+            using (var course = new frmCourse())
+            {
+                course.Show();
+                Run<frmAddCourse>(() => Click(course, "btnAddCourse"), f =>
+                {
+                    Set(f, "textCnum", "100201");
+                    Set(f, "textCName", "工商银行");
+                    Click(f, "saveBut");
+                });
+            }
+            utCourse saved = CourseBll.GetCourseQuery(0, "").Single(c => c.cNum == "100201");
+            Assert.Equal(("工商银行", 2, "借"), (saved.cName, saved.cLevel, saved.toGo));
+            Assert.Contains("数据保存成功", messages);
+        }
+
+        [Fact]
+        public void Course_WithoutCode_IsRefusedWithTheFormsMessage()
+        {
+            int before = CourseBll.GetCourseQuery(0, "").Count;
+            using (var add = new frmAddCourse(1, "借方"))
+            {
+                add.Show();
+                Set(add, "textCName", "无编码科目");
+                Run(() => Click(add, "saveBut"));
+                Assert.NotEqual(DialogResult.OK, add.DialogResult);
+            }
+            Assert.Equal(new[] { "科目编码不能为空" }, messages);
+            Assert.Equal(before, CourseBll.GetCourseQuery(0, "").Count);
+        }
+
+        [Fact]
+        public void AuxiliaryType_AddedThroughFrmAddType_IsListed_AndADuplicateIsRefused()
+        {
+            using (var aux = new frmAuxiliary())
+            {
+                aux.Show();
+                Run<frmAddType>(() => Click(aux, "btnAddType"), f => { Set(f, "tedtTypeName", "项目"); Click(f, "btnOk"); });
+                Assert.Contains("项目", Get<DevExpress.XtraEditors.ListBoxControl>(aux, "ListBoxAuxiliaryType").Items.Cast<object>());
+                Run<frmAddType>(() => Click(aux, "btnAddType"), f => { Set(f, "tedtTypeName", "项目"); Click(f, "btnOk"); f.Close(); });
+            }
+            Assert.Single(AuxiliaryBll.GetAuxiliaryType("项目"));
+            Assert.Equal(new[] { "类别名称“项目”已存在！" }, messages);
+        }
+
+        [Fact]
+        public void Vendor_Department_AndEmployee_AddedThroughFrmAuxiliary_AreListedThere()
+        {
+            using (var aux = new frmAuxiliary())
+            {
+                aux.Show();
+                var types = Get<DevExpress.XtraEditors.ListBoxControl>(aux, "ListBoxAuxiliaryType");
+                var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(aux, "GridViweAuxiliary");
+
+                types.SelectedItem = "供应商";
+                Run<xfrmCraeteVendor>(() => Click(aux, "btnCreate"), f => { Set(f, "txtName", "华东钢材"); Click(f, "btnSave"); });
+                Assert.Contains("华东钢材", Column(grid, "dMemo"));
+
+                types.SelectedItem = "部门";
+                Run<Bean.Windows.Forms.frmSalary.frmDepartmentInput>(() => Click(aux, "btnCreate"), f => { Set(f, "tedtDepartmentName", "财务部"); Click(f, "btnOk"); });
+                Assert.Contains("财务部", Column(grid, "dMemo"));
+
+                types.SelectedItem = "职员";
+                Run<Bean.Windows.Forms.frmSalary.frmEmployeeInput>(() => Click(aux, "btnCreate"), f =>
+                {
+                    Set(f, "txt_EName", "张三");
+                    Get<DevExpress.XtraEditors.DateEdit>(f, "dt_ReservationDate").EditValue = new DateTime(2024, 1, 2);
+                    Get<DevExpress.XtraEditors.ComboBoxEdit>(f, "cmbDepartment").SelectedItem = "财务部";
+                    Click(f, "button_ok");
+                });
+                Assert.Contains("张三", Column(grid, "dMemo"));
+            }
+            Assert.Equal("华东钢材", BllFixedAsset.GetVendor(1).Single().vName);
+            Assert.Equal("财务部", EmployeeBll.EnumEmployee().Single(e => e.eName == "张三").departmentName);
+        }
+
+        [Fact]
+        public void Employees_ImportedFromExcel_AreSaved()
+        {
+            DepartmentBll.InsertDepartment(new utDepartment { dNum = "009", dName = "销售部" });
+            string file = Path.Combine(book.Dir, "员工.xls");
+            var workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Sheet1");
+            string[] head = { "员工名称", "性别", "民族", "出生日期", "员工类型", "学历", "入职日期", "在职状况", "职务", "所属部门", "离职日期", "籍贯", "身份证号", "开户银行", "银行账号", "启用状态" };
+            string[] row = { "李四", "女", "汉族", "1990-01-02", "普通员工", "本科", "2020-03-01", "在职", "会计", "销售部", "", "", "", "", "", "" };
+            for (int i = 0; i < head.Length; i++)
+            {
+                (sheet.GetRow(0) ?? sheet.CreateRow(0)).CreateCell(i).SetCellValue(head[i]);
+                (sheet.GetRow(1) ?? sheet.CreateRow(1)).CreateCell(i).SetCellValue(row[i]);
+            }
+            using (var fs = File.Create(file))
+                workbook.Write(fs);
+
+            using (var aux = new frmAuxiliary())
+            {
+                aux.Show();
+                Get<DevExpress.XtraEditors.ListBoxControl>(aux, "ListBoxAuxiliaryType").SelectedItem = "职员";
+                Run<FrmLoadinExcel>(() => Click(aux, "btnImportData"), f => { Set(f, "beLoadName", file); Click(f, "beanButtonNew2"); });
+            }
+            utEmployee li = EmployeeBll.EnumEmployee().Single(e => e.eName == "李四");
+            Assert.Equal(("销售部", "本科", "2020-03-01"), (li.departmentName, li.eduLevel, li.employedDate));
+        }
+
+        [Fact]
+        public void OpeningBalances_OfEqualDebitAndCredit_PassTheTrialBalance()
+        {
+            string result = null;
+            using (var entry = new frmBeginBalanceEntry())
+            {
+                Run<frmTrialBalance>(() =>
+                {
+                    entry.Show();
+                    Click(entry, "btnLevel1");
+                    var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(entry, "bandedGridView1");
+                    var code = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "L_cNum");
+                    var balance = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "balance");
+                    foreach (string cNum in new[] { "1002", "2202" })
+                    {
+                        int row = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, code) == cNum);
+                        view.SetRowCellValue(row, balance, 5000.0);
+                    }
+                    Click(entry, "btnTrialBalance");
+                }, f => { result = Get<Label>(f, "lblResult").Text; f.Close(); });
+            }
+            Assert.Equal(5000, CourseBll.GetCourseQuery(0, "").Single(c => c.cNum == "2202").balance);
+            Assert.Equal("试算结果平衡", result);
+        }
+
+        [Fact]
+        public void TrialBalance_OfUnequalFirstLevelBalances_IsNotBalanced()
+        {
+            var courses = new List<utCourse>
+            {
+                new utCourse { cNum = "1002", cLevel = 1, toGo = "借", balance = 100 },
+                new utCourse { cNum = "100201", cLevel = 2, toGo = "借", balance = 100 },
+                new utCourse { cNum = "2202", cLevel = 1, toGo = "贷", balance = 90 },
+            };
+            using (var trial = new frmTrialBalance(courses))
+                Assert.Equal("试算结果不平衡", Get<Label>(trial, "lblResult").Text);
+        }
+    }
+}
