@@ -18,7 +18,7 @@ namespace Bean.Class.Bll
                 using (BeanBodySqlite dbBody = new BeanBodySqlite())
                 {
                     List<AssetReportRow<string, string, string, double, int, DateTime>> result2 = (from fasset in dbBody.utFixedAssets
-                    join atype in dbBody.utAssetType on fasset.fType equals atype.ID select new JoinedPair<Model.utFixedAssets, Model.utAssetType>(fasset, atype)).Where(o => o.a.period <= Period && o.a.status == 0 && (o.a.isDiff == 0 || (o.a.isDiff == 1 && o.a.diffPeriod >= Period))).OrderBy(o => o.b.aName).Select<JoinedPair<Model.utFixedAssets, Model.utAssetType>, AssetReportRow<string, string, string, double, int, DateTime>>(o => new AssetReportRow<string, string, string, double, int, DateTime>(o.b.aName, o.a.fNum, o.a.fName, o.a.fValue, 1, o.a.creatDate)).ToList<AssetReportRow<string, string, string, double, int, DateTime>>();
+                    join atype in dbBody.utAssetType on fasset.fType equals atype.ID select new { fasset, atype }).AsEnumerable().Select(x => new JoinedPair<Model.utFixedAssets, Model.utAssetType>(x.fasset, x.atype)).Where(o => o.a.period <= Period && o.a.status == 0 && (o.a.isDiff == 0 || (o.a.isDiff == 1 && o.a.diffPeriod >= Period))).OrderBy(o => o.b.aName).Select<JoinedPair<Model.utFixedAssets, Model.utAssetType>, AssetReportRow<string, string, string, double, int, DateTime>>(o => new AssetReportRow<string, string, string, double, int, DateTime>(o.b.aName, o.a.fNum, o.a.fName, o.a.fValue, 1, o.a.creatDate)).ToList<AssetReportRow<string, string, string, double, int, DateTime>>();
                     result = result2;
                 }
             }

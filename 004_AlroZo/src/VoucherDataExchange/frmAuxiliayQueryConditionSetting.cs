@@ -181,7 +181,7 @@ namespace Bean.Windows.Forms
 
 		private void frmAuxiliayQueryConditionSetting_Load(object sender, EventArgs e)
 		{
-			int num = int.Parse(SavedData.StartDate.Replace("01-", "").Replace("-01", "")) / 100 % 100;
+			int num = System.DateTime.Parse(SavedData.StartDate).Month;
 			int num2 = int.Parse(SavedData.CurPeriod.Replace("01-", "").Replace("-01", "")) % 100;
 			cboStartpPeriod.Properties.MinValue = num;
 			cboStartpPeriod.Properties.MaxValue = num2;

@@ -207,23 +207,41 @@ namespace Bean.Class.Bll
             }
         }
 
-        /// <summary>科目明细（按科目范围），列名为明细账窗体所用</summary>
-        public static DataTable GetAccountItemsDetails(string beginPeriod, string endPeriod, string cNum, string courseRank)
+        /// <summary>核算项目明细（科目三栏式）：辅助核算项 auxId 的凭证分录（courseRank = 科目范围，逗号分隔，空为全部），逐笔结存</summary>
+        public static DataTable GetAccountItemsDetails(string beginPeriod, string endPeriod, string auxId, string courseRank)
         {
-            DataTable sl = GetSubsidiaryLedger(beginPeriod, endPeriod, cNum, cNum, 0, 0);
             DataTable dt = new DataTable("AccountItemsDetails");
             foreach (string c in new[] { "日期", "期", "CredWord", "cAbstract", "收入数量", "发出数量", "balance_Direct", "结存数量", "cNum", "cName", "VID" })
                 dt.Columns.Add(c, c.EndsWith("数量") ? typeof(double) : typeof(string));
-            if (sl == null)
-                return dt;
             string[] ranks = (courseRank ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            foreach (DataRow r in sl.Rows)
+            try
             {
-                string num = Convert.ToString(r["cNum"]);
-                if (ranks.Length > 0 && num.Length > 0 && !ranks.Any(num.StartsWith))
-                    continue;
-                dt.Rows.Add(r["billDate"] == DBNull.Value ? "" : Convert.ToDateTime(r["billDate"]).ToString("yyyy-MM-dd"), r["period"], r["cWord"], r["Abstract"],
-                    r["debit"], r["credit"], r["toGo"], r["balance"], r["cNum"], r["cName"], r["VID"]);
+                using (BeanBodySqlite db = new BeanBodySqlite())
+                {
+                    string year = beginPeriod.Substring(0, 4);
+                    var lines = (from l in db.utVoucherList
+                                 join v in db.utVoucher on l.VID equals (long?)v.ID
+                                 where v.status >= 0 && l.auxiID != null && v.period.CompareTo(year) >= 0 && v.period.CompareTo(endPeriod) <= 0
+                                 orderby v.period, v.billDate, v.cNo
+                                 select new { l.cNum, l.auxiID, l.summary, l.debit, l.credit, v.period, v.billDate, v.cWord, v.cNo, v.ID }).ToList()
+                                 .Where(l => ("," + l.auxiID.Replace(" ", "") + ",").Contains("," + auxId + ",") && (ranks.Length == 0 || ranks.Any(l.cNum.StartsWith))).ToList();
+                    var names = db.utCourse.ToList().GroupBy(c => c.cNum).ToDictionary(g => g.Key, g => g.First().cName);
+                    Func<double, string> dir = b => b > 0 ? "借" : b < 0 ? "贷" : "平";
+                    double bal = lines.Where(l => l.period.CompareTo(beginPeriod) < 0).Sum(l => l.debit - l.credit);
+                    dt.Rows.Add("", beginPeriod, "", "期初余额", null, null, dir(bal), Math.Abs(bal), "", "", null);
+                    foreach (var l in lines.Where(l => l.period.CompareTo(beginPeriod) >= 0))
+                    {
+                        bal += l.debit - l.credit;
+                        string name;
+                        names.TryGetValue(l.cNum, out name);
+                        dt.Rows.Add(l.billDate == null ? "" : l.billDate.Value.ToString("yyyy-MM-dd"), l.period, l.cWord + "-" + l.cNo, l.summary,
+                            l.debit == 0 ? (object)null : l.debit, l.credit == 0 ? (object)null : l.credit, dir(bal), Math.Abs(bal), l.cNum, name, l.ID.ToString());
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Bean.Class.Public.Log.WriteLog(ex.StackTrace + "\r\n" + ex.Message);
             }
             return dt;
         }

@@ -10,7 +10,7 @@ using Bean.Class.Public;
 
 namespace Bean.Class.Bll
 {
-    public static class OperateLogBll
+    public static partial class OperateLogBll
     {
         public static object GetAllLog(DateTime beginDateTime, DateTime endDateTime, string User)
         {

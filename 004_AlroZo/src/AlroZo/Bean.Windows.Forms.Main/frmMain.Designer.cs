@@ -77,8 +77,8 @@ namespace Bean.Windows.Forms
             label14 = new Label();
             pic = new PictureBox();
             adControl1 = new ADControl();
-            btnAccountClear_tpAccount = new BeanButtonNew();
-            BtnDnloadAddressBook_REG = new BeanButtonNew();
+            btnAccountClear_tpAccount = new BeanButtonNew { IsUseTheme = true };
+            BtnDnloadAddressBook_REG = new BeanButtonNew { IsUseTheme = true };
             notifyIcon1 = new NotifyIcon(components);
             contextMenuStrip1 = new ContextMenuStrip(components);
             menuItem1 = new ToolStripMenuItem();
@@ -93,12 +93,13 @@ namespace Bean.Windows.Forms
                 {
                     string name = MenuEntries[g][i], text = name.Replace("ToolStripMenuItem", "");
                     group.DropDownItems.Add(new ToolStripMenuItem(text, null, toolStripMenuItem_Click1) { Name = name });
-                    BeanButtonNew button = new BeanButtonNew { Name = name, Text = text, Size = new System.Drawing.Size(130, 40), Margin = new Padding(10) };
+                    BeanButtonNew button = new BeanButtonNew { Name = name, Text = text, IsUseTheme = true, Size = new System.Drawing.Size(130, 40), Margin = new Padding(10) };
                     button.Click += toolStripMenuItem_Click1;
                     homePanels[GroupToHome[g]].Controls.Add(button);
                 }
                 if (g == MenuEntries.Length - 1)
                 {
+                    group.DropDownItems.Add(new ToolStripMenuItem("主题颜色", null, picSet_Click) { Name = "picSet" });
                     group.DropDownItems.Add(new ToolStripSeparator());
                     group.DropDownItems.Add(new ToolStripMenuItem("新建账簿", null, NewBook) { Name = "NewBook" });
                     group.DropDownItems.Add(new ToolStripMenuItem("打开账簿", null, OpenBook) { Name = "OpenBook" });

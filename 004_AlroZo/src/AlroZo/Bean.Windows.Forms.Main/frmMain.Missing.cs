@@ -66,6 +66,14 @@ namespace Bean.Windows.Forms
             adControl1.Visible = !string.IsNullOrEmpty(adControl1.Text);
         }
 
+        /// <summary>主题颜色 (M4's picSet_Click, the colour button at the top right): the colour dialog below the menu.</summary>
+        private void picSet_Click(object sender, EventArgs e)
+        {
+            frmChangeThemeColor frmTheme = new frmChangeThemeColor();
+            frmTheme.Location = PointToScreen(new System.Drawing.Point(ClientSize.Width - 260, menuStrip1.Bottom));
+            frmTheme.ShowDialog(this);
+        }
+
         /// <summary>After the year-end closing switched to the next year's book: close the open pages, show the new book.</summary>
         private void refreshALLForm()
         {

@@ -124,9 +124,10 @@ namespace Bean.Windows.Forms
             DataRow[] rows = bllVoucher.GetCourseByNum(cNum).Select();
             DataRow course = rows.FirstOrDefault(r => r["cNum"].ToString() == cNum);
             string text = course == null ? cNum : course["Text"].ToString();
+            List<vwAuxiliary> auxiliaries = AuxiliaryBll.GetAuByCourseID(cNum) ?? new List<vwAuxiliary>();
             foreach (string id in auxi.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                vwAuxiliary aux = AuxiliaryBll.GetAuByCourseID(cNum).FirstOrDefault(a => a.ID == id);
+                vwAuxiliary aux = auxiliaries.FirstOrDefault(a => a.ID == id);
                 if (aux != null)
                 {
                     text += "_" + aux.code + " " + aux.name;
@@ -682,7 +683,7 @@ namespace Bean.Windows.Forms
             {
                 return "";
             }
-            List<vwAuxiliary> auxiliaries = AuxiliaryBll.GetAuByCourseID(code);
+            List<vwAuxiliary> auxiliaries = AuxiliaryBll.GetAuByCourseID(code) ?? new List<vwAuxiliary>();
             List<string> ids = new List<string>();
             for (int i = 1; i < parts.Length; i++)
             {

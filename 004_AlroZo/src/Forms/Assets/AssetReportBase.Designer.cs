@@ -17,7 +17,7 @@ namespace Bean.Windows.Forms
             this.spnBegin = new DevExpress.XtraEditors.SpinEdit();
             this.lblTo = new DevExpress.XtraEditors.LabelControl();
             this.spnEnd = new DevExpress.XtraEditors.SpinEdit();
-            this.btnQuery = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnQuery = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.gcMain = new DevExpress.XtraGrid.GridControl();
             this.gvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.gcMain)).BeginInit();

@@ -13,11 +13,11 @@ namespace Bean.Windows.Forms
 
         private void InitializeComponent()
         {
-            this.btnAdd = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnEdit = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnDelete = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnOk = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnAdd = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnEdit = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnDelete = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnOk = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.gcMain = new DevExpress.XtraGrid.GridControl();
             this.gvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.gcMain)).BeginInit();

@@ -22,8 +22,8 @@ namespace Bean.Windows.Forms.frnFixedAsset
             this.gcMain = new DevExpress.XtraGrid.GridControl();
             this.gvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colMoney = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.btnOk = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnOk = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             ((System.ComponentModel.ISupportInitialize)(this.gcMain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvMain)).BeginInit();
             this.SuspendLayout();

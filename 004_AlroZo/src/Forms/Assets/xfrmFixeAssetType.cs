@@ -15,15 +15,18 @@ namespace Bean.Windows.Forms
 
         protected override bool AddRow()
         {
-            new xfrmCreateAssetType().ShowDialog(this);
+            using (xfrmCreateAssetType frm = new xfrmCreateAssetType())
+                frm.ShowDialog(this);
             return true;
         }
 
         protected override bool EditRow(long id)
         {
-            xfrmCreateAssetType frm = new xfrmCreateAssetType();
-            frm.assetType = BllFixedAsset.GetFixedAsset(id).FirstOrDefault() ?? frm.assetType;
-            frm.ShowDialog(this);
+            using (xfrmCreateAssetType frm = new xfrmCreateAssetType())
+            {
+                frm.assetType = BllFixedAsset.GetFixedAsset(id).FirstOrDefault() ?? frm.assetType;
+                frm.ShowDialog(this);
+            }
             return true;
         }
     }

@@ -13,11 +13,11 @@ namespace Bean.Windows.Forms
 
         private void InitializeComponent()
         {
-            this.btnAdd = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnEdit = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnReduce = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnImport = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnRefresh = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnAdd = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnEdit = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnReduce = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnImport = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnRefresh = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.gcMain = new DevExpress.XtraGrid.GridControl();
             this.gvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.gcMain)).BeginInit();

@@ -25,19 +25,23 @@ namespace Bean.Windows.Forms
 
         protected override bool AddRow()
         {
-            xfrmCreateFixedCgMode frm = new xfrmCreateFixedCgMode();
-            object kind = gvMain.GetFocusedRowCellValue("fID");
-            frm.changeMode.fID = kind == null ? 0 : System.Convert.ToInt32(kind);
-            frm.ShowDialog(this);
+            using (xfrmCreateFixedCgMode frm = new xfrmCreateFixedCgMode())
+            {
+                object kind = gvMain.GetFocusedRowCellValue("fID");
+                frm.changeMode.fID = kind == null ? 0 : System.Convert.ToInt32(kind);
+                frm.ShowDialog(this);
+            }
             return true;
         }
 
         protected override bool EditRow(long id)
         {
-            xfrmCreateFixedCgMode frm = new xfrmCreateFixedCgMode();
-            foreach (utChangeMode m in BllFixedAsset.GetChangeMode(id))
-                frm.changeMode = m;
-            frm.ShowDialog(this);
+            using (xfrmCreateFixedCgMode frm = new xfrmCreateFixedCgMode())
+            {
+                foreach (utChangeMode m in BllFixedAsset.GetChangeMode(id))
+                    frm.changeMode = m;
+                frm.ShowDialog(this);
+            }
             return true;
         }
     }

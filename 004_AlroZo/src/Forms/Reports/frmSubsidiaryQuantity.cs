@@ -68,7 +68,7 @@ namespace Bean.Windows.Forms
             }
             if (m_cmbCourse.SelectedIndex < 0)
                 return;
-            m_gridControl.DataSource = null; // until LedgerReport.GetSubsidiaryQuantity(begin, end, cNum) is in 001 (REQUESTS.md)
+            m_gridControl.DataSource = LedgerReport.GetSubsidiaryQuantity(ReportFormCommon.Period(m_spnBegin), ReportFormCommon.Period(m_spnEnd), m_courses[m_cmbCourse.SelectedIndex].cNum);
             LedgerCommon.UpdatePrintPeriod(m_printer, m_spnBegin.Value.ToString(), m_spnEnd.Value.ToString());
         }
 

@@ -17,13 +17,13 @@ namespace Bean.Windows.Forms
             this.txtBookName = new DevExpress.XtraEditors.TextEdit();
             this.lblCompany = new DevExpress.XtraEditors.LabelControl();
             this.txtCompany = new DevExpress.XtraEditors.TextEdit();
-            this.btnSave = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnBackup = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnRecover = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnSave = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnBackup = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnRecover = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.lblBooks = new DevExpress.XtraEditors.LabelControl();
             this.cbBooks = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.btnDelete = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnClose = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnDelete = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnClose = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.SuspendLayout();
             this.lbTitle.Text = "账簿设置";
             this.lblBookName.Location = new System.Drawing.Point(30, 60);

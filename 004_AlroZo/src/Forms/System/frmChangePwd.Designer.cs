@@ -17,8 +17,8 @@ namespace Bean.Windows.Forms
             this.txtPwd = new DevExpress.XtraEditors.TextEdit();
             this.lblPwd2 = new DevExpress.XtraEditors.LabelControl();
             this.txtPwd2 = new DevExpress.XtraEditors.TextEdit();
-            this.btnOK = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnOK = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.SuspendLayout();
             this.lbTitle.Text = "重置密码";
             this.lblPwd.Location = new System.Drawing.Point(40, 65);

@@ -17,8 +17,8 @@ namespace Bean.Windows.Forms
             this.txtUser = new DevExpress.XtraEditors.TextEdit();
             this.lblPwd = new DevExpress.XtraEditors.LabelControl();
             this.txtPwd = new DevExpress.XtraEditors.TextEdit();
-            this.btnOk = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnOk = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.SuspendLayout();
             this.lbTitle.Text = "账套管理 - 用户验证";
             this.lblUser.Location = new System.Drawing.Point(40, 65);

@@ -19,7 +19,8 @@ namespace Bean.Windows.Forms.BasisSet
             this.dtEnd = new DevExpress.XtraEditors.DateEdit();
             this.lblUser = new DevExpress.XtraEditors.LabelControl();
             this.cbUser = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.btnQuery = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnQuery = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnClear = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.gcMain = new DevExpress.XtraGrid.GridControl();
             this.gvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.gcMain)).BeginInit();
@@ -45,6 +46,12 @@ namespace Bean.Windows.Forms.BasisSet
             this.btnQuery.Size = new System.Drawing.Size(68, 28);
             this.btnQuery.Text = "查询";
             this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
+            this.btnClear.Location = new System.Drawing.Point(571, 12);
+            this.btnClear.Name = "btnClear";
+            this.btnClear.Size = new System.Drawing.Size(68, 28);
+            this.btnClear.Text = "清除";
+            this.btnClear.Visible = false;
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             this.gcMain.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.gcMain.Location = new System.Drawing.Point(5, 50);
             this.gcMain.MainView = this.gvMain;
@@ -57,6 +64,7 @@ namespace Bean.Windows.Forms.BasisSet
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(980, 600);
             this.Controls.Add(this.gcMain);
+            this.Controls.Add(this.btnClear);
             this.Controls.Add(this.btnQuery);
             this.Controls.Add(this.cbUser);
             this.Controls.Add(this.lblUser);
@@ -80,6 +88,7 @@ namespace Bean.Windows.Forms.BasisSet
         private DevExpress.XtraEditors.LabelControl lblUser;
         private DevExpress.XtraEditors.ComboBoxEdit cbUser;
         private Bean.Windows.Controls.BeanButtonNew btnQuery;
+        private Bean.Windows.Controls.BeanButtonNew btnClear;
         private DevExpress.XtraGrid.GridControl gcMain;
         private DevExpress.XtraGrid.Views.Grid.GridView gvMain;
     }

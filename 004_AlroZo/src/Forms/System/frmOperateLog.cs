@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 
 namespace Bean.Windows.Forms.BasisSet
 {
-    /// <summary>操作日志: the operation log of a date range; an administrator sees every user's entries, others their own.</summary>
+    /// <summary>操作日志: the operation log of a date range; an administrator sees every user's entries and may clear the range, others see their own.</summary>
     public partial class frmOperateLog : XtraForm
     {
         private const string AllUsers = "全部用户";
@@ -29,6 +29,7 @@ namespace Bean.Windows.Forms.BasisSet
                 foreach (utUsers u in new BllUsers().GetUser())
                     cbUser.Properties.Items.Add(u.uName);
                 cbUser.Text = AllUsers;
+                btnClear.Visible = true;
             }
             else
             {
@@ -51,6 +52,17 @@ namespace Bean.Windows.Forms.BasisSet
         private void btnQuery_Click(object sender, EventArgs e)
         {
             LoadLog();
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            if (dtBegin.DateTime.Date > dtEnd.DateTime.Date)
+                XtraMessageBox.Show("开始日期不能大于终止日期！");
+            else if (XtraMessageBox.Show("确定清除" + dtBegin.DateTime.ToString("yyyy-MM-dd") + "至" + dtEnd.DateTime.ToString("yyyy-MM-dd") + "的操作日志？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
+            {
+                OperateLogBll.DeleteLog(dtBegin.DateTime.Date, dtEnd.DateTime.Date);
+                LoadLog();
+            }
         }
     }
 }

@@ -19,8 +19,8 @@ namespace Bean.Windows.Forms.frmVoucher
             this.cbKind = new DevExpress.XtraEditors.ComboBoxEdit();
             this.chkMoney = new DevExpress.XtraEditors.CheckEdit();
             this.chkAuxiliary = new DevExpress.XtraEditors.CheckEdit();
-            this.btnOk = new Bean.Windows.Controls.BeanButtonNew();
-            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew();
+            this.btnOk = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
+            this.btnCancel = new Bean.Windows.Controls.BeanButtonNew { IsUseTheme = true };
             this.SuspendLayout();
             this.lbTitle.Text = "保存为凭证模板";
             this.lblName.Location = new System.Drawing.Point(30, 60);

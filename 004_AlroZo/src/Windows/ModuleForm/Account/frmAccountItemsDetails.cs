@@ -135,12 +135,12 @@ namespace Bean.Windows.Forms
                 string auxID = ((CBItem)cbAux.SelectedItem).Value;
                 dt = LedgerReport.GetNumMemoByFID(auxID);
             }
-            lbCourse.DisplayMember = "dMemo";
-            lbCourse.ValueMember = "ID";
+            lbCourse.DisplayMember = "ShowValue";
+            lbCourse.ValueMember = "MemberValue";
             lbCourse.DataSource = dt;
 
-            searchBox1.DisplayMember = "dMemo";
-            searchBox1.ValueMember = "ID";
+            searchBox1.DisplayMember = "ShowValue";
+            searchBox1.ValueMember = "MemberValue";
             searchBox1.DataSource = dt;
 
             if (this.lbCourse.Items.Count > 0)

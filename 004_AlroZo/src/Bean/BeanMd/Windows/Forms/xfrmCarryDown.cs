@@ -97,7 +97,7 @@ namespace Bean.Windows.Forms
             dt = CallBack.GetVoucherWord();
             foreach (DataRow dr in dt.Rows)
             {
-                cmbVoucherWord.Properties.Items.Add(dr["VoucherWord"].ToString());
+                cmbVoucherWord.Properties.Items.Add(dr["CredentContent"].ToString());
             }
             txtHappenDate.Text = DateTime.Parse(SavedData.CurPeriod.Insert(4, "-") + "-1").AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
             txtHappenDate.Properties.MaxValue = DateTime.Parse(SavedData.CurPeriod.Insert(4, "-") + "-1").AddMonths(1).AddDays(-1);

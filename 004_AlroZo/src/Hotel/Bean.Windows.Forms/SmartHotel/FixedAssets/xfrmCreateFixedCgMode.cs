@@ -93,7 +93,7 @@ namespace Bean.Windows.Forms
             DataTable dt = bllCourse.GetVoucherWord();
             foreach (DataRow dr in dt.Rows)
             {
-                this.cmb_cWord.Properties.Items.Add(dr["werdname"].ToString());
+                this.cmb_cWord.Properties.Items.Add(dr["CredentContent"].ToString());
             }
             //修改：赋值
             if (changeMode.ID != 0)

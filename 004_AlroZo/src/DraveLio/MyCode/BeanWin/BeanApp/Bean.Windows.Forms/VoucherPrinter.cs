@@ -118,8 +118,8 @@ namespace Bean.Windows.Forms
                 if (i == flag) { break; }
                 DataRow dr = dtVoucher.Rows[0];
                 //打印
-                printTable(e, dr["cMemo"].ToString(), dr["dNo"].ToString(), dr["dMemo"].ToString(), dr["cName"].ToString(), dr["cFirst"].ToString(), (double)dr["fDebit"], (double)dr["fCredit"], i);
-                sum += (double)dr["fDebit"];
+                printTable(e, dr["摘要"].ToString(), "", dr["项目"].ToString(), dr["会计科目"].ToString(), dr["会计科目名称"].ToString(), Convert.ToDouble(dr["借方金额"]), Convert.ToDouble(dr["贷方金额"]), i);
+                sum += Convert.ToDouble(dr["借方金额"]);
                 dtVoucher.Rows.Remove(dr);
             }
             if (pageCount == 1)

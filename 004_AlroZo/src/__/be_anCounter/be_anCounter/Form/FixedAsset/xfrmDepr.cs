@@ -53,7 +53,7 @@ namespace Bean.Windows.Forms
 			DataTable voucherWord = this.bllVoucher.GetVoucherWord();
 			foreach (DataRow dataRow in voucherWord.Rows)
 			{
-				this.cbbWord.Properties.Items.Add(dataRow["Word"].ToString());
+				this.cbbWord.Properties.Items.Add(dataRow["CredentContent"].ToString());
 			}
 			this.edtDate.Text = DateTime.Parse(SavedData.CurPeriod.Insert(4, "-") + "-01").AddMonths(1).AddDays(-1.0).ToString("yyyy-MM-dd");
 			this.edtDate.Properties.MaxValue = DateTime.Parse(SavedData.CurPeriod.Insert(4, "-") + "-01").AddMonths(1).AddDays(-1.0);

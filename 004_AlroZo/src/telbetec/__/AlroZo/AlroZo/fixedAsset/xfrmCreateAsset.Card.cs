@@ -162,7 +162,12 @@ namespace Bean.Windows.Forms
                 VID = vid,
                 status = 0,
             };
-            if (!BllFixedAsset.CreateAssets(a, ID, 0))
+            if (changeMode == 1)
+            {
+                a = BllFixedAsset.GetAssets(ID); // 减少 (as the Web/Model copy's UpdateChange): the stored card gets the reduce mode
+                a.fDiffChangeMode = (int)Id(txt_ChangMode);
+            }
+            if (!BllFixedAsset.CreateAssets(a, ID, changeMode))
             {
                 XtraMessageBox.Show("资产卡片保存失败！");
                 return;
@@ -179,6 +184,38 @@ namespace Bean.Windows.Forms
             XtraMessageBox.Show("该资产记录保存成功");
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        // "..." beside 资产类别, 变动方式, 使用状况 and 供应商 (the Beancl copy's Action_Click): the list opens, then the
+        // combo is refilled (the list may have added rows) and shows the chosen item, or the former one on cancel.
+        private void Action_Click(object sender, EventArgs e)
+        {
+            switch (((Control)sender).Name)
+            {
+                case "uiAssAssetType":
+                    Lookup(new xfrmFixeAssetType(), cb_Eocomic, () => BllFixedAsset.GetFixedAsset().Select(a => new BeanComboxItem(a.aName, a.ID.ToString())));
+                    break;
+                case "uiAssChangeMode":
+                    Lookup(new xfrmFixedChangeMode(), txt_ChangMode, () => BllFixedAsset.GetFixedChangeMode(changeMode == 0 ? 0 : 1).Select(m => new BeanComboxItem(m.mName, m.ID.ToString())));
+                    break;
+                case "uiAssUseStatus":
+                    Lookup(new xfrmUsedStatus(), cb_UsedState, () => BllFixedAsset.GetUsedStatus().Select(s => new BeanComboxItem(s.sName, s.ID.ToString())));
+                    break;
+                case "uiAssVendor":
+                    using (xfrmVendor ven = new xfrmVendor())
+                        if (ven.ShowDialog(this) == DialogResult.OK)
+                            txt_Supper.Text = ven.strMemo;
+                    break;
+            }
+        }
+
+        private void Lookup(ListDialogBase list, ComboBoxEdit combo, Func<IEnumerable<BeanComboxItem>> items)
+        {
+            long old = Id(combo);
+            bool ok = list.ShowDialog(this) == DialogResult.OK;
+            Fill(combo, items());
+            Select(combo, ok ? list.ID : old);
+            list.Dispose();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -50,9 +50,9 @@ namespace Bean.Windows.Forms
             this.textEdit5 = new TextEdit { Name = "txtFixedCourse" };
             this.textEdit6 = new TextEdit { Name = "txtOldCourse" };
             this.textEdit7 = new TextEdit { Name = "txtMoneyCourse" };
-            this.beanButtonNew1 = new BeanButtonNew();
-            this.beanButtonNew2 = new BeanButtonNew();
-            this.btnRefersh = new BeanButtonNew();
+            this.beanButtonNew1 = new BeanButtonNew { IsUseTheme = true };
+            this.beanButtonNew2 = new BeanButtonNew { IsUseTheme = true };
+            this.btnRefersh = new BeanButtonNew { IsUseTheme = true };
             this.SuspendLayout();
 
             Control[] basic = { this.txt_Assert_Code, this.textEdit1, this.cb_Eocomic, this.cb_Department, this.cb_UsedState,
@@ -67,6 +67,15 @@ namespace Bean.Windows.Forms
             LayOut(this.groupBox1, basic, basicText);
             LayOut(this.groupBox2, money, moneyText);
             this.groupBox1.Controls.Add(this.cb_Unit);
+            Control[] lookups = { this.cb_Eocomic, this.txt_ChangMode, this.cb_UsedState, this.txt_Supper };
+            string[] lookupNames = { "uiAssAssetType", "uiAssChangeMode", "uiAssUseStatus", "uiAssVendor" };
+            for (int i = 0; i < lookups.Length; i++)
+            {
+                lookups[i].Width -= 32;
+                BeanButtonNew more = new BeanButtonNew { Name = lookupNames[i], IsUseTheme = true, Text = "...", Bounds = new Rectangle(lookups[i].Right + 2, lookups[i].Top, 30, 22) };
+                more.Click += new System.EventHandler(this.Action_Click);
+                lookups[i].Parent.Controls.Add(more);
+            }
             this.txt_Month_Amoorti.Properties.ReadOnly = true;
             this.txt_PRIME_COST.EditValueChanged += new System.EventHandler(this.Amount_EditValueChanged);
             this.txt_Use_Month.EditValueChanged += new System.EventHandler(this.Amount_EditValueChanged);

@@ -1104,7 +1104,7 @@ namespace Bean.Windows.Forms
         }
         private void dgvSummary_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (dgvSummary.SelectedCells[0].ColumnIndex > 3)
+            if (dgvSummary.CurrentCell.ColumnIndex > 3)
             {
                 if (e.Control is DataGridViewTextBoxEditingControl)
                 {
