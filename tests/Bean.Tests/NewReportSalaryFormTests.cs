@@ -104,6 +104,7 @@ namespace Bean.Tests
                 Assert.Equal(new[] { 3.0, 600, 0, 0 }, new[] { "d_amount", "debit", "c_amount", "credit" }.Select(c => Num(lines[0][c])));
                 Assert.Equal(new[] { 0.0, 0, 1, 200 }, new[] { "d_amount", "debit", "c_amount", "credit" }.Select(c => Num(lines[1][c])));
                 Assert.Equal(2, Num(lines[1]["amount"]));
+                Assert.Equal(new[] { 600.0, 400 }, lines.Select(r => Num(r["balance"])));   // no opening balance: 0 + 600 - 200
             }
         }
 
@@ -189,14 +190,14 @@ namespace Bean.Tests
         }
     
         [Fact]
-        public void CashflowStatements_ShowTheRowsOfTheBooksStatement()
+        public void CashflowStatements_ShowTheFiguresOfTheBooksStatement()
         {
             foreach (Form f in new Form[] { new frmCashflowStatement(), new Bean.Windows.Forms.frmReport.frmCashflowDirect() })
                 using (f)
                 {
                     f.Show();
                     var dt = (DataTable)f.Controls.OfType<GridControl>().Single().DataSource;
-                    Assert.Equal("经营活动产生的现金流量净额", dt.Select("rowString = '8'").Single()["name"]);
+                    Assert.Equal(500.0, Convert.ToDouble(dt.Select("rowString = '8'").Single()["EndingBalance"]));   // 经营活动产生的现金流量净额
                 }
         }
     }

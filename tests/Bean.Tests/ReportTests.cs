@@ -14,7 +14,7 @@ namespace Bean.Tests
     /// <summary>
     /// A data folder holding the shipped base dictionary (004_AlroZo/Data/labdb_dic.sql, copied as the first start copies
     /// the program's Data folder), a 企业会计准则 book created from it with opening balances bank 10000 / paid-in capital
-    /// 10000, vouchers 202401 sales 1000 and expenses 300, 202402 sales 500, and the profit-and-loss carry of both months.
+    /// 10000, vouchers 202401 sales 1000 and expenses 300, 202402 sales 500 (bank lines with their cash-flow items), and the profit-and-loss carry of both months.
     /// </summary>
     public class ReportBookFixture : IDisposable
     {
@@ -48,6 +48,13 @@ namespace Bean.Tests
             VoucherBookFixture.Save("202401", 1, ("1002", 1000, 0), ("6001", 0, 1000));
             VoucherBookFixture.Save("202401", 2, ("6602", 300, 0), ("1002", 0, 300));
             VoucherBookFixture.Save("202402", 1, ("1002", 500, 0), ("6001", 0, 500));
+            using (var db = new BeanBodySqlite())   // the bank lines carry their 现金流量类型 item: 07001 sales receipts, 07007 other payments
+            {
+                var item = db.utAuxiliary.Where(a => a.dNum == "07001" || a.dNum == "07007").ToDictionary(a => a.dNum, a => a.ID.ToString());
+                foreach (var l in db.utVoucherList.Where(l => l.cNum == "1002"))
+                    l.auxiID = item[l.debit > 0 ? "07001" : "07007"];
+                db.SaveChanges();
+            }
             SavedData.CurPeriod = "202401";
             Assert.True(BllVoucher.CreateCarry("结转损益", "记", "3", "2024-01-31", "tester"));
             SavedData.CurPeriod = "202402";
@@ -106,6 +113,21 @@ namespace Bean.Tests
             Assert.Equal(new[] { 11200.0, 10000 }, new[] { Num(assets["AssetsNet"]), Num(assets["LiabilitiesNet"]) });   // 期末余额, 年初余额
             Assert.Equal(new[] { 11200.0, 10000 }, new[] { Num(equity["AssetsNet1"]), Num(equity["LiabilitiesNet1"]) });
             Assert.Equal(1200, Num(profit["AssetsNet1"]));
+        }
+
+        [Fact]
+        public void CashflowStatement_SumsTheCashLinesByTheirItem_AndItsNetIncreaseIsTheChangeOfCash()
+        {
+            DataTable cash = new LedgerReport().GetCashflowStatement("202402");
+            Func<string, double[]> row = n => new[] { Num(cash.Select("rowString = '" + n + "'").Single()["EndingBalance"]), Num(cash.Select("rowString = '" + n + "'").Single()["OpeningBalance"]) };
+            Assert.Equal(new[] { 500.0, 1000 }, row("1"));   // 销售商品、提供劳务收到的现金: 本期 202402, 上期 202401
+            Assert.Equal(new[] { 0.0, -300 }, row("7"));     // 支付其他与经营活动有关的现金
+            Assert.Equal(new[] { 10700.0, 10000 }, row("21"));
+            Assert.Equal(new[] { 11200.0, 10700 }, row("22"));
+            double change;
+            using (var db = new BeanBodySqlite())
+                change = db.vwVoucherGLNoCarry.Where(v => (v.cNum == "1001" || v.cNum == "1002") && v.period == "202402").ToList().Sum(v => (v.debit ?? 0) - (v.credit ?? 0));
+            Assert.Equal(change, row("20")[0]);   // 四、现金及现金等价物净增加额
         }
 
         [Fact]

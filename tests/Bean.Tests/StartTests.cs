@@ -28,15 +28,15 @@ namespace Bean.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "BeanStartTests_" + Guid.NewGuid().ToString("N"));
 
-        private static readonly string[][] Chart =
+        /// <summary>The shipped base dictionary (004_AlroZo/Data/labdb_dic.sql), which the first start copies into the data folder.</summary>
+        internal static void CopyDictionary(string dataFolder)
         {
-            new[] { "1001", "库存现金", "借", "1" }, new[] { "1002", "银行存款", "借", "1" }, new[] { "1122", "应收账款", "借", "1" },
-            new[] { "1221", "其他应收款", "借", "1" }, new[] { "1403", "原材料", "借", "1" }, new[] { "1405", "库存商品", "借", "1" },
-            new[] { "1601", "固定资产", "借", "1" }, new[] { "1602", "累计折旧", "贷", "1" }, new[] { "2202", "应付账款", "贷", "2" },
-            new[] { "2211", "应付职工薪酬", "贷", "2" }, new[] { "2221", "应交税费", "贷", "2" }, new[] { "3001", "实收资本", "贷", "4" },
-            new[] { "3103", "本年利润", "贷", "4" }, new[] { "3104", "利润分配", "贷", "4" }, new[] { "5001", "主营业务收入", "贷", "5" },
-            new[] { "5401", "主营业务成本", "借", "5" }, new[] { "5601", "销售费用", "借", "5" }, new[] { "5602", "管理费用", "借", "5" },
-        };
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "004_AlroZo", "Data", "labdb_dic.sql")))
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            Directory.CreateDirectory(Path.Combine(dataFolder, "Data"));
+            File.Copy(Path.Combine(root, "004_AlroZo", "Data", "labdb_dic.sql"), Path.Combine(dataFolder, "Data", "labdb_dic.sql"));
+        }
 
         public void Dispose()
         {
@@ -47,6 +47,7 @@ namespace Bean.Tests
         private void UseDataFolder(string name)
         {
             SavedData.StrPath = Path.Combine(dir, name) + Path.DirectorySeparatorChar;
+            CopyDictionary(SavedData.StrPath);
             Assert.True(Book.InitDataBaseType("access"));
         }
 
@@ -62,14 +63,6 @@ namespace Bean.Tests
         public void DemoBooks_AreMadeByBackup_AndRestoredAtFirstLogin()
         {
             UseDataFolder("maker");
-            using (var dic = new BaseDictionary())
-            {
-                var edition = dic.utCourseEdition.Add(new utCourseEdition { CName = "小企业会计准则" });
-                dic.SaveChanges();
-                foreach (string[] c in Chart)
-                    dic.utBaseCourse.Add(new utBaseCourse { edition = edition.ID, Num = c[0], cName = c[1], toGo = c[2], mType = long.Parse(c[3]) });
-                dic.SaveChanges();
-            }
             CreateTestUser();
             SavedData.UserName = "test";
             Assert.True(Book.CreateDemoBook());
@@ -79,7 +72,7 @@ namespace Bean.Tests
             Directory.CreateDirectory(outDir);
             Assert.True(Book.BackupToBbr(Path.Combine(outDir, "test.bbr"), "", false, demoDb));
             Book.SwitchDataBase(demoDb);
-            CourseBll.SaveCourse(new utCourse { cNum = "100201", cName = "工商银行", cLevel = 2, toGo = "借方", status = 0 });
+            CourseBll.SaveCourse(new utCourse { cNum = "100201", cName = "工商银行", cLevel = 2, toGo = "借", status = 0 });
             Assert.True(Book.BackupToBbr(Path.Combine(outDir, "testBook.bbr"), "", false, demoDb));
 
             // first login on a new machine: the login form restores both files into an empty data folder
@@ -169,6 +162,41 @@ namespace Bean.Tests
             Assert.Equal("test", SavedData.UserName);
             Assert.Contains(Book.EnumBooks(), b => b.ID == SavedData.BookId);
             Assert.StartsWith("@01,", SavedData.UserPower); // the rights the first start gives its groups
+        }
+
+        [Fact]
+        public void BookCreatedInFrmCreateBook_FromTheLoginWindow_IsListed_AndCanBeLoggedInto()
+        {
+            StartTests.CopyDictionary(dir);
+            frmBookLogin login = FirstStartLogin();
+            SavedData.UserName = null; // nobody is logged in at the login window
+
+            // 账套管理 opens frmCreateBook as a dialog: fill it in and press 确定 once it is shown
+            frmCreateBook create = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                create = Application.OpenForms.OfType<frmCreateBook>().FirstOrDefault(f => f.Visible);
+                if (create == null) return;
+                timer.Stop();
+                Field<TextEdit>(create, "txtBooksName").Text = "新建测试账套";
+                Field<TextEdit>(create, "txtShortName").Text = "测试";
+                Field<ComboBoxEdit>(create, "cboCourseEdition").SelectedItem = "企业会计准则";
+                Call(create, "btnOK_Click", null, EventArgs.Empty);
+            };
+            timer.Start();
+            List<string> texts = Answering(() => Call(login, "ucSoftwareSignIn_btServerCfgClick", null, EventArgs.Empty));
+            timer.Dispose();
+            create?.Dispose(); // a dialog left to the finalizer would lay out its disposed owner
+            Assert.Contains(texts, t => t.Contains("新建账套成功"));
+            Assert.Contains(Book.EnumBooks(), b => b.BooksName == "新建测试账套" && b.baseCourse == "企业会计准则");
+
+            // the login window now shows the new book and logs into it
+            Call(login, "ucSoftwareSignIn_btLoginClick", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("新建测试账套", SavedData.BookName);
+            Assert.Contains("6001", CourseBll.GetCourseQuery(0, "").Select(c => c.cNum)); // the 企业会计准则 chart
+            login.Dispose();
         }
 
         [Fact]

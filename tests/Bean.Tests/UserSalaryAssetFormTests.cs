@@ -239,6 +239,32 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void SalaryTypein_OpensTheTaxBrackets_WhereABracketIsEntered()
+        {
+            var typein = FormDriver.Open(new frmSalaryTypein(null, null, null, null));
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>   // each modal window, once up, is driven from the message loop
+            {
+                Form top = Application.OpenForms.Cast<Form>().Last();
+                if (seen.Contains(top.GetType().Name)) return;
+                seen.Add(top.GetType().Name);
+                if (top is frmPersonIndivIncomeSetting)
+                    top.BeginInvoke((Action)(() => { FormDriver.Click(top, "btnAdd"); FormDriver.Click(top, "btnOk"); }));
+                else if (top is frmPersonIndivIncomeEdit)
+                    top.BeginInvoke((Action)(() => { FormDriver.Set(top, "txtLeftMoney", "3000"); FormDriver.Set(top, "txtRightMoney", "12000"); FormDriver.Set(top, "txtTaxRate", "10"); FormDriver.Click(top, "btnSure"); }));
+            };
+            timer.Start();
+            FormDriver.Click(typein, "btnPerInte");
+            timer.Dispose();
+            typein.Close();
+
+            Assert.Equal(new[] { "frmPersonIndivIncomeSetting", "frmPersonIndivIncomeEdit" }, seen);
+            var level = SalaryBll.EnumPersonalIncomeTax().Single();
+            Assert.Equal(new double?[] { 3000, 12000, 10 }, new[] { level.levelMoneyLower, level.levelMoneyUpper, level.taxRate });
+        }
+
+        [Fact]
         public void AssetTypeAndCard_AreDepreciatedForAMonth_AndARerunReplacesTheVoucher()
         {
             SavedData.CurPeriod = "202403";

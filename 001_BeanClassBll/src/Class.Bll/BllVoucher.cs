@@ -41,7 +41,7 @@ namespace Bean.Class.Bll
             DataRow[] drs = dt.Select();
             if (drs.Length > 0)
             {
-                strFullName = drs[0]["fullName"].ToString();
+                strFullName = drs[0]["Text"].ToString();
             }
             string[] arriD = auxi.Split(',');
             for (int i = 0; i < arriD.Length; i++)

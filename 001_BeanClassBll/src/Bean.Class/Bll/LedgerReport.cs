@@ -28,6 +28,7 @@ namespace Bean.Class.Bll
                 int temp = 0;
                 if (int.TryParse(formula, out temp))
                 {
+                    if (Period.StartsWith("补")) return CalculateCashflowLeaf(formula, Period);
                     string PeriodH = Period.Replace("年", "").Replace("月", "");
                     bool Carryover = Period.StartsWith("年");
 

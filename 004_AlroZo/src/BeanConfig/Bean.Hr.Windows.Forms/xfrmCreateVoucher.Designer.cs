@@ -198,6 +198,7 @@ namespace Bean.Windows.Forms
             this.gridEntries.AllowUserToAddRows = false;
             this.gridEntries.AllowUserToResizeRows = false;
             this.gridEntries.RowHeadersWidth = 30;
+            this.gridEntries.RowTemplate.Height = 40;
             this.gridEntries.BackgroundColor = Color.White;
             this.gridEntries.Columns.AddRange(new DataGridViewColumn[] { this.colSummary, this.colCourse, this.colCourseCode, this.colAuxiliary, this.colDebit, this.colCredit });
             this.gridEntries.ContextMenuStrip = this.contextMenu;
@@ -221,6 +222,8 @@ namespace Bean.Windows.Forms
             this.gridTotal.ColumnHeadersVisible = false;
             this.gridTotal.RowHeadersWidth = 30;
             this.gridTotal.ReadOnly = true;
+            this.gridTotal.DefaultCellStyle.SelectionBackColor = Color.White;
+            this.gridTotal.DefaultCellStyle.SelectionForeColor = Color.Black;
             this.gridTotal.BackgroundColor = Color.White;
             this.gridTotal.Columns.AddRange(new DataGridViewColumn[] { this.colTotalCaption, this.colTotalDebit, this.colTotalCredit });
             this.gridTotal.Rows.Add();

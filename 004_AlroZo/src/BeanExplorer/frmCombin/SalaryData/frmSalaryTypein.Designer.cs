@@ -58,6 +58,7 @@ namespace Bean.Windows.Forms.frmSalary
             this.beanButtonNew3 = new BeanButtonNew();
             this.beanButtonNew4 = new BeanButtonNew();
             this.beanButtonNew6 = new BeanButtonNew();
+            this.btnPerInte = new BeanButtonNew();
             TextEdit[] edits = {
                 this.textEdit20 = new TextEdit(), this.textEdit15 = new TextEdit(), this.textEdit14 = new TextEdit(),
                 this.textEdit16 = new TextEdit(), this.textEdit17 = new TextEdit(), this.textEdit18 = new TextEdit(),
@@ -166,6 +167,8 @@ namespace Bean.Windows.Forms.frmSalary
             SetButton(this.beanButtonNew2, "上一个", 188, this.btnPrev_Click);
             SetButton(this.beanButtonNew3, "下一个", 278, this.btnNext_Click);
             SetButton(this.beanButtonNew4, "工资项目", 368, this.btnSalaryItem_Click);
+            SetButton(this.btnPerInte, "个人所得税设置", 458, this.btnPerInte_Click);
+            this.btnPerInte.Width = 120;
 
             this.ClientSize = new Size(1020, 620);
             this.Controls.Add(this.groupControl3);

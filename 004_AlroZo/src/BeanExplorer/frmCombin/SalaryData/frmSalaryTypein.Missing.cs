@@ -194,6 +194,19 @@ namespace Bean.Windows.Forms.frmSalary
             BindSalaryItemCtrls();
             LoadPeriodData();
         }
+
+        private Bean.Windows.Controls.BeanButtonNew btnPerInte;
+
+        // ported from the Project.Client copy (个人所得税设置)
+        private void btnPerInte_Click(object sender, EventArgs e)
+        {
+            if (!SavedData.UserName.Equals("admin") && Convert.ToInt32(SavedData.UserPower.Split('|')[22].Substring(3, 1)) <= 0)
+            {
+                XtraMessageBox.Show("对不起,您无权项设置工资的个人所得税.");
+                return;
+            }
+            new frmPersonIndivIncomeSetting().ShowDialog(this);
+        }
     }
 }
 

@@ -653,7 +653,7 @@ namespace Bean.Class.Bll
             List<T> dataSource = FilterByCodeOrName<T>(course, dt);
             if (dataSource.Count > 0)
             {
-                periodBalance = Convert.ToDouble(dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12980)).GetValue(dataSource[0], null));
+                periodBalance = Convert.ToDouble((typeof(T).GetProperty("creditAccmu") ?? dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12980))).GetValue(dataSource[0], null)); // quantity rows: the year's opening accumulation, not the first period's own postings
             }
             return SumMatchingPeriodValues<T>("credit", period, course, isTerm, dt) + periodBalance;
         }
@@ -665,7 +665,7 @@ namespace Bean.Class.Bll
             List<T> dataSource = FilterByCodeOrName<T>(course, dt);
             if (dataSource.Count > 0)
             {
-                periodBalance = Convert.ToDouble(dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12956)).GetValue(dataSource[0], null));
+                periodBalance = Convert.ToDouble((typeof(T).GetProperty("debitAccmu") ?? dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12956))).GetValue(dataSource[0], null)); // quantity rows: the year's opening accumulation, not the first period's own postings
             }
             return SumMatchingPeriodValues<T>("debit", period, course, isTerm, dt) + periodBalance;
         }
