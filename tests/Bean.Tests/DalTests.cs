@@ -53,7 +53,7 @@ namespace Bean.Tests
                 Assert.Equal(new[] { 30.0, 0.0 }, db.utVoucherList.Where(l => l.VID == voucher.ID).OrderBy(l => l.ID).Select(l => l.debit).ToArray());
                 Assert.Equal("银行存款-工商银行", db.vwCourseWithFullName.Single(c => c.cNum == "100201").fullName);
                 var gl = db.vwVoucherGL.Where(g => g.cNum == "1002").ToList();
-                Assert.Equal(100, gl.Single(g => g.period == "期初余额").debit);
+                Assert.Equal(100, gl.Single(g => g.period == "期初余额").balance);
                 Assert.Equal(30, gl.Single(g => g.period == "202401").debit);
                 Assert.Equal(140, gl.Single(g => g.period == "202402").balance);
             }

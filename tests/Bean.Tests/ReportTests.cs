@@ -131,6 +131,18 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void Ledgers_OfACourseWithAnOpeningBalance_CountItOnce_AndKeepItOutOfTheYearToDate()
+        {
+            DataTable gl = LedgerReport.GetGeneralLegder("202401", "202402", "1002", "1002", 0, 0);   // 期初余额, then 本期合计 / 本年累计 of each month
+            Assert.Equal(new[] { 0.0, 0, 10000, 1000, 300, 10700, 1000, 300, 10700, 500, 0, 11200, 1500, 300, 11200 },
+                gl.Rows.Cast<DataRow>().SelectMany(r => new[] { Num(r["debit"]), Num(r["credit"]), Num(r["balance"]) }));
+            DataTable sl = LedgerReport.GetSubsidiaryLedger("202401", "202402", "1002", "1002", 0, 0);
+            Assert.Equal(10000, Num(sl.Rows[0]["balance"]));
+            Assert.Equal(new[] { 1500.0, 300, 11200 }, new[] { "debit", "credit", "balance" }.Select(c => Num(sl.Rows[sl.Rows.Count - 1][c])));
+            Assert.Equal(10000, Num(LedgerReport.GetGeneralLegder("202402", "202402", "4001", "4001", 0, 0).Rows[2]["balance"]));   // a 贷 course
+        }
+
+        [Fact]
         public void IncomeStatement_ShowsThePeriodAndTheYearToDate()
         {
             DataTable inc = LedgerReport.GetIncomeStatement("202402");

@@ -207,11 +207,11 @@ namespace Bean.Class.Bll
             }
         }
 
-        /// <summary>核算项目明细（科目三栏式）：辅助核算项 auxId 的凭证分录（courseRank = 科目，逗号分隔，或"全部科目"），逐笔结存</summary>
+        /// <summary>核算项目明细（科目三栏式，列名为其表格所绑）：辅助核算项 auxId 的凭证分录（courseRank = 科目，逗号分隔，或"全部科目"），逐笔结存</summary>
         public static DataTable GetAccountItemsDetails(string beginPeriod, string endPeriod, string auxId, string courseRank)
         {
             DataTable dt = new DataTable("AccountItemsDetails");
-            foreach (string c in new[] { "日期", "期", "CredWord", "cAbstract", "收入数量", "发出数量", "balance_Direct", "结存数量", "cNum", "cName", "VID" })
+            foreach (string c in new[] { "cDate", "iPeriod", "CredWord", "cAbstract", "收入数量", "发出数量", "balance_Direct", "结存数量", "cNum", "cName", "xid" })
                 dt.Columns.Add(c, c.EndsWith("数量") ? typeof(double) : typeof(string));
             string[] ranks = courseRank == "全部科目" ? new string[0] : (courseRank ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             try

@@ -73,7 +73,7 @@ namespace Bean.Windows.Forms
             DataTable dt = m_bllVoucher.GetVoucherWord();
             foreach (DataRow dr in dt.Rows)
             {
-                comKind.Properties.Items.Add(dr["VoucherWordValue"].ToString());
+                comKind.Properties.Items.Add(dr["CredentContent"].ToString());
             }
             this.comKind.Text = "任意类型";
             InitScreenValue();

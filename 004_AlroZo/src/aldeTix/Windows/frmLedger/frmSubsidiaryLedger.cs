@@ -777,7 +777,7 @@ namespace Bean.Windows.Forms
             // 
             // colPeriod
             // 
-            this.colPeriod.Caption = "Date";
+            this.colPeriod.Caption = "日期";
             this.colPeriod.DisplayFormat.FormatString = "yyyy-MM-dd";
             this.colPeriod.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colPeriod.FieldName = Bean.Class.Public.Resources.GetString("GeneralDate");
@@ -788,7 +788,7 @@ namespace Bean.Windows.Forms
             // 
             // colContent
             // 
-            this.colContent.Caption = "Course";
+            this.colContent.Caption = "科目";
             this.colContent.FieldName = Bean.Class.Public.Resources.GetString("Content");
             this.colContent.Name = "Course";
             this.colContent.Visible = true;
@@ -797,7 +797,7 @@ namespace Bean.Windows.Forms
             // 
             // colCredWord
             // 
-            this.colCredWord.Caption = "Voucher No.";
+            this.colCredWord.Caption = "凭证字号";
             this.colCredWord.FieldName = Bean.Class.Public.Resources.GetString("GeneralCredWord");
             this.colCredWord.Name = "colCredWord";
             this.colCredWord.Visible = true;
@@ -806,7 +806,7 @@ namespace Bean.Windows.Forms
             // 
             // colSummary
             // 
-            this.colSummary.Caption = "Summary";
+            this.colSummary.Caption = "摘要";
             this.colSummary.FieldName = Bean.Class.Public.Resources.GetString("GeneralSummary");
             this.colSummary.Name = "colSummary";
             this.colSummary.Visible = true;
@@ -815,7 +815,7 @@ namespace Bean.Windows.Forms
             // 
             // colDebit
             // 
-            this.colDebit.Caption = "Debit";
+            this.colDebit.Caption = "借方";
             this.colDebit.DisplayFormat.FormatString = "N2";
             this.colDebit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colDebit.FieldName = Bean.Class.Public.Resources.GetString("GeneralDebitAmount");
@@ -826,7 +826,7 @@ namespace Bean.Windows.Forms
             // 
             // colCredit
             // 
-            this.colCredit.Caption = "Credit";
+            this.colCredit.Caption = "贷方";
             this.colCredit.DisplayFormat.FormatString = "N2";
             this.colCredit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colCredit.FieldName = Bean.Class.Public.Resources.GetString("GeneralCreditAmount");
@@ -839,7 +839,7 @@ namespace Bean.Windows.Forms
             // 
             this.colBalanceDirect.AppearanceCell.Options.UseTextOptions = true;
             this.colBalanceDirect.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colBalanceDirect.Caption = "Direction";
+            this.colBalanceDirect.Caption = "方向";
             this.colBalanceDirect.FieldName = Bean.Class.Public.Resources.GetString("BalanceDirect");
             this.colBalanceDirect.Name = "colBalanceDirect";
             this.colBalanceDirect.Visible = true;
@@ -848,7 +848,7 @@ namespace Bean.Windows.Forms
             // 
             // colBalance
             // 
-            this.colBalance.Caption = "Balance";
+            this.colBalance.Caption = "余额";
             this.colBalance.DisplayFormat.FormatString = "N2";
             this.colBalance.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colBalance.FieldName = Bean.Class.Public.Resources.GetString("Balance");
@@ -859,7 +859,7 @@ namespace Bean.Windows.Forms
             // 
             // colVoucherId
             // 
-            this.colVoucherId.Caption = "Voucher ID";
+            this.colVoucherId.Caption = "凭证ID";
             this.colVoucherId.FieldName = Bean.Class.Public.Resources.GetString("GeneralVoucherIdentifier");
             this.colVoucherId.Name = "colVoucherId";
             // 
@@ -871,7 +871,7 @@ namespace Bean.Windows.Forms
             this.lbTitle.Name = "lbTitle";
             this.lbTitle.Size = new System.Drawing.Size(64, 15);
             this.lbTitle.TabIndex = 2;
-            this.lbTitle.Text = "Course";
+            this.lbTitle.Text = "科目";
             // 
             // panelTitle
             // 
@@ -961,7 +961,7 @@ namespace Bean.Windows.Forms
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(68, 28);
             this.btnSearch.TabIndex = 2;
-            this.btnSearch.Text = "Query";
+            this.btnSearch.Text = "查询";
             this.btnSearch.UseVisualStyleBackColor = false;
             this.btnSearch.Click += new System.EventHandler(this.PeridEnd_Value_Changed);
             // 
@@ -985,7 +985,7 @@ namespace Bean.Windows.Forms
             this.btnBatchOut.Name = "btnBatchOut";
             this.btnBatchOut.Size = new System.Drawing.Size(68, 28);
             this.btnBatchOut.TabIndex = 4;
-            this.btnBatchOut.Text = "Export";
+            this.btnBatchOut.Text = "导出";
             this.btnBatchOut.UseVisualStyleBackColor = false;
             this.btnBatchOut.Click += new System.EventHandler(this.btnBatchOut_Click);
             // 
@@ -999,7 +999,7 @@ namespace Bean.Windows.Forms
             this.lbEndPeriod.Name = "lbEndPeriod";
             this.lbEndPeriod.Size = new System.Drawing.Size(65, 19);
             this.lbEndPeriod.TabIndex = 68;
-            this.lbEndPeriod.Text = "End period";
+            this.lbEndPeriod.Text = "至";
             // 
             // lbBeginPeriod
             // 
@@ -1011,7 +1011,7 @@ namespace Bean.Windows.Forms
             this.lbBeginPeriod.Name = "lbBeginPeriod";
             this.lbBeginPeriod.Size = new System.Drawing.Size(65, 19);
             this.lbBeginPeriod.TabIndex = 67;
-            this.lbBeginPeriod.Text = "Begin period";
+            this.lbBeginPeriod.Text = "会计期间";
             // 
             // bsiBtnPrint
             // 

@@ -542,7 +542,7 @@ namespace Bean.Class.Bll
                 return 0;
             }
 
-            double yearBalance = GetCourseYearBalance(courseCode, StringLookup.StringLookup.mkKFRPdw2B(5574), false)[0];
+            double yearBalance = GetCourseYearBalance(courseCode, "+", false)[0]; // the year-start balance of either direction ("平" gives 0 for 贷 courses)
             double jfValue = ComputeBeginAmount<T>(period, courseCode, isTerm, dt);
             double dfValue = ComputeAccumulatedAmount<T>(period, courseCode, isTerm, dt);
             string type = Convert.ToString(course.GetType().GetProperty("toGo").GetValue(course, null));
