@@ -151,6 +151,40 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void EmployeeMgr_AddsADepartment_AndAnEmployeeInIt()
+        {
+            AuxiliaryBll.InsertAuxiliary(new utAuxiliary { fID = 0, dNum = "01", dMemo = "部门", status = 0 });   // a shipped book has it; frmDepartmentInput numbers under it
+            var dialogs = new List<Form>();
+            using (var f = FormDriver.Open(new frmEmployeeMgr(null, null, null)))
+                try
+                {
+                    FormDriver.OnDialog<frmDepartmentInput>(() => FormDriver.Click(f, "btnDepartment"), d =>
+                    {
+                        dialogs.Add(d);
+                        FormDriver.Set(d, "tedtDepartmentName", "销售部");
+                        FormDriver.Click(d, "btnOk");
+                    });
+                    FormDriver.OnDialog<frmEmployeeInput>(() => FormDriver.Click(f, "btnAdd"), d =>
+                    {
+                        dialogs.Add(d);
+                        FormDriver.Set(d, "txt_EName", "李四");
+                        FormDriver.Set(d, "dt_ReservationDate", "2024-01-01");
+                        FormDriver.F<ComboBoxEdit>(d, "cmbDepartment").EditValue = "销售部";
+                        FormDriver.Click(d, "button_ok");
+                    });
+                    utDepartment dep = DepartmentBll.EnumDepartment().Single(x => x.dName == "销售部");
+                    Assert.Equal(dep.ID, EmployeeBll.EnumEmployee().Single(x => x.eName == "李四").departmentID);
+                    Assert.Equal("销售部", ((IList<utEmployee>)Data(f)).Single(x => x.eName == "李四").departmentName);
+                }
+                finally
+                {
+                    dialogs.ForEach(d => d.Dispose());
+                    foreach (var e in EmployeeBll.EnumEmployee().Where(x => x.eName == "李四").ToList()) EmployeeBll.DeleteEmployee(e.ID);
+                    foreach (var d in DepartmentBll.EnumDepartment().Where(x => x.dName == "销售部").ToList()) DepartmentBll.DeleteDepartment(d.ID);
+                }
+        }
+
+        [Fact]
         public void PersonIndivIncomeSetting_ListsTheBrackets_AndSavesTheDeductionBase()
         {
             using (var f = Open(new frmPersonIndivIncomeSetting()))

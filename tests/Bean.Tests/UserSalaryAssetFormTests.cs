@@ -68,6 +68,7 @@ namespace Bean.Tests
             SavedData.StartDate = "2024-01-01";
             SavedData.Creater = "admin";
             SavedData.UserName = "admin";
+            SavedData.UserPower = "|1111111111";   // as signed in: the voucher forms read it
         }
 
         public void Dispose()
@@ -101,6 +102,21 @@ namespace Bean.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Runs act; the first modal dialog of type T shown meanwhile is given to handle.</summary>
+        public static void OnDialog<T>(Action act, Action<T> handle) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                handle(dialog);
+            };
+            timer.Start();
+            try { act(); } finally { timer.Dispose(); }
         }
 
         /// <summary>Runs act; every message box it shows is answered with answer. Returns the texts shown.</summary>
@@ -247,7 +263,7 @@ namespace Bean.Tests
             timer.Tick += (s, e) =>   // each modal window, once up, is driven from the message loop
             {
                 Form top = Application.OpenForms.Cast<Form>().Last();
-                if (seen.Contains(top.GetType().Name)) return;
+                if (top == typein || seen.Contains(top.GetType().Name)) return;
                 seen.Add(top.GetType().Name);
                 if (top is frmPersonIndivIncomeSetting)
                     top.BeginInvoke((Action)(() => { FormDriver.Click(top, "btnAdd"); FormDriver.Click(top, "btnOk"); }));
@@ -280,7 +296,9 @@ namespace Bean.Tests
             FormDriver.Set(card, "txt_PRIME_COST", "12000");
             FormDriver.Set(card, "txt_Use_Month", "60");
             FormDriver.F<DateEdit>(card, "txt_Date").DateTime = new DateTime(2024, 2, 15);
-            Assert.Contains(FormDriver.Click(card, "beanButtonNew1"), s => s.Contains("保存成功"));
+            List<string> saved = null;   // the new card's voucher is not made here
+            FormDriver.OnDialog<xfrmCreateAFVoucher>(() => saved = FormDriver.Click(card, "beanButtonNew1"), v => v.Close());
+            Assert.Contains(saved, s => s.Contains("保存成功"));
 
             for (int run = 0; run < 2; run++)
             {
@@ -294,6 +312,36 @@ namespace Bean.Tests
             var lines = bll.GetVoucherListByVID(bll.GetVoucherIDByPeriod("202403").Single());
             Assert.Equal(200, lines.Single(l => l.cNum == "6602").debit);
             Assert.Equal(200, lines.Single(l => l.cNum == "1602").credit);
+        }
+
+        [Fact]
+        public void NewAssetCard_OpensItsVoucher_WhoseSaveMakesTheAssetVoucher_LinkedToTheAsset()
+        {
+            SavedData.CurPeriod = "202405";
+            SavedData.CurPeriodStatus = -1;
+            Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "03", aName = "办公设备", encodingType = "BG1", useYear = 3, netSalvage = 0, depreciation = "", status = 0 }));
+            Assert.True(BllFixedAsset.CreateFixedChangeMode(new utChangeMode { mNum = "01", mName = "购入", fID = 0, cNum = "1002", cWord = "记" }));
+            var card = FormDriver.Open(new xfrmCreateAsset());
+            FormDriver.Set(card, "txt_Assert_Code", "A002");
+            FormDriver.Set(card, "textEdit1", "打印机");
+            FormDriver.Set(card, "txt_PRIME_COST", "3000");
+            FormDriver.Set(card, "txt_Use_Month", "36");
+            FormDriver.F<DateEdit>(card, "txt_Date").DateTime = new DateTime(2024, 5, 10);
+            List<string> saved = null;
+            FormDriver.OnDialog<xfrmCreateAFVoucher>(() => saved = FormDriver.Click(card, "beanButtonNew1"), v =>
+            {
+                FormDriver.Click(v, "btnApprove");
+                if (v.DialogResult != DialogResult.OK) v.Close();   // a refused save fails the test, not hangs it
+            });
+
+            Assert.Contains(saved, s => s.Contains("保存成功"));
+            utFixedAssets asset;
+            using (var db = new BeanBodySqlite()) asset = db.utFixedAssets.Single(a => a.fNum == "A002");
+            var bll = new BllVoucher();
+            Assert.Equal("202405", bll.GetVoucherByID(asset.VID)[0].period);
+            var lines = bll.GetVoucherListByVID(asset.VID);
+            Assert.Equal(3000, lines.Single(l => l.cNum == "1601").debit);
+            Assert.Equal(3000, lines.Single(l => l.cNum == "1002").credit);   // 购入's course
         }
 
         [Fact]
