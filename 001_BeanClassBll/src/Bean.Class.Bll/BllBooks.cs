@@ -109,7 +109,7 @@ namespace Bean.Class.Bll
 
                     balance = crs.balance == null ? 0 : (double)crs.balance;
                     startAmount = crs.startAmount == null ? 0 : (double)crs.startAmount;
-                    List<utVoucherList> crsVouchers = uvl.Where(v => v.toGo.Equals(crs.cNum)).ToList<utVoucherList>();
+                    List<utVoucherList> crsVouchers = uvl.Where(v => v.cNum == crs.cNum).ToList<utVoucherList>();
                   
                     double debitAccmuNew = 0.0, creditAccmuNew = 0.0, creditAmountNew = 0.0;
                     foreach (utVoucherList uvlis in crsVouchers)
