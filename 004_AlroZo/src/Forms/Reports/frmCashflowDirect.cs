@@ -1,53 +1,18 @@
-using System;
-using Bean.Class.Bll;
-using Bean.Class.Public;
-using Bean.Windows.Controls;
-using Bean.Windows.Forms.PrintSystem;
-using DevExpress.XtraEditors;
+using Bean.Windows.Forms;
 
 namespace Bean.Windows.Forms.frmReport
 {
     /// <summary>
-    /// 直接法现金流量表：行次来自 utCashflowStatement
+    /// 直接法现金流量表：行次来自 utCashflowStatement（直接法格式），取数同现金流量表
     /// </summary>
-    public partial class frmCashflowDirect : XtraForm
+    public class frmCashflowDirect : frmCashflowStatement
     {
-        private const string Title = "直接法现金流量表";
-        private Printer m_printer = new Printer(ReportType.CashflowStatement);
+        protected override string Title { get { return "直接法现金流量表"; } }
 
         public frmCashflowDirect()
         {
-            LoadingWait.CreateWaitDialog();
-            InitializeComponent();
-            ReportFormCommon.InitPeriodSpins(m_spnPeriod);
-            ReportFormCommon.InitPrintButton(m_drpPrint, m_gridControl, m_printer, ReportType.CashflowStatement, () => Title);
-            UpdateDataSource();
-        }
-
-        private void UpdateDataSource()
-        {
-            // 现金流量项目行的取数（按凭证的现金流量类型）尚无 Bll 入口（REQUESTS.md）：暂按 utCashflowStatement 的公式取数
-            m_gridControl.DataSource = new LedgerReport().GetCashflowStatement(ReportFormCommon.Period(m_spnPeriod));
-            m_printer.SetReportPeiod(string.Format("{0}年{1}月", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Value));
-        }
-
-        private void m_btnQuery_Click(object sender, EventArgs e)
-        {
-            LoadingWait.CreateWaitDialog();
-            UpdateDataSource();
-            LoadingWait.CloseWaitDialog();
-        }
-
-        private void m_btnExport_Click(object sender, EventArgs e)
-        {
-            ReportFormCommon.Export(this, m_gridControl, ReportType.CashflowStatement, Title,
-                string.Format("{0}年{1}月", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Value));
-        }
-
-        private void frmCashflowDirect_Load(object sender, EventArgs e)
-        {
-            OperateLogBll.CallOperateLog(OperatingFunctionType.现金流量表.ToString(), OperateContent.进入.ToString(), OperateResult.成功.ToString());
-            LoadingWait.CloseWaitDialog();
+            this.Name = "frmCashflowDirect";
+            this.Text = Title;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Bean.Windows.Forms
     /// </summary>
     public partial class frmCashflowStatement : XtraForm
     {
-        private const string Title = "现金流量表";
+        protected virtual string Title { get { return "现金流量表"; } }
         private Printer m_printer = new Printer(ReportType.CashflowStatement);
 
         public frmCashflowStatement()
