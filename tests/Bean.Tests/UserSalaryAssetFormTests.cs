@@ -223,19 +223,26 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void SalaryMonthForTwoEmployees_IsAllocatedIntoASalaryVoucher()
+        public void SalaryMonthForTwoEmployees_GetsInsuranceAndTax_AndIsAllocatedIntoASalaryVoucher()
         {
             SavedData.CurPeriod = "202402";
+            SalaryBll.UpdatePersonIndivIncomeBase(5000);   // 个税起征点
+            SalaryBll.AddPersonalIncomTaxLevel(new utPersonalIncomeTax { levelMoneyLower = 0, levelMoneyUpper = 3000, taxRate = 0.03 });
             var typein = FormDriver.Open(new frmSalaryTypein(null, null, null, null));
             var view = FormDriver.F<GridView>(typein, "gridView1");
             foreach (var (row, money) in new[] { (0, "5000"), (1, "6000") })
             {
                 view.FocusedRowHandle = row;
                 FormDriver.Set(typein, "textEdit20", money);
-                FormDriver.Set(typein, "txtEndowmentBase", "0");
+                if (row == 0) FormDriver.Set(typein, "txtMedicalBase", "3000");   // the next employee starts from 0
                 FormDriver.Click(typein, "beanButtonNew1");
             }
             typein.Close();
+            var month = SalaryBll.GetEmployeeSalaryByPeriod("202402");
+            Func<int, double[]> item = n => month.Select(s => SalaryBll.GetSalaryAmount(s.ID, true).Single(a => a.SalaryItemId == n + 1).money).ToArray();
+            Assert.Equal(new[] { 3000.0, 0 }, month.Select(s => s.medicalBase));
+            Assert.Equal(new[] { 60.0, 0 }, item(SalaryBll.MedicareNum));           // 3000 x 2%
+            Assert.Equal(new[] { 0, 30.0 }, item(SalaryBll.PersonIndivNum));        // (6000 - 5000) x 3%
             Assert.Equal(11000, DepartmentBll.EnumDepartment().Sum(d => SalaryBll.CalcuDepartSalaryAmountSum(d.ID, SalaryBll.ShouldPayNum + 1, "202402")));
 
             var alloc = FormDriver.Open(new frmSalaryAlloc(null, null));
@@ -276,7 +283,7 @@ namespace Bean.Tests
             typein.Close();
 
             Assert.Equal(new[] { "frmPersonIndivIncomeSetting", "frmPersonIndivIncomeEdit" }, seen);
-            var level = SalaryBll.EnumPersonalIncomeTax().Single();
+            var level = SalaryBll.EnumPersonalIncomeTax().Last();
             Assert.Equal(new double?[] { 3000, 12000, 10 }, new[] { level.levelMoneyLower, level.levelMoneyUpper, level.taxRate });
         }
 

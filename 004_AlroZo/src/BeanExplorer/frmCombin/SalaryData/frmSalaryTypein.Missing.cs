@@ -1,6 +1,7 @@
 // Members of frmSalaryTypein that no copy of this build holds: IsEditStatus/SaveSalary and EditStatusList ported from
 // the bc copy (bc/frmSalary/frmSalaryTypein.cs), and the methods the constructor and Load call
-// (ResetSocialRateSet, LimitCtrlsForBS, LoadOnDutyEmployee, BindSalaryItemCtrls) with the designer's handlers.
+// (ResetSocialRateSet, LimitCtrlsForBS, LoadOnDutyEmployee, BindSalaryItemCtrls) with the designer's handlers;
+// initShouldNum and InsuranceSubisdy are ported from the Project.Client copy onto this build's controls.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -75,6 +76,10 @@ namespace Bean.Windows.Forms.frmSalary
                 te.Validating += (s, e) => e.Cancel = !PubFuction.DecimalOK(((TextEdit)s).Text, true, 0, 9999999999.99, 13, false);
             }
             this.numDailyDays.ValueChanged += SalaryEdit_EditValueChanged;
+            foreach (TextEdit te in new[] { this.txtEndowmentBase, this.txtMedicalBase, this.txtUnemployedBase, this.txtFundBase })
+            {
+                te.EditValueChanged += (s, e) => InsuranceSubisdy((TextEdit)s);
+            }
         }
 
         /// <summary>
@@ -122,20 +127,70 @@ namespace Bean.Windows.Forms.frmSalary
                 bool used = items.TryGetValue(i + 1, out item) && item.status == 1;
                 if (item != null) this.layoutDynItems[i].Text = item.siName;
                 this.layoutDynItems[i].Visible = used;
-                this.bsTbs[i].Visible = used;
+                this.bsTbs[i].Visible = this.bsTbs[i].Enabled = used;
             }
             this.layoutControl1.Arrange();
+        }
+
+        private double Money(int i)
+        {
+            double m; double.TryParse(this.bsTbs[i].Text, out m); return m;
         }
 
         // 应发合计 = 工资项 1..6，扣款合计 = 社保、公积金、扣款与个税（7..13），实发 = 应发 - 扣款
         private void CalcuSalaryTotals()
         {
-            Func<int, double> money = i => { double m; double.TryParse(this.bsTbs[i].Text, out m); return m; };
+            Func<int, double> money = Money;
+            initShouldNum();
             double should = Enumerable.Range(SalaryBll.Salary1Num, 6).Sum(money);
             double deduct = Enumerable.Range(SalaryBll.EndowmentNum, 7).Sum(money);
             this.bsTbs[SalaryBll.ShouldPayNum].EditValue = should;
             this.bsTbs[SalaryBll.DeductPayNum].EditValue = deduct;
             this.bsTbs[SalaryBll.TakePayNum].EditValue = should - deduct;
+        }
+
+        // 个税 = (应发 - 个税以外的扣款 - 起征点) × 税率 - 速算扣除数
+        private void initShouldNum()
+        {
+            //初始化个税计算基数
+            List<utPersonalIncomeTax> TaxList = SalaryBll.EnumPersonalIncomeTax();
+            if (TaxList == null || TaxList.Count == 0) return;
+            TextEdit txtAcIncomeTax = this.bsTbs[SalaryBll.PersonIndivNum];
+            double taxIncome = Enumerable.Range(SalaryBll.Salary1Num, 6).Sum(i => Money(i)); //总收入
+            double Income = Enumerable.Range(SalaryBll.EndowmentNum, 7).Sum(i => Money(i));
+            double ac1_income = taxIncome - Income + Money(SalaryBll.PersonIndivNum) - SalaryBll.GetPersonIndivIncomeBase(); //税基
+            if (ac1_income.CompareTo(0) <= 0)
+            {
+                txtAcIncomeTax.EditValue = 0d;
+                return;
+            }
+            //计算个税
+            utPersonalIncomeTax taxRate = SalaryBll.GetPersonalIncomeTaxByMoney(ac1_income);
+            if (taxRate == null)
+            {
+                txtAcIncomeTax.EditValue = 0d;
+                return;
+            }
+            txtAcIncomeTax.EditValue = ac1_income * taxRate.taxRate - taxRate.quickCalNum;
+        }
+
+        // 保险 = 基数 × 费率：费率 1..4（养老、医疗、失业、公积金）对应工资项 7..10
+        private void InsuranceSubisdy(TextEdit t)
+        {
+            int n = Array.IndexOf(new[] { this.txtEndowmentBase, this.txtMedicalBase, this.txtUnemployedBase, this.txtFundBase }, t);
+            TextEdit per = this.bsTbs[SalaryBll.EndowmentNum + n];
+            if (string.IsNullOrEmpty(t.Text))
+            {
+                per.EditValue = 0d;
+                return;
+            }
+            List<utSocialRate> rateList = SalaryBll.EnumSocialRate();
+            if (rateList == null || rateList.Count == 0) return;
+            utSocialRate r = rateList.Where(a => a.ID == n + 1).FirstOrDefault();
+            if (r != null && per.Enabled)
+            {
+                per.EditValue = Convert.ToDouble(t.Text) * r.rate;
+            }
         }
 
         private void Filter_SelectedIndexChanged(object sender, EventArgs e)

@@ -438,7 +438,7 @@ namespace Bean.Windows.Forms.frmSalary
             }
             this.txtFundBase.EditValue = 0.00;
             //保险
-            this.textEdit13.EditValue = 0.00;
+            this.txtMedicalBase.EditValue = 0.00;
             this.txtEndowmentBase.EditValue = 0.00;
             this.txtUnemployedBase.EditValue = 0.00;
         }
