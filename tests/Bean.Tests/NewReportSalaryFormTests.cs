@@ -130,6 +130,7 @@ namespace Bean.Tests
             {
                 var info = ((IList<SalaryProcessInfo>)Data(f)).Single();
                 Assert.Equal(new[] { 8500, 740, 7760.0 }, new[] { info.shouldSalary, info.deductSalary, info.takeSalary });
+                Assert.Equal("项目9", FormDriver.F<DevExpress.XtraGrid.Columns.GridColumn>(f, "colunemployedDeduct").Caption);   // as 工资数据录入 names the item
             }
             using (var f = Open(new frmPersonIndivIncomeReport(), 1))
             {

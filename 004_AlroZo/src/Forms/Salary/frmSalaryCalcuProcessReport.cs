@@ -31,12 +31,13 @@ namespace Bean.Windows.Forms.frmSalary
             ReportFormCommon.InitPrintButton(m_drpPrint, m_gridControl, m_printer, 0, () => Title);
         }
 
-        /// <summary>工资项目1-6 的列标题取工资项目的名称</summary>
+        /// <summary>工资项目1-6 与各扣款（工资项目7-13）的列标题取工资项目的名称，与工资数据录入一致</summary>
         private void frmSalaryCalcuProcessReport_Load(object sender, EventArgs e)
         {
             OperateLogBll.CallOperateLog("工资管理", "应付工资汇总表", "成功");
             List<utSalaryItem> items = (SalaryBll.EnumSalaryItem() ?? new List<utSalaryItem>()).OrderBy(a => a.ID).ToList();
-            GridColumn[] salaryCols = { colsalary1, colsalary2, colsalary3, colsalary4, colsalary5, colsalary6 };
+            GridColumn[] salaryCols = { colsalary1, colsalary2, colsalary3, colsalary4, colsalary5, colsalary6,
+                colendowmentDeduct, colmedicalDeduct, colunemployedDeduct, colfundDeduct, colcheckinDeduct, colotherDeduct, colpersonIndivTax };
             for (int i = 0; i < salaryCols.Length; i++)
             {
                 if (i < items.Count && !string.IsNullOrEmpty(items[i].siName))
