@@ -193,8 +193,9 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void User_ChangesOwnPasswordAndQuestion()
+        public void User_ChangesOwnPasswordAndQuestion_AndTheOpenUserPageResetsIt()
         {
+            var users = FormDriver.Open(new xfrmUser());   // 管理用户 (admin), opened before the change
             SavedData.UserName = "王五";
             var form = FormDriver.Open(new frmModifyBookPwd(0) { userName = "王五" });
             FormDriver.Set(form, "txtPwd", "");
@@ -208,6 +209,14 @@ namespace Bean.Tests
             Assert.True(BllUsers.Login("王五", "abc123"));
             Assert.False(BllUsers.Login("王五", ""));
             Assert.Equal("上海", new BllUsers().GetUser("王五").answer);
+
+            var tree = FormDriver.F<TreeView>(users, "userTree");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Single(n => n.Text == "王五");
+            FormDriver.Click(users, "btnOperator");
+            Assert.Contains("重置成功", FormDriver.Click(users, "btnNameOk").Single());
+            users.Close();
+            Assert.True(BllUsers.Login("王五", ""));
+            Assert.False(BllUsers.Login("王五", "abc123"));
         }
 
         [Fact]

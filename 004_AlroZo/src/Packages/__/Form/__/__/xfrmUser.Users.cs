@@ -118,7 +118,8 @@ namespace Bean.Windows.Forms
             TreeNode node = this.userTree.SelectedNode;
             if (this.bllEditype == BflEditType.Oper)
             {
-                if (node != null && node.Level != 0 && this.bllUsers.CreateUser(new utUsers { ID = int.Parse(node.Tag.ToString()), passWord = "" }))
+                // a fresh context: the tab's own still holds the password as it was when the tab opened
+                if (node != null && node.Level != 0 && new BllUsers().CreateUser(new utUsers { ID = int.Parse(node.Tag.ToString()), passWord = "" }))
                 {
                     OperateLogBll.CallOperateLog("权限管理", "重置", "重置用户密码：" + node.Text);
                     XtraMessageBox.Show("重置成功");
