@@ -20,9 +20,10 @@ using Xunit;
 namespace Bean.Tests
 {
     /// <summary>
-    /// The demo books that the login form restores when there is no book (Data/test.bbr, Data/testBook.bbr) are made
-    /// here by the program's own code: a book created from a course edition, then Book.BackupToBbr. With the
-    /// environment variable BEAN_DEMO_OUT set to a folder (004_AlroZo/Data), the files are written there.
+    /// The demo books that the login form restores when there is no book (Data/test.bbr 导入科目, Data/testBook.bbr
+    /// 导入示例数据) are made here by the program's own code: books created from a course edition (the second with a few
+    /// example vouchers), then Book.BackupToBbr. With the environment variable BEAN_DEMO_OUT set to a folder
+    /// (004_AlroZo/Data), the files are written there.
     /// </summary>
     public class StartTests : IDisposable
     {
@@ -67,13 +68,23 @@ namespace Bean.Tests
             SavedData.UserName = "test";
             Assert.True(Book.CreateDemoBook());
             Assert.True(Book.CreateBook("演示账套", "示例软件有限公司", "", "CNY", "2024", "1", "小企业会计准则", false));
-            string demoDb = Book.FindBookByName("演示账套").dataName;
+            Assert.True(Book.CreateBook("示例账套", "示例软件有限公司", "", "CNY", "2024", "1", "小企业会计准则", false));
             string outDir = Environment.GetEnvironmentVariable("BEAN_DEMO_OUT") ?? Path.Combine(dir, "out");
             Directory.CreateDirectory(outDir);
-            Assert.True(Book.BackupToBbr(Path.Combine(outDir, "test.bbr"), "", false, demoDb));
-            Book.SwitchDataBase(demoDb);
-            CourseBll.SaveCourse(new utCourse { cNum = "100201", cName = "工商银行", cLevel = 2, toGo = "借", status = 0 });
-            Assert.True(Book.BackupToBbr(Path.Combine(outDir, "testBook.bbr"), "", false, demoDb));
+            Assert.True(Book.BackupToBbr(Path.Combine(outDir, "test.bbr"), "", false, Book.FindBookByName("演示账套").dataName));
+            string exampleDb = Book.FindBookByName("示例账套").dataName;
+            Book.SwitchDataBase(exampleDb);
+            var examples = new[]
+            {
+                new[] { ("收到投资款", "1002", 100000.0, 0.0), ("收到投资款", "3001", 0, 100000) },
+                new[] { ("提取备用金", "1001", 5000.0, 0.0), ("提取备用金", "1002", 0, 5000) },
+                new[] { ("购买办公用品", "5602", 800.0, 0.0), ("购买办公用品", "1001", 0, 800) },
+                new[] { ("销售商品", "1122", 11300.0, 0.0), ("销售商品", "5001", 0, 10000), ("销项税额", "2221", 0, 1300) },
+            };
+            for (int no = 1; no <= examples.Length; no++)
+                Assert.True(BllVoucher.CreateVoucher(new utVoucher { cWord = "记", cNo = no, period = "202401", billDate = new DateTime(2024, 1, 5 * no), createDate = DateTime.Now, creater = "test", status = 0, type = 0 },
+                    examples[no - 1].Select(l => new utVoucherList { summary = l.Item1, cNum = l.Item2, debit = l.Item3, credit = l.Item4 }).ToList()));
+            Assert.True(Book.BackupToBbr(Path.Combine(outDir, "testBook.bbr"), "", false, exampleDb));
 
             // first login on a new machine: the login form restores both files into an empty data folder
             UseDataFolder("user");
@@ -82,9 +93,9 @@ namespace Bean.Tests
             Assert.Equal(0, Book.RecoverFromBbr(Path.Combine(outDir, "test.bbr"), "", ""));
             Assert.Equal(0, Book.RecoverFromBbr(Path.Combine(outDir, "testBook.bbr"), "", ""));
             var books = Book.EnumBooks();
-            Assert.Equal(2, books.Count);
+            Assert.Equal(new[] { "演示账套", "示例账套" }, books.Select(b => b.BooksName));
             Book.SwitchDataBase(books[1].dataName);
-            Assert.Contains("100201", CourseBll.GetCourseQuery(0, "").Select(c => c.cNum));
+            Assert.Equal(4, new BllVoucher().GetVoucherIDByPeriod("202401").Count);
         }
     }
 
