@@ -4,7 +4,9 @@ using System.Windows.Forms;
 
 namespace Bean.Windows.Controls
 {
-    /// <summary>A small borderless "please wait" window shown while a form loads or works.</summary>
+    /// <summary>A small borderless "please wait" window shown while a form loads or works. It covers work done on the UI
+    /// thread: it goes when CloseWaitDialog is called, and at the latest when that thread's message loop is idle again, so an
+    /// exception that skips the caller's CloseWaitDialog does not leave it on screen.</summary>
     public static class LoadingWait
     {
         private const string DefaultCaption = "数据正在加载中...";
@@ -38,9 +40,28 @@ namespace Bean.Windows.Controls
             waitForm = null;
             if (form.IsDisposed) return;
             if (form.InvokeRequired)
-                form.BeginInvoke(new Action(form.Close));
+                form.BeginInvoke(new Action(() => Discard(form)));
             else
-                form.Close();
+                Discard(form);
+        }
+
+        /// <summary>Hides and disposes the window: Mono ignores Close on a disabled form, and a window shown before a modal
+        /// dialog (the login window, for one) is disabled while that dialog runs.</summary>
+        private static void Discard(Form form)
+        {
+            Application.Idle -= OnIdle;
+            if (form.IsDisposed) return;
+            form.Hide();
+            form.Dispose();
+        }
+
+        /// <summary>The UI thread waits for messages again: the work the window covered has ended, or stopped at an exception.</summary>
+        private static void OnIdle(object sender, EventArgs e)
+        {
+            Form form = waitForm;
+            if (form != null && !form.IsDisposed && form.InvokeRequired) return; // another thread's loop
+            CloseWaitDialog();
+            Application.Idle -= OnIdle;
         }
 
         private static void Show(Point? location)
@@ -72,6 +93,8 @@ namespace Bean.Windows.Controls
             waitForm.Paint += (s, e) => e.Graphics.DrawRectangle(Pens.Silver, 0, 0, ((Form)s).Width - 1, ((Form)s).Height - 1);
             waitForm.Show();
             waitForm.Update();
+            Application.Idle -= OnIdle;
+            Application.Idle += OnIdle;
         }
 
         private static void Run(Action action)

@@ -158,10 +158,14 @@ namespace Bean.Windows.Controls
             if (hoverClose || hoverMini) { hoverClose = hoverMini = false; Invalidate(); }
         }
 
+        /// <summary>From the finalizer (disposing false) nothing is touched: Form.Dispose would reset the owner there, whose
+        /// font may be finalized already, and an exception on the finalizer thread ends the program. A form holds nothing
+        /// unmanaged that its finalizer must free.</summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing) MyFormTheme.ThemeChanged -= OnThemeChanged;
-            base.Dispose(disposing);
+            if (!disposing) return;
+            MyFormTheme.ThemeChanged -= OnThemeChanged;
+            base.Dispose(true);
         }
     }
 }

@@ -49,10 +49,12 @@ namespace MyForm
                 e.Graphics.FillRectangle(b, 0, 0, ClientSize.Width, BandHeight);
         }
 
+        /// <summary>From the finalizer (disposing false) nothing is touched: Form.Dispose would reset the owner there (see SkinMain).</summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Common.MyFormTheme.ThemeChanged -= OnThemeChanged;
-            base.Dispose(disposing);
+            if (!disposing) return;
+            Common.MyFormTheme.ThemeChanged -= OnThemeChanged;
+            base.Dispose(true);
         }
     }
 }

@@ -95,8 +95,8 @@ namespace DevExpress.Utils
             object v = value;
             if (v is string s)
             {
-                if (FormatType == FormatType.Numeric && decimal.TryParse(s, out var d)) v = d;
-                else if (FormatType == FormatType.DateTime && DateTime.TryParse(s, out var dt)) v = dt;
+                // a numeric format shows numbers only (DevExpress): a code held as text, such as an account "5602", stays as it is
+                if (FormatType == FormatType.DateTime && DateTime.TryParse(s, out var dt)) v = dt;
                 else return s;
             }
             try { return FormatString.Contains("{0") ? string.Format(FormatString, v) : string.Format("{0:" + FormatString + "}", v); }

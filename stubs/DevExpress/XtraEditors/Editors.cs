@@ -19,14 +19,41 @@ namespace DevExpress.XtraEditors
     {
         internal static bool IsNumber(object v) => v is decimal || v is double || v is float || v is int || v is long || v is short || v is byte;
 
+        // A numeric "p" mask edits a fraction in percent: 3 typed is 0.03, shown as 3.00 %.
+        internal static bool IsPercent(MaskProperties m) => m.MaskType == MaskType.Numeric && Regex.IsMatch(m.EditMask ?? "", @"^[pP]\d*$");
+
         // Value for typed text: keeps the numeric type of the previous value (or decimal under a numeric mask).
-        internal static object Parse(string text, object old, MaskType mask)
+        internal static object Parse(string text, object old, MaskProperties mask)
         {
-            Type t = IsNumber(old) ? old.GetType() : mask == MaskType.Numeric ? typeof(decimal) : null;
+            bool pct = IsPercent(mask);
+            Type t = IsNumber(old) ? old.GetType() : mask.MaskType == MaskType.Numeric ? typeof(decimal) : null;
             if (t == null) return text;
+            if (pct && t != typeof(double) && t != typeof(float)) t = typeof(decimal);
             string s = text.Replace(",", "").Replace("%", "").Trim();
             if (s == "") s = "0";
-            return decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? Convert.ChangeType(d, t) : (object)text;
+            if (!decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) return text;
+            return Convert.ChangeType(pct ? d / 100 : d, t);
+        }
+
+        // The text a value is edited as: the plain number (in percent under a "p" mask), without the display format.
+        internal static string EditText(object v, MaskProperties mask)
+        {
+            if (v == null || v == DBNull.Value) return "";
+            if (IsNumber(v) && IsPercent(mask)) return (Convert.ToDecimal(v) * 100).ToString("0.############", CultureInfo.CurrentCulture);
+            return Convert.ToString(v, CultureInfo.CurrentCulture);
+        }
+
+        // Mono's combo draws no item text in its drop-down when the font is taller than the item rows it keeps (a 9 pt font,
+        // for one): the combos draw their items themselves, in rows the height of their font.
+        internal static void OwnerDrawItems(ComboBox c) { c.DrawMode = DrawMode.OwnerDrawFixed; FitItemHeight(c); }
+        internal static void FitItemHeight(ComboBox c) => c.ItemHeight = Math.Max(15, c.Font.Height + 2);
+        internal static void DrawItem(ComboBox c, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < c.Items.Count)
+                TextRenderer.DrawText(e.Graphics, c.GetItemText(c.Items[e.Index]), e.Font ?? c.Font, e.Bounds, c.Enabled ? e.ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis);
+            e.DrawFocusRectangle();
         }
 
         // Whether text can still become a match of a regular-expression mask (fixed counts relaxed to "up to").
@@ -44,7 +71,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox, IRepositoryOwner
     {
         object editValue;
-        bool syncing;
+        bool syncing, editing;
         readonly RepositoryItemTextEdit props;
 
         public TextEdit()
@@ -75,10 +102,45 @@ namespace DevExpress.XtraEditors
             OnEditValueChanged();
         }
 
-        void ShowValue(object v)
+        void ShowValue(object v) => ShowText(editing ? EditHelper.EditText(v, props.Mask) : props.FormatValue(v));
+
+        void ShowText(string text)
         {
             syncing = true;
-            try { base.Text = props.FormatValue(v); } finally { syncing = false; }
+            try { base.Text = text; } finally { syncing = false; }
+        }
+
+        // Shows the display format (e.g. "10 mm", "3.00 %") of a value that is not a string.
+        bool ShowsDisplayText => !editing && !syncing && editValue != null && editValue != DBNull.Value && !(editValue is string) && base.Text.Length > 0;
+
+        // Text is the edit text (DevExpress): the number, not the display text with its suffix; the box shows the display text while not edited.
+        public override string Text
+        {
+            get => ShowsDisplayText && base.Text == props.FormatValue(editValue) ? EditHelper.EditText(editValue, props.Mask) : base.Text;
+            set
+            {
+                string before = base.Text;
+                bool was = syncing;
+                syncing = true; // the base setter compares with Text: it must see the box's own text
+                try { base.Text = value; } finally { syncing = was; }
+                if (!syncing && base.Text != before) SetEditValue(EditHelper.Parse(base.Text, editValue, props.Mask), true);
+                if (ShowsDisplayText) ShowValue(editValue);
+            }
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            bool shown = ShowsDisplayText && base.Text == props.FormatValue(editValue);
+            editing = true;
+            if (shown) ShowValue(editValue);
+            base.OnGotFocus(e);
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            editing = false;
+            if (ShowsDisplayText) ShowValue(editValue);
+            base.OnLostFocus(e);
         }
 
         protected virtual void OnEditValueChanged()
@@ -90,7 +152,7 @@ namespace DevExpress.XtraEditors
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (!syncing) SetEditValue(EditHelper.Parse(Text, editValue, props.Mask.MaskType), true);
+            if (!syncing) SetEditValue(EditHelper.Parse(base.Text, editValue, props.Mask), true);
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -150,7 +212,10 @@ namespace DevExpress.XtraEditors
             props.Owner = this;
             props.Items.Owner = this;
             props.Appearance.Changed += (s, e) => props.Appearance.ApplyTo(this);
+            EditHelper.OwnerDrawItems(this);
         }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); EditHelper.FitItemHeight(this); }
+        protected override void OnDrawItem(DrawItemEventArgs e) { EditHelper.DrawItem(this, e); base.OnDrawItem(e); }
         public RepositoryItemComboBox Properties => props;
         public object StyleController { get; set; }
         public event EventHandler EditValueChanged;
@@ -205,6 +270,8 @@ namespace DevExpress.XtraEditors
 
     public class DateEdit : DateTimePicker, IRepositoryOwner
     {
+        // Mono's picker keeps its drop-down calendar here; a day clicked there is a pick even when the picker has no focus.
+        static readonly System.Reflection.FieldInfo CalendarField = typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         bool appliedReadOnly;
         bool isNull;
         readonly RepositoryItemDateEdit props = new RepositoryItemDateEdit();
@@ -214,6 +281,23 @@ namespace DevExpress.XtraEditors
             props.Owner = this;
             Format = DateTimePickerFormat.Custom;
             SyncProperties();
+            if (CalendarField?.GetValue(this) is MonthCalendar calendar) calendar.DateSelected += (s, e) => OnDatePicked();
+            if (CalendarFamily.Value != null) CalendarFont = new Font(CalendarFamily.Value, 9F);
+        }
+
+        // Mono's calendar leaves its day cells blank in the DejaVu Sans that stands for the default font here (the text is
+        // taller than the cells it measures): the drop-down calendar uses a Chinese font when one is installed.
+        static readonly Lazy<string> CalendarFamily = new Lazy<string>(() =>
+            new[] { "Microsoft YaHei", "微软雅黑", "SimSun", "Noto Sans CJK SC", "WenQuanYi Micro Hei", "Droid Sans Fallback" }
+                .FirstOrDefault(n => FontFamily.Families.Any(f => f.Name == n)));
+
+        // A day picked from the calendar ends the empty state, also when it is the day the picker already held.
+        void OnDatePicked()
+        {
+            if (!isNull || props.ReadOnly) return;
+            SetNull(false);
+            OnTextChanged(EventArgs.Empty);
+            OnEditValueChanged();
         }
         public RepositoryItemDateEdit Properties => props;
         public object StyleController { get; set; }
@@ -413,7 +497,10 @@ namespace DevExpress.XtraEditors
         {
             props.Owner = this;
             DropDownStyle = ComboBoxStyle.DropDownList;
+            EditHelper.OwnerDrawItems(this);
         }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); EditHelper.FitItemHeight(this); }
+        protected override void OnDrawItem(DrawItemEventArgs e) { EditHelper.DrawItem(this, e); base.OnDrawItem(e); }
         public RepositoryItemLookUpEdit Properties => props;
         public object StyleController { get; set; }
         public event EventHandler EditValueChanged;

@@ -198,6 +198,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         object pendingValue;
         bool hasPending;
         int dirtyRow = -1;
+        bool rebuilding;
         GridViewAppearances appearance;
         GridOptionsView optionsView;
 
@@ -298,6 +299,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             object src = GridControl.DataSource;
             if (Columns.Count == 0 && src != null && OptionsBehavior.AutoPopulateColumns && SourceFields(src).Any()) { PopulateColumns(); return; }
             int focus = FocusedRowHandle;
+            bool wasRebuilding = rebuilding;
+            rebuilding = true; // an edit that ends while the columns and rows are rebuilt is no user's edit
             g.SuspendLayout();
             try
             {
@@ -306,11 +309,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.Columns.Clear();
                 int levels = HeaderBandLevels;
                 foreach (var c in OrderedColumns()) g.Columns.Add(MakeHost(c, src));
-                int colH = ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : 24;
+                int colH = OptionsView.ShowColumnHeaders ? (ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : 24) : 0;
                 g.ColumnHeadersHeight = Math.Max(4, colH + levels * BandRowHeight);
                 if (!ReferenceEquals(g.DataSource, src)) { LastFocused = GridControl.InvalidRowHandle; g.DataSource = null; g.DataSource = src; }
             }
-            finally { g.ResumeLayout(); }
+            finally { rebuilding = wasRebuilding; g.ResumeLayout(); }
             if (focus >= 0 && focus < g.Rows.Count) FocusedRowHandle = focus;
             else if (g.Rows.Count > 0) { FallbackFocus = 0; NotifyFocus(GridControl.InvalidRowHandle, FocusedRowHandle); }
             g.Invalidate();
@@ -361,7 +364,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.RowHeadersWidth = IndicatorWidth > 3 ? IndicatorWidth : 30;
-            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders || HeaderBandLevels > 0; // a banded view shows its bands without column headers
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             g.MultiSelect = OptionsSelection.MultiSelect;
             g.SelectionMode = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
@@ -384,6 +387,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         bool CanEdit(GridColumn c) => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && (c == null || (c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly));
+
+        // A button-edit cell: its buttons work also on a read-only column (DevExpress opens the editor read-only there); AllowEdit = false has no editor.
+        const int CellButtonWidth = 20;
+        RepositoryItemButtonEdit CellButtonEdit(GridColumn c) =>
+            c?.ColumnEdit is RepositoryItemButtonEdit be && !(be is RepositoryItemPopupBase) && OptionsBehavior.Editable && c.OptionsColumn.AllowEdit ? be : null;
+        bool InCellButton(DataGridViewCellMouseEventArgs e) => e.ColumnIndex >= 0 && e.X >= G.Columns[e.ColumnIndex].Width - CellButtonWidth;
 
         // ---- DataGridView events, routed here by the GridControl ----
         internal void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
@@ -411,7 +420,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.PaintBackground(e.ClipBounds, false);
                 int top = HeaderBandLevels * BandRowHeight;
                 var r = new Rectangle(e.CellBounds.X, e.CellBounds.Y + top, e.CellBounds.Width, e.CellBounds.Height - top);
-                TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, r, e.CellStyle.ForeColor, Flags(e.CellStyle.Alignment));
+                if (OptionsView.ShowColumnHeaders) TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, r, e.CellStyle.ForeColor, Flags(e.CellStyle.Alignment));
                 e.Handled = true;
                 return;
             }
@@ -440,6 +449,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 CustomDrawCell(this, args);
                 if (args.Handled || args.DefaultDrawn) { e.Handled = true; return; }
                 ApplyCellAppearance(e.CellStyle, args.Appearance);
+            }
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && CellButtonEdit(ColumnOf(e.ColumnIndex)) != null)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+                var b = new Rectangle(e.CellBounds.Right - CellButtonWidth - 1, e.CellBounds.Y + 1, CellButtonWidth, e.CellBounds.Height - 3);
+                ControlPaint.DrawButton(e.Graphics, b, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, "…", e.CellStyle.Font, b, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                e.Handled = true;
             }
         }
 
@@ -484,12 +501,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             var col = ColumnOf(e.ColumnIndex);
             if (col != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(m, e.RowIndex, col) { CellValue = GetRowCellValue(e.RowIndex, col) });
             RowClick?.Invoke(this, new RowClickEventArgs(m, e.RowIndex));
-            if (clicks == 2 && col?.ColumnEdit is RepositoryItemButtonEdit be && !(be is RepositoryItemPopupBase) && CanEdit(col)) RunButtonEdit(be, e.RowIndex, col);
+            var be = CellButtonEdit(col);
+            if (be != null && e.Button == MouseButtons.Left && (clicks == 2) != InCellButton(e)) RunButtonEdit(be, e.RowIndex, col);
         }
 
         // A button-edit column: the editor's handlers get a ButtonEdit holding the cell text; its text goes back to the cell.
         void RunButtonEdit(RepositoryItemButtonEdit item, int row, GridColumn col)
         {
+            if (G.IsCurrentCellInEditMode) G.EndEdit();
             using (var ed = new ButtonEdit())
             {
                 ed.Text = Convert.ToString(GetRowCellValue(row, col));
@@ -544,18 +563,32 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || GridControl.Rebinding || rebuilding) return; // an edit ended by rebinding (a handler that re-queries) is not raised again
             dirtyRow = e.RowIndex;
             var c = ColumnOf(e.ColumnIndex);
             if (hasPending) { hasPending = false; if (c != null) WriteValue(e.RowIndex, c.FieldName, pendingValue); }
-            RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
+            var args = new CellValueChangedEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c));
+            // A value typed into a cell: the handler runs once the grid has ended the edit and moved on (Enter, Tab, a click),
+            // for a handler that re-queries rebuilds the rows the grid is still working on.
+            if (G.IsCurrentCellInEditMode && G.IsHandleCreated) Later(() => RaiseCellValueChanged(args));
+            else RaiseCellValueChanged(args);
         }
 
         internal void OnRowValidated(DataGridViewCellEventArgs e)
         {
             if (dirtyRow != e.RowIndex || e.RowIndex < 0) return;
             dirtyRow = -1;
-            RaiseRowUpdated(e.RowIndex);
+            int row = e.RowIndex;
+            if (deferred > 0) Later(() => RaiseRowUpdated(row)); // after the cell's CellValueChanged, as DevExpress raises them
+            else RaiseRowUpdated(row);
+        }
+
+        int deferred;
+        void Later(Action raise)
+        {
+            var g = G;
+            deferred++;
+            g.BeginInvoke(new Action(() => { deferred--; if (!g.IsDisposed && G == g) raise(); }));
         }
     }
 }

@@ -317,7 +317,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand5.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand5.Caption = "窗口输出";
+            this.gridBand5.Caption = "期初余额";
             this.gridBand5.Children.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
             this.gridBand6,
             this.gridBand7});
@@ -329,7 +329,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand6.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand6.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand6.Caption = "金额";
+            this.gridBand6.Caption = "数量";
             this.gridBand6.Columns.Add(this.Remainderamounts);
             this.gridBand6.Name = "gridBand6";
             this.gridBand6.VisibleIndex = 0;
@@ -351,7 +351,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand7.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand7.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand7.Caption = "数量";
+            this.gridBand7.Caption = "金额";
             this.gridBand7.Columns.Add(this.balance);
             this.gridBand7.Name = "gridBand7";
             this.gridBand7.VisibleIndex = 1;
@@ -386,7 +386,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand8.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand8.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand8.Caption = "金额";
+            this.gridBand8.Caption = "数量";
             this.gridBand8.Columns.Add(this.debitAccmuAmounts);
             this.gridBand8.Name = "gridBand8";
             this.gridBand8.VisibleIndex = 0;
@@ -408,7 +408,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand9.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand9.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand9.Caption = "数量";
+            this.gridBand9.Caption = "金额";
             this.gridBand9.Columns.Add(this.debitAccmus);
             this.gridBand9.Name = "gridBand9";
             this.gridBand9.VisibleIndex = 1;
@@ -445,7 +445,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand10.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand10.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand10.Caption = "金额";
+            this.gridBand10.Caption = "数量";
             this.gridBand10.Columns.Add(this.creditAccmuAmounts);
             this.gridBand10.Name = "gridBand10";
             this.gridBand10.VisibleIndex = 0;
@@ -466,7 +466,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand11.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand11.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand11.Caption = "数量";
+            this.gridBand11.Caption = "金额";
             this.gridBand11.Columns.Add(this.creditAccmus);
             this.gridBand11.Name = "gridBand11";
             this.gridBand11.VisibleIndex = 1;
@@ -503,7 +503,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand12.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand12.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand12.Caption = "金额";
+            this.gridBand12.Caption = "数量";
             this.gridBand12.Columns.Add(this.curBlnValue);
             this.gridBand12.Name = "gridBand12";
             this.gridBand12.VisibleIndex = 0;
@@ -525,7 +525,7 @@ namespace Bean.Windows.Forms.BasisSet
             // 
             this.gridBand13.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand13.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand13.Caption = "数量";
+            this.gridBand13.Caption = "金额";
             this.gridBand13.Columns.Add(this.yearBalances);
             this.gridBand13.Name = "gridBand13";
             this.gridBand13.VisibleIndex = 1;

@@ -208,17 +208,17 @@ namespace Bean.Windows.Forms
             // treeListColumn_ID
             // 
             this.treeListColumn_ID.Caption = "编码";
-            this.treeListColumn_ID.FieldName = "ID";
+            this.treeListColumn_ID.FieldName = "cNum";
             this.treeListColumn_ID.Name = "treeListColumn_ID";
             this.treeListColumn_ID.OptionsColumn.AllowEdit = false;
-            this.treeListColumn_ID.Visible = true;
-            this.treeListColumn_ID.VisibleIndex = 0;
+            this.treeListColumn_ID.Visible = false;
+            this.treeListColumn_ID.VisibleIndex = -1;
             this.treeListColumn_ID.Width = 80;
             // 
             // treeListColumn_Code
             // 
             this.treeListColumn_Code.Caption = "编码";
-            this.treeListColumn_Code.FieldName = "ID";
+            this.treeListColumn_Code.FieldName = "cNum";
             this.treeListColumn_Code.Name = "treeListColumn_Code";
             this.treeListColumn_Code.OptionsColumn.AllowEdit = false;
             this.treeListColumn_Code.OptionsColumn.ReadOnly = true;
@@ -229,7 +229,7 @@ namespace Bean.Windows.Forms
             // treeListColumn_Name
             // 
             this.treeListColumn_Name.Caption = "名称";
-            this.treeListColumn_Name.FieldName = "Name";
+            this.treeListColumn_Name.FieldName = "cName";
             this.treeListColumn_Name.Name = "treeListColumn_Name";
             this.treeListColumn_Name.OptionsColumn.AllowEdit = false;
             this.treeListColumn_Name.OptionsColumn.ReadOnly = true;
@@ -240,7 +240,7 @@ namespace Bean.Windows.Forms
             // treeListColumn_IsNumAuxi
             // 
             this.treeListColumn_IsNumAuxi.Caption = "辅助核算";
-            this.treeListColumn_IsNumAuxi.FieldName = "IsNumAuxi";
+            this.treeListColumn_IsNumAuxi.FieldName = "isNumAuxi";
             this.treeListColumn_IsNumAuxi.Name = "treeListColumn_IsNumAuxi";
             this.treeListColumn_IsNumAuxi.OptionsColumn.AllowEdit = false;
             // 

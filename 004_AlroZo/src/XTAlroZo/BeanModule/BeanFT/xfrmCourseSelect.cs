@@ -162,8 +162,8 @@ namespace Bean.Windows.Forms
         /// <param name="strPrintYear"></param>
         private void RefreshTreeList(string strPrintYear)
         {
-            treeList1.KeyFieldName = "ID";
-            treeList1.ParentFieldName = "ParentID";
+            treeList1.KeyFieldName = "cNum"; // the fields GetCource returns: a course's code and its parent's
+            treeList1.ParentFieldName = "fNum";
             treeList1.RootValue = "-1";
             treeList1.DataSource = (cID == "NULL") ? _bllVoucher.GetCource(Int64.Parse(strPrintYear)) : _bllVoucher.GetCource(Int64.Parse(strPrintYear), cID);
             treeList1.RefreshDataSource();

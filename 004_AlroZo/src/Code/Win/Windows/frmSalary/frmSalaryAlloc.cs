@@ -303,9 +303,9 @@ namespace Bean.Windows.Forms.frmSalary
                 DataTable dtcourse = voucherBll.GetCourseByNum(course.strCourseID);
                 if (dtcourse.Rows.Count > 0)
                 {
-                    if (dtcourse.Rows[0]["cAuxi"].ToString().Trim().Trim(',').Trim() != "")
+                    if (dtcourse.Rows[0]["Auxiliary"].ToString().Trim().Trim(',').Trim() != "")
                     {
-                        string auxiListId = selectAuxi(dtcourse.Rows[0]["cAuxi"].ToString(), "");
+                        string auxiListId = selectAuxi(dtcourse.Rows[0]["Auxiliary"].ToString(), "");
                         if (string.IsNullOrEmpty(auxiListId))
                         {
                             Edit.Text = "";
@@ -455,9 +455,9 @@ namespace Bean.Windows.Forms.frmSalary
                 System.Data.DataTable dtcourse = voucherBll.GetCourseByNum(course.strCourseID);
                 if (dtcourse.Rows.Count > 0)
                 {
-                    if (dtcourse.Rows[0]["cAuxi"].ToString().Trim().Trim(',').Trim() != "")
+                    if (dtcourse.Rows[0]["Auxiliary"].ToString().Trim().Trim(',').Trim() != "")
                     {
-                        string auxiListId = selectAuxi(dtcourse.Rows[0]["cAuxi"].ToString(), "");
+                        string auxiListId = selectAuxi(dtcourse.Rows[0]["Auxiliary"].ToString(), "");
                         if (string.IsNullOrEmpty(auxiListId))
                         {
                             edit.Text = "";
