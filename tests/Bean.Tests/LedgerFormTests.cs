@@ -185,11 +185,27 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void CourseBalance_ShowsOpeningMovementAndClosingOfThePeriod()
+        public void CourseBalance_ShowsOpeningMovementAndClosingOfThePeriod_InItsColumnsAndItsExport()
         {
             var cb = LedgerUi.Open<frmCourseBalance>(main, "科目余额表");
-            DataRow bank = LedgerUi.Data(cb, "gridControl").Select("cNum = '1002'").Single();
-            Assert.Equal(new[] { 700.0, 800, 1500 }, new[] { "lastYearBal", "beginDebitA", "endDebitYearA" }.Select(c => LedgerUi.Num(bank[c])));
+            DataTable dt = LedgerUi.Data(cb, "gridControl");
+            int bank = dt.Rows.IndexOf(dt.Select("cNum = '1002'").Single());
+            var view = LedgerUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(cb, "gridViewMainReport");
+            Assert.Equal(new[] { 700.0, 800, 1500 }, new[] { "colBeginDebit", "colCurrentDebit", "colEndDebit" }
+                .Select(c => LedgerUi.Num(view.GetRowCellValue(bank, LedgerUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(cb, c)))));
+
+            string file = Path.Combine(Path.GetTempPath(), "cb_" + Guid.NewGuid().ToString("N") + ".xls");
+            using (new LedgerModals(saveAs: file))
+                LedgerUi.Field<Bean.Windows.Controls.BeanButtonNew>(cb, "exportPrintBtn").PerformClick();
+            using (var fs = File.OpenRead(file))
+            {
+                var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+                var row = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(0)?.ToString() == "1002");
+                Assert.Equal(new[] { "700", "800", "1500" }, new[] { 2, 4, 8 }.Select(i => row.GetCell(i).ToString()));
+            }
+            File.Delete(file);
+            LedgerUi.DoubleClickRow(cb, "gridControlMainReport_MouseDoubleClick", "gridControl", bank);   // the course's subsidiary ledger
+            Assert.Equal(1500, LedgerUi.Num(LedgerUi.Data(LedgerUi.All(main).OfType<frmSubsidiaryLedger>().Single(), "gridMain").Select("VID is not null").Last()["balance"]));
         }
 
         [Fact]

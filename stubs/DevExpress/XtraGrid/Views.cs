@@ -307,7 +307,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int levels = HeaderBandLevels;
                 foreach (var c in OrderedColumns()) g.Columns.Add(MakeHost(c, src));
                 int colH = ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : 24;
-                g.ColumnHeadersHeight = Math.Max(4, colH + levels * BandRowHeight);
+                g.ColumnHeadersHeight = Math.Max(4, (OptionsView.ShowColumnHeaders ? colH : 0) + levels * BandRowHeight);
                 if (!ReferenceEquals(g.DataSource, src)) { LastFocused = GridControl.InvalidRowHandle; g.DataSource = null; g.DataSource = src; }
             }
             finally { g.ResumeLayout(); }
@@ -361,7 +361,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             g.RowHeadersVisible = OptionsView.ShowIndicator;
             g.RowHeadersWidth = IndicatorWidth > 3 ? IndicatorWidth : 30;
-            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders || HeaderBandLevels > 0;   // band headers show without the column headers
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             g.MultiSelect = OptionsSelection.MultiSelect;
             g.SelectionMode = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
@@ -411,7 +411,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.PaintBackground(e.ClipBounds, false);
                 int top = HeaderBandLevels * BandRowHeight;
                 var r = new Rectangle(e.CellBounds.X, e.CellBounds.Y + top, e.CellBounds.Width, e.CellBounds.Height - top);
-                TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, r, e.CellStyle.ForeColor, Flags(e.CellStyle.Alignment));
+                if (OptionsView.ShowColumnHeaders) TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, r, e.CellStyle.ForeColor, Flags(e.CellStyle.Alignment));
                 e.Handled = true;
                 return;
             }

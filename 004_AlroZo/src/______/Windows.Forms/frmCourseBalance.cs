@@ -104,12 +104,12 @@ namespace Bean.Windows.Forms
                 return;
             }
 
-            string courseId = gridViewMainReport.GetRowCellValue(rowHandle, gridViewMainReport.Columns["CourseCode"]).ToString();
+            string courseId = gridViewMainReport.GetRowCellValue(rowHandle, gridViewMainReport.Columns["cNum"]).ToString();
 
             //初始化科目明细账
             frmSubsidiaryLedger subsidiary = new frmSubsidiaryLedger(frm, subJectTabPage);
             subsidiary.InitCourseId = courseId;
-            subsidiary.InitPeriod = this.periodBoxStart.Text + "~" + this.periodBoxEnd.Text;
+            subsidiary.InitPeriod = this.periodBoxStart.Text + "|" + this.periodBoxEnd.Text;
 
             //进入查看科目明细账
             frm.ChangeTabl(this.firstTabPage, subsidiary);
@@ -163,7 +163,7 @@ namespace Bean.Windows.Forms
                 {
                     subtitle = string.Format("{0}年{1}月份科目余额表", SavedData.StartDate.Substring(0, 4), periodBoxStart.Text.PadLeft(2,'0'));
                 }
-                string[] headTitletic = { "CourseCode", "CourseName", "BeginningbalanceDebitTotal", "BeginningbalanceDebit", "BeginningbalanceCreditTotal", "BeginningbalanceCredit", "CurrentpostingDebitTotal", "CurrentpostingCredit", "YeartodateDebitTotal", "YeartodateCredit" };
+                string[] headTitletic = { "cNum", "cName", "lastYearBal", "lastDebitA", "beginDebitA", "beginCreditA", "endDebitA", "endCreditA", "endDebitYearA", "endCreditYearA" };
                 string[] headText = { "科目编码", "科目名称", "期初借方", "期初贷方", "本期发生额借方", "本期发生额贷方", "本年累计借方", "本年累计贷方", "期末余额借方", "期末余额贷方" };
 
                 AlroZo.Export.ExcelExporter.ExportTable(dt, headTitletic, headText, sheetName, subtitle, "", SavedData.CompanyName,
@@ -537,7 +537,7 @@ namespace Bean.Windows.Forms
             // 
             this.colCourseCode.Caption = "科目编码";
             this.colCourseCode.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colCourseCode.FieldName = "CourseCode";
+            this.colCourseCode.FieldName = "cNum";
             this.colCourseCode.Name = "colCourseCode";
             this.colCourseCode.Visible = true;
             this.colCourseCode.Width = 90;
@@ -555,7 +555,7 @@ namespace Bean.Windows.Forms
             // colCourseName
             // 
             this.colCourseName.Caption = "科目名称";
-            this.colCourseName.FieldName = "CourseName";
+            this.colCourseName.FieldName = "cName";
             this.colCourseName.Name = "colCourseName";
             this.colCourseName.Visible = true;
             this.colCourseName.Width = 120;
@@ -587,7 +587,7 @@ namespace Bean.Windows.Forms
             this.colBeginDebit.Caption = "期初借方";
             this.colBeginDebit.DisplayFormat.FormatString = "#,##0.00";
             this.colBeginDebit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colBeginDebit.FieldName = "BeginningDebit";
+            this.colBeginDebit.FieldName = "lastYearBal";
             this.colBeginDebit.Name = "colBeginDebit";
             this.colBeginDebit.Visible = true;
             this.colBeginDebit.Width = 100;
@@ -607,7 +607,7 @@ namespace Bean.Windows.Forms
             this.colBeginCredit.Caption = "期初贷方";
             this.colBeginCredit.DisplayFormat.FormatString = "#,##0.00";
             this.colBeginCredit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colBeginCredit.FieldName = "BeginningCredit";
+            this.colBeginCredit.FieldName = "lastDebitA";
             this.colBeginCredit.Name = "colBeginCredit";
             this.colBeginCredit.Visible = true;
             this.colBeginCredit.Width = 100;
@@ -639,7 +639,7 @@ namespace Bean.Windows.Forms
             this.colCurrentDebit.Caption = "本期发生额借方";
             this.colCurrentDebit.DisplayFormat.FormatString = "#,##0.00";
             this.colCurrentDebit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colCurrentDebit.FieldName = "CurrentDebit";
+            this.colCurrentDebit.FieldName = "beginDebitA";
             this.colCurrentDebit.Name = "colCurrentDebit";
             this.colCurrentDebit.Visible = true;
             this.colCurrentDebit.Width = 100;
@@ -659,7 +659,7 @@ namespace Bean.Windows.Forms
             this.colCurrentCredit.Caption = "本期发生额贷方";
             this.colCurrentCredit.DisplayFormat.FormatString = "#,##0.00";
             this.colCurrentCredit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colCurrentCredit.FieldName = "CurrentCredit";
+            this.colCurrentCredit.FieldName = "beginCreditA";
             this.colCurrentCredit.Name = "colCurrentCredit";
             this.colCurrentCredit.Visible = true;
             this.colCurrentCredit.Width = 100;
@@ -691,7 +691,7 @@ namespace Bean.Windows.Forms
             this.colYearDebit.Caption = "本年累计借方";
             this.colYearDebit.DisplayFormat.FormatString = "#,##0.00";
             this.colYearDebit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colYearDebit.FieldName = "YearDebit";
+            this.colYearDebit.FieldName = "endDebitA";
             this.colYearDebit.Name = "colYearDebit";
             this.colYearDebit.Visible = true;
             this.colYearDebit.Width = 100;
@@ -711,7 +711,7 @@ namespace Bean.Windows.Forms
             this.colYearCredit.Caption = "本年累计贷方";
             this.colYearCredit.DisplayFormat.FormatString = "#,##0.00";
             this.colYearCredit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colYearCredit.FieldName = "YearCredit";
+            this.colYearCredit.FieldName = "endCreditA";
             this.colYearCredit.Name = "colYearCredit";
             this.colYearCredit.Visible = true;
             this.colYearCredit.Width = 100;
@@ -743,7 +743,7 @@ namespace Bean.Windows.Forms
             this.colEndDebit.Caption = "期末余额借方";
             this.colEndDebit.DisplayFormat.FormatString = "#,##0.00";
             this.colEndDebit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colEndDebit.FieldName = "EndingDebit";
+            this.colEndDebit.FieldName = "endDebitYearA";
             this.colEndDebit.Name = "colEndDebit";
             this.colEndDebit.Visible = true;
             this.colEndDebit.Width = 100;
@@ -763,7 +763,7 @@ namespace Bean.Windows.Forms
             this.colEndCredit.Caption = "期末余额贷方";
             this.colEndCredit.DisplayFormat.FormatString = "#,##0.00";
             this.colEndCredit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colEndCredit.FieldName = "EndingCredit";
+            this.colEndCredit.FieldName = "endCreditYearA";
             this.colEndCredit.Name = "colEndCredit";
             this.colEndCredit.Visible = true;
             this.colEndCredit.Width = 100;
