@@ -165,6 +165,20 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void CashflowStatement_OfTheRestoredDemoBook_ListsItsRows()   // restored heading rows have no row number
+        {
+            frmBookLogin login = FirstStartLogin();
+            Call(login, "ucSoftwareSignIn_btLoginClick", null, EventArgs.Empty);
+            using (var f = new frmCashflowStatement())
+            {
+                f.Show();
+                var dt = (System.Data.DataTable)f.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource;
+                Assert.Contains(dt.Rows.Cast<System.Data.DataRow>(), r => (string)r["name"] == "五、期末现金余额");
+            }
+            login.Dispose();
+        }
+
+        [Fact]
         public void BookCreatedInFrmCreateBook_FromTheLoginWindow_IsListed_AndCanBeLoggedInto()
         {
             StartTests.CopyDictionary(dir);

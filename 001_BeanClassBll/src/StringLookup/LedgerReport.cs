@@ -316,7 +316,7 @@ namespace Bean.Class.Bll
         /// <returns></returns>
         private double[] GetRowAmounts(DataTable mt, string subject)
         {
-            var dr26 = mt.AsEnumerable().Where(p => p.Field<string>("rownum").Equals(subject)).FirstOrDefault();
+            var dr26 = mt.AsEnumerable().Where(p => subject.Equals(p.Field<string>("rownum"))).FirstOrDefault();
             if (dr26 == null)
             {
                 return new double[2];
