@@ -118,6 +118,9 @@ namespace Bean.Tests
                 var rows = ((DataTable)Data(f)).Rows.Cast<DataRow>().Where(r => r["VID"] != DBNull.Value).ToList();
                 Assert.Equal(-200, rows.Sum(r => Num(r["工商银行"])));
                 Assert.Equal(250, rows.Sum(r => Num(r["建设银行"])));
+                DataRow total = ((DataTable)Data(f)).Select("摘要 = '本月合计'").Last();   // period 2: each column's year to date, the balance
+                Assert.Equal(new[] { -200.0, 250, 50 }, new[] { "工商银行", "建设银行", "合计" }.Select(c => Num(total[c])));
+                Assert.Equal(new[] { "50.00", "借" }, new[] { total["余额"], total["方向"] });
             }
         }
 

@@ -63,6 +63,12 @@ namespace Bean.Windows.Forms
             LedgerReport.CourseText course = m_courses[m_cmbCourse.SelectedIndex];
             int level = (int)course.cLevel;
             DataTable dt = LedgerReport.GetColumnarJournal(ReportFormCommon.Period(m_spnBegin), ReportFormCommon.Period(m_spnEnd), course.cNum, course.cNum, level, level + 1);
+            if (dt != null)
+                foreach (DataRow row in dt.Rows)   // 余额、方向栏：账簿表逐行算出的金额、摘要2
+                {
+                    row["余额"] = string.Format("{0:n2}", row["金额"]);
+                    row["方向"] = row["摘要2"];
+                }
             m_gridControl.DataSource = null;
             m_gridView.Columns.Clear();
             m_gridControl.DataSource = dt;

@@ -651,7 +651,7 @@ namespace Bean.Class.Bll
         {
             double periodBalance = 0;
             List<T> dataSource = FilterByCodeOrName<T>(course, dt);
-            if (dataSource.Count > 0)
+            if (dataSource.Count > 0 && !(dataSource[0] is Bean.Class.Model.vwVoucherSL)) // 多栏账的凭证分录行不带年初累计，不再加第一行的发生额
             {
                 periodBalance = Convert.ToDouble((typeof(T).GetProperty("creditAccmu") ?? dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12980))).GetValue(dataSource[0], null)); // quantity rows: the year's opening accumulation, not the first period's own postings
             }
@@ -663,7 +663,7 @@ namespace Bean.Class.Bll
         {
             double periodBalance = 0;
             List<T> dataSource = FilterByCodeOrName<T>(course, dt);
-            if (dataSource.Count > 0)
+            if (dataSource.Count > 0 && !(dataSource[0] is Bean.Class.Model.vwVoucherSL)) // 多栏账的凭证分录行不带年初累计，不再加第一行的发生额
             {
                 periodBalance = Convert.ToDouble((typeof(T).GetProperty("debitAccmu") ?? dataSource[0].GetType().GetProperty(StringLookup.StringLookup.mkKFRPdw2B(12956))).GetValue(dataSource[0], null)); // quantity rows: the year's opening accumulation, not the first period's own postings
             }
