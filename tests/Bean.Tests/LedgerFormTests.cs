@@ -285,6 +285,30 @@ namespace Bean.Tests
         }
     }
 
+    /// <summary>Year end from the main window on the book of ReportTests (企业会计准则: 本年利润 4103 holds the carried profit 1200).</summary>
+    public class YearEndFormTests : IClassFixture<ReportBookFixture>
+    {
+        public YearEndFormTests(ReportBookFixture fixture)
+        {
+            fixture.Use();
+            frmBookLogin.LoginBook(Book.FindBookByName("报表账套"), ProductRegister.DefaultUser);
+            SavedData.CurPeriod = "202412";
+        }
+
+        [Fact]
+        public void YearEnd_CarriesTheProfitToItsDistribution_AndTheNextYearsBookOpensWithIt()
+        {
+            using (var main = new frmMain())
+            {
+                main.Show();
+                using (new LedgerModals(null, "创建年度收益结转凭证", "结账", "确 定"))   // then the next year's book, logged into
+                    LedgerUi.Click(main, "计提期末ToolStripMenuItem");
+            }
+            Assert.Equal("报表账套_2025", SavedData.BookName);
+            Assert.Equal(new double?[] { 0, 1200 }, new[] { "4103", "4104" }.Select(c => CourseBll.GetCourse(c, 0).balance));
+        }
+    }
+
     /// <summary>Period end from the main window (the tests move the book's current period).</summary>
     public class PeriodEndFormTests : IClassFixture<LedgerBookFixture>, IDisposable
     {

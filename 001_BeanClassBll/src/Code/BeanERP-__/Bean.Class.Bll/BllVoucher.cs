@@ -27,7 +27,7 @@ namespace Bean.Class.Bll
 
                         //按流水账业务表中的科目“3131 本年利润”的本期发生额与期初余额的和算得本年利润
                         var q = from p in BeanBodySqlite.vwVoucherGL
-                                where p.cNum == "3131"
+                                where p.cNum == "3131" || p.cNum == "3103" || p.cNum == "4103"
                                 select p;
                         List<vwVoucherGL> lsVWVoucher = q.ToList<vwVoucherGL>();
                         double credit = 0, debit = 0;
@@ -38,7 +38,7 @@ namespace Bean.Class.Bll
                         }
                         if (lsVWVoucher.Count > 0)
                         {
-                            value = (lsVWVoucher[0].balance ?? 0) + ("贷".Equals(lsVWVoucher[0].toGo) ? debit - credit : credit - debit);
+                            value = (lsVWVoucher[0].balance ?? 0) + ("贷".Equals(lsVWVoucher[0].toGo) ? credit - debit : debit - credit);
                         }
 
                         if (value != 0)
@@ -65,12 +65,12 @@ namespace Bean.Class.Bll
 
                             
                             var vm = from p in BeanBodySqlite.utCourse
-                                     where p.cNum == "3131"
+                                     where p.cNum == "3131" || p.cNum == "3103" || p.cNum == "4103"
                                      select p;
                             utCourse uc_3131 = vm.FirstOrDefault();
 
                             vm = from p in BeanBodySqlite.utCourse
-                                 where p.cNum == "4103"
+                                 where p.cNum == "3104" || p.cNum == "4104"
                                  select p;
                             utCourse uc_4103 = vm.FirstOrDefault();
 
@@ -127,7 +127,7 @@ namespace Bean.Class.Bll
                 {
                     //取得科目为“3131本年利润”的本期发生额与期初余额的和值。
                     var q = from p in BeanBodySqlite.vwVoucherGL
-                            where p.cNum == "3131"
+                            where p.cNum == "3131" || p.cNum == "3103" || p.cNum == "4103"
                             select p;
                     List<vwVoucherGL> lsVWVoucher = q.ToList<vwVoucherGL>();
                     double credit = 0, debit = 0;

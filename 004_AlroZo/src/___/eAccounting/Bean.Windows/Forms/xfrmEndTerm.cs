@@ -200,7 +200,7 @@ namespace Bean.Windows.Forms
         {
             int MaxVoucherNum = bllVoucher.GetMaxVoucherNum("记", SavedData.CurPeriod);
             MaxVoucherNum++;
-            BllVoucher.CreateYearCarry("转", "记", MaxVoucherNum.ToString(), SavedData.CurPeriod.Substring(0, 4) + "年度结转", (string.IsNullOrWhiteSpace(Properties.Settings.Default.Creater) ? SavedData.Creater : Properties.Settings.Default.Creater));
+            BllVoucher.CreateYearCarry(SavedData.CurPeriod.Substring(0, 4) + "年度结转", "记", MaxVoucherNum.ToString(), SavedData.CurPeriod.Substring(0, 4) + "-12-31", (string.IsNullOrWhiteSpace(Properties.Settings.Default.Creater) ? SavedData.Creater : Properties.Settings.Default.Creater));
             XtraMessageBox.Show("生成第" + MaxVoucherNum.ToString() + "号记账凭证【年度收益结转”成功！");
             OperateLogBll.CallOperateLog("创建年度收益结转凭证", "创建年度收益结转凭证", "生成第" + MaxVoucherNum.ToString());
             btnProfit.Visible = false;
