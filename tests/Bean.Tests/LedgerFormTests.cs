@@ -185,11 +185,27 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void CourseBalance_ShowsOpeningMovementAndClosingOfThePeriod()
+        public void CourseBalance_ShowsOpeningMovementAndClosingOfThePeriod_InItsColumnsAndItsExport()
         {
             var cb = LedgerUi.Open<frmCourseBalance>(main, "科目余额表");
-            DataRow bank = LedgerUi.Data(cb, "gridControl").Select("cNum = '1002'").Single();
-            Assert.Equal(new[] { 700.0, 800, 1500 }, new[] { "lastYearBal", "beginDebitA", "endDebitYearA" }.Select(c => LedgerUi.Num(bank[c])));
+            DataTable dt = LedgerUi.Data(cb, "gridControl");
+            int bank = dt.Rows.IndexOf(dt.Select("cNum = '1002'").Single());
+            var view = LedgerUi.Field<DevExpress.XtraGrid.Views.Grid.GridView>(cb, "gridViewMainReport");
+            Assert.Equal(new[] { 700.0, 800, 1500 }, new[] { "colBeginDebit", "colCurrentDebit", "colEndDebit" }
+                .Select(c => LedgerUi.Num(view.GetRowCellValue(bank, LedgerUi.Field<DevExpress.XtraGrid.Columns.GridColumn>(cb, c)))));
+
+            string file = Path.Combine(Path.GetTempPath(), "cb_" + Guid.NewGuid().ToString("N") + ".xls");
+            using (new LedgerModals(saveAs: file))
+                LedgerUi.Field<Bean.Windows.Controls.BeanButtonNew>(cb, "exportPrintBtn").PerformClick();
+            using (var fs = File.OpenRead(file))
+            {
+                var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+                var row = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).First(r => r?.GetCell(0)?.ToString() == "1002");
+                Assert.Equal(new[] { "700", "800", "1500" }, new[] { 2, 4, 8 }.Select(i => row.GetCell(i).ToString()));
+            }
+            File.Delete(file);
+            LedgerUi.DoubleClickRow(cb, "gridControlMainReport_MouseDoubleClick", "gridControl", bank);   // the course's subsidiary ledger
+            Assert.Equal(1500, LedgerUi.Num(LedgerUi.Data(LedgerUi.All(main).OfType<frmSubsidiaryLedger>().Single(), "gridMain").Select("VID is not null").Last()["balance"]));
         }
 
         [Fact]
@@ -266,6 +282,30 @@ namespace Bean.Tests
                 Assert.Equal(new[] { 11200.0, 10000 }, new[] { "AssetsNet", "LiabilitiesNet" }.Select(c => LedgerUi.Num(row("AssetsName", "资产总计")[c])));
                 Assert.Equal(1200, LedgerUi.Num(row("AssetsName1", "未分配利润")["AssetsNet1"]));
             }
+        }
+    }
+
+    /// <summary>Year end from the main window on the book of ReportTests (企业会计准则: 本年利润 4103 holds the carried profit 1200).</summary>
+    public class YearEndFormTests : IClassFixture<ReportBookFixture>
+    {
+        public YearEndFormTests(ReportBookFixture fixture)
+        {
+            fixture.Use();
+            frmBookLogin.LoginBook(Book.FindBookByName("报表账套"), ProductRegister.DefaultUser);
+            SavedData.CurPeriod = "202412";
+        }
+
+        [Fact]
+        public void YearEnd_CarriesTheProfitToItsDistribution_AndTheNextYearsBookOpensWithIt()
+        {
+            using (var main = new frmMain())
+            {
+                main.Show();
+                using (new LedgerModals(null, "创建年度收益结转凭证", "结账", "确 定"))   // then the next year's book, logged into
+                    LedgerUi.Click(main, "计提期末ToolStripMenuItem");
+            }
+            Assert.Equal("报表账套_2025", SavedData.BookName);
+            Assert.Equal(new double?[] { 0, 1200 }, new[] { "4103", "4104" }.Select(c => CourseBll.GetCourse(c, 0).balance));
         }
     }
 
