@@ -298,6 +298,10 @@ namespace Bean.Tests
         [Fact]
         public void YearEnd_CarriesTheProfitToItsDistribution_AndTheNextYearsBookOpensWithIt()
         {
+            Assert.True(BllVoucher.CreateYearCarry("2024年度结转", "记", "99", "2024-12-31", "admin"));   // reopening December (继续) deletes it
+            Assert.True(BllVoucher.IsExistsYeaerIncomeVoucher());
+            BllVoucher.DeleteYeaerIncomeVoucher();
+            Assert.False(BllVoucher.IsExistsYeaerIncomeVoucher());
             using (var main = new frmMain())
             {
                 main.Show();

@@ -160,7 +160,7 @@ namespace Bean.Class.Bll
             try
             {
                 //3131本年利润
-                string endPeriod = SavedData.CurPeriod.Substring(0, 4) + "-12";
+                string endPeriod = SavedData.CurPeriod.Substring(0, 4) + "12";
                 using (BeanBodySqlite BeanBodySqlite = new BeanBodySqlite())
                 {
                     var q = from p in BeanBodySqlite.utVoucher
@@ -191,7 +191,7 @@ namespace Bean.Class.Bll
             try
             {
                 //3131本年利润
-                string endPeriod = SavedData.CurPeriod.Substring(0, 4) + "-12";
+                string endPeriod = SavedData.CurPeriod.Substring(0, 4) + "12";
                 using (BeanBodySqlite BeanBodySqlite = new BeanBodySqlite())
                 {
                     var q = from p in BeanBodySqlite.utVoucher
