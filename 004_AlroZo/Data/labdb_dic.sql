@@ -420,7 +420,7 @@ INSERT INTO utPersonalIncomeTax (ID, levelMoneyLower, levelMoneyUpper, taxRate, 
 (7, 80000, NULL, 0.45, 15160);
 -- 打印设置：1 凭证，2 报表
 INSERT INTO utPrintSetting (ID, paperName, templatePaperName, paperOrient, printType, dataSendType, topMargin, bottomMargin, leftMargin, rightMargin) VALUES
-(1, 'A5', 'A5', 0, 0, 0, 10, 10, 10, 10),
+(1, 'A4', 'A5', 0, 1, 0, 10, 10, 10, 10),
 (2, 'A4', 'A4', 0, 0, 0, 10, 10, 10, 10);
 -- 固定资产变动方式：fID 0 增加 1 减少，cNum 对方科目
 INSERT INTO utChangeMode (ID, mNum, mName, fID, cNum, cWord, status) VALUES

@@ -214,10 +214,14 @@ namespace Bean.Tests
         [Fact]
         public void CheckVoucher_FindsAuditsAndUnaudits()
         {
+            SaveBalancedVoucher(); SaveBalancedVoucher();
             long id = SaveBalancedVoucher();
             var form = new xfrmCheckVoucher(null, new TabPage());
             form.Show();
             var view = VoucherFormBook.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "usvVoucher");
+            // the lines stand in voucher order, each voucher's together (printing and auditing take adjacent lines as one voucher)
+            var nums = Enumerable.Range(0, view.RowCount).Select(r => int.Parse(Convert.ToString(view.GetRowCellValue(r, "cWordNo")).Substring(1))).ToList();
+            Assert.Equal(nums.OrderBy(n => n), nums);
             int row = Enumerable.Range(0, view.RowCount).First(r => Convert.ToString(view.GetRowCellValue(r, "No")) == id.ToString());
             view.FocusedRowHandle = row;
             book.Answering(VoucherFormBook.Field<Button>(form, "bsiCreateVoucher").PerformClick, DialogResult.OK,

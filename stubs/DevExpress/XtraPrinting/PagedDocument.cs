@@ -25,14 +25,17 @@ namespace DevExpress.XtraPrinting
 
         public DocItem Offset(float dx, float dy) { var c = (DocItem)MemberwiseClone(); c.Rect.Offset(dx, dy); return c; }
 
-        public void Draw(Graphics g)
+        public void Draw(Graphics g, bool noClip = false)
         {
             if (BackColor.A > 0) using (var b = new SolidBrush(BackColor)) g.FillRectangle(b, Rect);
             if (!string.IsNullOrEmpty(Text))
             {
                 var r = new RectangleF(Rect.X + Padding.Left, Rect.Y + Padding.Top, Rect.Width - Padding.Left - Padding.Right, Rect.Height - Padding.Top - Padding.Bottom);
                 using (var sf = Format(Alignment)) using (var b = new SolidBrush(ForeColor))
+                {
+                    if (noClip) sf.FormatFlags |= StringFormatFlags.NoClip;
                     g.DrawString(Text, Font ?? SystemFonts.DefaultFont, b, r, sf);
+                }
             }
             if (Borders == BorderSide.None) return;
             using (var p = new Pen(BorderColor))
@@ -115,8 +118,11 @@ namespace DevExpress.XtraPrinting
             doc.BeginPrint += (s, e) => index = 0;
             doc.PrintPage += (s, e) =>
             {
+                // Mono's printer graphics draws hundredths of an inch as points, and loses text clipped to a rectangle.
+                bool mono = !doc.PrintController.IsPreview && Type.GetType("Mono.Runtime") != null;
+                if (mono) e.Graphics.ScaleTransform(0.72f, 0.72f);
                 if (!doc.PrintController.IsPreview) e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
-                if (index < Pages.Count) foreach (var item in Pages[index]) item.Draw(e.Graphics);
+                if (index < Pages.Count) foreach (var item in Pages[index]) item.Draw(e.Graphics, mono);
                 index++;
                 e.HasMorePages = index < Pages.Count;
             };
