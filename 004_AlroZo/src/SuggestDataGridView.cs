@@ -373,7 +373,10 @@ namespace AlroZo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void EditingTextBox_TextChanged(object sender, System.EventArgs e)
 		{
-			this.EndEdit();
+			if (!this.suggestEditing) // Mono's CommitEdit validates, which would clear a half-typed account code
+			{
+				this.CommitEdit(System.Windows.Forms.DataGridViewDataErrorContexts.Commit);
+			}
 			if (this.suggestEditing && this.filterOnTextChange && this.suggestionSources.ContainsKey(this.CurrentCell.ColumnIndex) && !this.ReadOnly)
 			{
 				this.suggestionList.Visible = true;

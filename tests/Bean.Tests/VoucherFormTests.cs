@@ -201,6 +201,47 @@ namespace Bean.Tests
             form.Close();
         }
 
+        // Types keys into the voucher grid as the keyboard does: a key outside an edit begins one with the cell's text
+        // selected (EditOnKeystroke) and replaces the selection; within an edit it is added at the caret; Enter goes to
+        // the grid's ProcessCmdKey, as it does from the cell's text box.
+        private static void Type(DataGridView grid, params string[] cells)
+        {
+            var enter = grid.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (string cell in cells)
+            {
+                foreach (char key in cell)
+                {
+                    if (!grid.IsCurrentCellInEditMode)
+                        grid.BeginEdit(true);
+                    ((TextBox)grid.EditingControl).SelectedText = key.ToString();
+                    Application.DoEvents();
+                }
+                enter.Invoke(grid, new object[] { new Message(), Keys.Return });
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void VoucherTypedKeyByKey_IsSavedWithTheTypedAmounts()
+        {
+            var form = new xfrmCreateVoucher();
+            form.Show();
+            var grid = VoucherFormBook.Field<DataGridView>(form, "gridEntries");
+            grid.CurrentCell = grid[0, 0];
+            book.Answering(() => Type(grid, "sale", "1002", "1000", "", "sale", "1122", "2,500.50", "", "sale", "6001", "", "3500.5"),
+                DialogResult.OK, (typeof(frmVoucherAuxi), f =>
+                {
+                    f.Controls.OfType<ComboBox>().First().SelectedIndex = 0;
+                    f.Controls.OfType<Button>().First(b => b.Name == "BtnCheck").PerformClick();
+                }));
+            book.Answering(() => VoucherFormBook.Field<Button>(form, "btnSave").PerformClick(), DialogResult.OK);
+            Assert.Equal(new[] { "保存成功！" }, book.Messages);
+            var lines = new BllVoucher().GetVoucherListByVID(form.lID);
+            Assert.Equal(new[] { ("1002", 1000.0, 0.0), ("1122", 2500.5, 0.0), ("6001", 0.0, 3500.5) },
+                lines.Select(l => (l.cNum, l.debit, l.credit)).ToArray());
+            form.Close();
+        }
+
         [Fact]
         public void UnbalancedVoucher_IsRefused()
         {
