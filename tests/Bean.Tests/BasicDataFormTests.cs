@@ -243,6 +243,109 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void OpeningBalance_OfAnAccountWithDepartments_IsTheSumOfItsItems_AndReachesTheTrialBalance()
+        {
+            long dept = AuxiliaryBll.GetAuxiliaryType("部门").Single().ID;
+            foreach (string name in new[] { "行政部", "后勤部" })
+                AuxiliaryBll.InsertAuxiliary(new utAuxiliary { fID = dept, type = 0, status = 0, dNum = AuxiliaryBll.AutoNum(dept), dMemo = name });
+            CourseBll.SaveCourse(new utCourse { cNum = "5602", cName = "管理费用", cLevel = 1, toGo = "借", mType = 1, status = 0 });
+            CourseBll.SaveCourse(new utCourse { cNum = "560201", cName = "办公费", cLevel = 2, toGo = "借", mType = 1, status = 0, Auxiliary = "," + dept + "," });
+            var picks = new Queue<string>(new[] { "行政部", "后勤部" });
+            object opening = null;
+            try
+            {
+                using (var entry = new frmBeginBalanceEntry())
+                {
+                    Run<Form>(() =>
+                    {
+                        entry.Show();
+                        var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(entry, "bandedGridView1");
+                        var code = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "L_cNum");
+                        var grid = Get<DevExpress.XtraGrid.GridControl>(entry, "gridControl1").Controls.OfType<DataGridView>().Single();
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, code) == "560201");
+                        view.FocusedColumn = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "balance");
+                        grid.BeginEdit(true);   // a click on the balance opens frmBeginBalanceAuxiliary
+                        Click(entry, "btnTrialBalance");
+                    }, f =>
+                    {
+                        if (f is frmBeginBalanceAuxiliary aux)
+                        {
+                            Click(aux, "sbAdd");
+                            Click(aux, "sbAdd");
+                            var items = Get<DevExpress.XtraGrid.Views.Grid.GridView>(aux, "gridView1");
+                            foreach (var (name, amount) in new[] { ("行政部", 1000.0), ("后勤部", 2000.5) })
+                                items.SetRowCellValue(Enumerable.Range(0, items.RowCount).Single(r => (string)items.GetRowCellValue(r, "辅助核算") == name), "进价额", amount);
+                            Click(aux, "sbBCGB");
+                        }
+                        else if (f is frmVoucherAuxi pick)
+                        {
+                            var combo = pick.Controls.OfType<ComboBox>().First();
+                            string name = picks.Dequeue();
+                            combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith(name));
+                            Click(pick, "BtnCheck");
+                        }
+                        else if (f is frmTrialBalance trial)
+                        {
+                            var rows = (System.Data.DataTable)Get<DevExpress.XtraGrid.GridControl>(trial, "gridControl1").DataSource;
+                            opening = rows.Rows[0]["diff"];
+                            trial.Close();
+                        }
+                    });
+                }
+                Assert.Empty(messages);
+                Assert.Equal(3000.5, CourseBll.GetCourseQuery(0, "560201").Single().balance);
+                Assert.Equal(3000.5, opening);
+            }
+            finally
+            {
+                CourseBll.UpdateCourseBalance("560201", 0, 0, 0, "", "", "", 0, 0, 0);
+            }
+        }
+
+        [Fact]
+        public void OpeningBalance_OfAnAccountAddedWithoutAuxiliaryItems_IsTypedIntoItsCell()
+        {
+            using (var course = new frmCourse())
+            {
+                course.Show();
+                Run<frmAddCourse>(() => Click(course, "btnAddCourse"), f =>
+                {
+                    Set(f, "textCnum", "100202");
+                    Set(f, "textCName", "建设银行");
+                    Click(f, "saveBut");
+                });
+            }
+            var opened = new List<frmBeginBalanceAuxiliary>();
+            try
+            {
+                using (var entry = new frmBeginBalanceEntry())
+                {
+                    Run<frmBeginBalanceAuxiliary>(() =>
+                    {
+                        entry.Show();
+                        Click(entry, "btnLevel1");
+                        var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(entry, "bandedGridView1");
+                        var grid = Get<DevExpress.XtraGrid.GridControl>(entry, "gridControl1").Controls.OfType<DataGridView>().Single();
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "L_cNum")) == "100202");
+                        view.FocusedColumn = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "balance");
+                        grid.BeginEdit(true);
+                        Application.DoEvents();
+                        Assert.True(grid.IsCurrentCellInEditMode);
+                        grid.EditingControl.Text = "800";
+                        typeof(DataGridView).GetMethod("ProcessEnterKey", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Keys) }, null).Invoke(grid, new object[] { Keys.Enter });
+                        Application.DoEvents();
+                    }, f => { opened.Add(f); f.Close(); });
+                }
+                Assert.Empty(opened);
+                Assert.Equal(800, CourseBll.GetCourseQuery(0, "100202").Single().balance);
+            }
+            finally
+            {
+                CourseBll.UpdateCourseBalance("100202", 0, 0, 0, "", "", "", 0, 0, 0);
+            }
+        }
+
+        [Fact]
         public void TrialBalance_OfUnequalFirstLevelBalances_IsNotBalanced()
         {
             var courses = new List<utCourse>

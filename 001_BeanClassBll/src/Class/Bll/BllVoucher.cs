@@ -54,7 +54,7 @@ namespace Bean.Class.Bll
             using (BeanBodySqlite dal = new BeanBodySqlite())
             {
                 List<vwAuxiliary> list = dal.vwAuxiliary.ToList();
-                string[] sList = auxidlist.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] sList = auxidlist.Split(new string[] { ";", "," }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < sList.Length; i++)
                 {
                     string str = sList[i];

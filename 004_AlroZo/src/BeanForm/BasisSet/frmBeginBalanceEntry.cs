@@ -864,7 +864,7 @@ namespace Bean.Windows.Forms.BasisSet
 
 
                     //如果是数量金额辅助核算的，并且不是启用期，则弹出录入数量单价窗口
-                    if (current.Auxiliary != null)
+                    if (!string.IsNullOrEmpty(current.Auxiliary))
                     {
                         if (current.Auxiliary == "数量辅助核算" && SavedData.CurPeriod.Substring(4).Equals("01"))
                         {

@@ -572,7 +572,7 @@ namespace Bean.Windows.Forms.BasisSet
             {
                 List<utAuxiliary> list1 = AuxiliaryBll.GetAuxiTypeDid("固定资产");
 
-                auxi.strAuxiID = auxiID.Replace(list1[0].ID.ToString(), "");
+                auxi.strAuxiID = list1.Count == 0 ? auxiID : auxiID.Replace(list1[0].ID.ToString(), "");
             }
             DialogResult dr = auxi.ShowDialog(this.TopLevelControl);
             if (dr == DialogResult.Cancel)
@@ -587,14 +587,14 @@ namespace Bean.Windows.Forms.BasisSet
                 DataTable dt = (DataTable)this.gridControl1.DataSource;
                 Dictionary<string, string> aryDt = GetAryItems(dt);
                 string[] str = auxi.strAuxiListID.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                string[] strInfo = auxi.strAuxiListName.Split(new string[] { "￥" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] strInfo = auxi.strAuxiListName.Split(new string[] { "_" }, StringSplitOptions.RemoveEmptyEntries);
                 string[] strNum = auxi.strAuxiTypeName.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < str.Length; i++)
                 {
                     DataRow dr1 = dt.NewRow();
-                    dr1["科目代码"] = strNum[i].Replace(" X :", "");
+                    dr1["科目代码"] = strNum[i].Replace(":", "");
                     dr1["辅助编码"] = str[i];
-                    dr1["辅助核算"] = strInfo[i].Split(new string[] { " X " }, StringSplitOptions.RemoveEmptyEntries)[1];
+                    dr1["辅助核算"] = strInfo[i].Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries)[1];
                     dr1["员工数量"] = "0";
                     dr1["进价额"] = "0.00";
                     dr1["累计折旧数量"] = "0";
