@@ -43,6 +43,8 @@ namespace Bean.Tests
             }
         }
 
+        private BasicDataFormTests() { } // the form driving below, for ShippedDictionary
+
         #region driving the forms
 
         /// <summary>Message boxes shown while the last Run was going, in order.</summary>
@@ -356,6 +358,55 @@ namespace Bean.Tests
             };
             using (var trial = new frmTrialBalance(courses))
                 Assert.Equal("试算结果不平衡", Get<Label>(trial, "lblResult").Text);
+        }
+        /// <summary>
+        /// A book made from the shipped dictionary (labdb_dic.sql): its preset auxiliary types are 客户 01, 供应商 02, 职员 03,
+        /// 部门 04, 项目 05, 存货 06 and 现金流量类型 07 (with its 16 items).
+        /// </summary>
+        public class ShippedDictionary : IClassFixture<ReportBookFixture>
+        {
+            private readonly BasicDataFormTests forms = new BasicDataFormTests();
+
+            public ShippedDictionary(ReportBookFixture fixture)
+            {
+                fixture.Use();
+                SavedData.UserPower = "0|0|1111111111|1111111111";
+            }
+
+            [Fact]
+            public void PresetTypes_ListTheirItems_InFrmAuxiliary()
+            {
+                using (var aux = new frmAuxiliary())
+                {
+                    aux.Show();
+                    var types = Get<DevExpress.XtraEditors.ListBoxControl>(aux, "ListBoxAuxiliaryType");
+                    var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(aux, "GridViweAuxiliary");
+                    types.SelectedItem = "现金流量类型";
+                    Assert.Equal(16, grid.RowCount);
+                    types.SelectedItem = "项目";
+                    forms.Run<frmAddAuxiliary>(() => Click(aux, "btnCreate"), f => { Set(f, "txtName", "厂房工程"); Click(f, "btnOK"); });
+                    Assert.Equal(new object[] { "厂房工程" }, Column(grid, "dMemo"));
+                }
+            }
+
+            [Fact]
+            public void Customer_TickedInFrmAddCourse_IsSavedAsTheCustomerType()
+            {
+                using (var course = new frmCourse())
+                {
+                    course.Show();
+                    forms.Run<frmAddCourse>(() => Click(course, "btnAddCourse"), f =>
+                    {
+                        Set(f, "textCnum", "112201");
+                        Set(f, "textCName", "甲公司往来");
+                        Get<DevExpress.XtraEditors.CheckEdit>(f, "checkAuxiCustomer").Checked = true;
+                        Click(f, "saveBut");
+                    });
+                }
+                Assert.Contains("数据保存成功", forms.messages);
+                string customer = AuxiliaryBll.GetAuxiliaryType("客户").Single().ID.ToString();
+                Assert.Equal("," + customer + ",", CourseBll.GetCourseQuery(0, "112201").Single().Auxiliary);
+            }
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Bean.Class.Bll
                     }
                     else
                     {
-                        string strID = beanbody.utAuxiliary.Where(a => a.dMemo == sNumByMemo && a.dNum == null).Select(a => a.ID).FirstOrDefault().ToString();
+                        string strID = beanbody.utAuxiliary.Where(a => a.dMemo == sNumByMemo && a.fID == 0).Select(a => a.ID).FirstOrDefault().ToString();
                         return beanbody.vwAuxiliary.Where(a => strID == a.fID).ToList();
                     }
                 }

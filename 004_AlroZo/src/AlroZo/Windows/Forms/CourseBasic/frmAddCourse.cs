@@ -649,9 +649,9 @@ namespace Bean.Windows.Forms
                 case "部门":
                     return "4";
                 case "客户":
-                    return "5";
+                    return "1";
                 case "供应商":
-                    return "6";
+                    return "2";
                 case "项目":
                     return GetLotType("项目");
                 default:
