@@ -220,6 +220,41 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void DepartmentTemplate_Downloaded_FilledIn_AndImported_AddsTheDepartment()
+        {
+            string folder = Path.Combine(book.Dir, "下载");
+            string file = Path.Combine(folder, "部门档案导入模板.xlsx");
+            Directory.CreateDirectory(folder);
+            using (var aux = new frmAuxiliary())
+            {
+                aux.Show();
+                Get<DevExpress.XtraEditors.ListBoxControl>(aux, "ListBoxAuxiliaryType").SelectedItem = "部门";
+                Run<FrmLoadinExcel>(() => Click(aux, "btnImportData"), f =>
+                {
+                    Run<Form>(() => Click(f, "beanButtonNew1"), d =>   // 下载模板: the folder is chosen in a FolderBrowserDialog
+                    {
+                        if (d.GetType().Name != "DialogForm")
+                            return;
+                        Get<FolderBrowserDialog>(d, "owner").SelectedPath = folder;
+                        d.DialogResult = DialogResult.OK;
+                    });
+                    IWorkbook workbook;
+                    using (var fs = File.OpenRead(file))
+                        workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
+                    IRow row = workbook.GetSheet("Sheet1").CreateRow(1);
+                    row.CreateCell(0).SetCellValue("市场部");
+                    row.CreateCell(1).SetCellValue("王五");
+                    using (var fs = File.Create(file))
+                        workbook.Write(fs);
+                    Set(f, "beLoadName", file);
+                    Click(f, "beanButtonNew2");
+                });
+            }
+            Assert.Contains("导入完成。", messages);
+            Assert.Equal("王五", DepartmentBll.EnumDepartment().Single(d => d.dName == "市场部").manager);
+        }
+
+        [Fact]
         public void OpeningBalances_OfEqualDebitAndCredit_PassTheTrialBalance()
         {
             string result = null;

@@ -218,7 +218,7 @@ namespace Bean.Windows.Forms.BasisSet
         /// <param name="e"></param>
         private void beLoadExampleName_Click(object sender, EventArgs e)
         {
-            string filename = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.TrimEnd('\\') + "\\Demo\\" + DownLoadFile;
+            string filename = Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "Demo", DownLoadFile);
             string path = "";
             FolderBrowserDialog dlg = new FolderBrowserDialog();
             dlg.Description = "请选择保存文件的文件夹";
@@ -230,9 +230,9 @@ namespace Bean.Windows.Forms.BasisSet
             {
                 return;
             }
-            File.Copy(filename, path + "\\" + DownLoadFile, true);
+            File.Copy(filename, Path.Combine(path, DownLoadFile), true);
             ProcessStartInfo Info = new ProcessStartInfo();
-            Info.FileName = path + "\\" + DownLoadFile;
+            Info.FileName = Path.Combine(path, DownLoadFile);
             Info.Arguments = "";
             try
             {
