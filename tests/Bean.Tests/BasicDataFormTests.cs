@@ -43,6 +43,8 @@ namespace Bean.Tests
             }
         }
 
+        private BasicDataFormTests() { } // the form driving below, for ShippedDictionary
+
         #region driving the forms
 
         /// <summary>Message boxes shown while the last Run was going, in order.</summary>
@@ -218,6 +220,41 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void DepartmentTemplate_Downloaded_FilledIn_AndImported_AddsTheDepartment()
+        {
+            string folder = Path.Combine(book.Dir, "下载");
+            string file = Path.Combine(folder, "部门档案导入模板.xlsx");
+            Directory.CreateDirectory(folder);
+            using (var aux = new frmAuxiliary())
+            {
+                aux.Show();
+                Get<DevExpress.XtraEditors.ListBoxControl>(aux, "ListBoxAuxiliaryType").SelectedItem = "部门";
+                Run<FrmLoadinExcel>(() => Click(aux, "btnImportData"), f =>
+                {
+                    Run<Form>(() => Click(f, "beanButtonNew1"), d =>   // 下载模板: the folder is chosen in a FolderBrowserDialog
+                    {
+                        if (d.GetType().Name != "DialogForm")
+                            return;
+                        Get<FolderBrowserDialog>(d, "owner").SelectedPath = folder;
+                        d.DialogResult = DialogResult.OK;
+                    });
+                    IWorkbook workbook;
+                    using (var fs = File.OpenRead(file))
+                        workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
+                    IRow row = workbook.GetSheet("Sheet1").CreateRow(1);
+                    row.CreateCell(0).SetCellValue("市场部");
+                    row.CreateCell(1).SetCellValue("王五");
+                    using (var fs = File.Create(file))
+                        workbook.Write(fs);
+                    Set(f, "beLoadName", file);
+                    Click(f, "beanButtonNew2");
+                });
+            }
+            Assert.Contains("导入完成。", messages);
+            Assert.Equal("王五", DepartmentBll.EnumDepartment().Single(d => d.dName == "市场部").manager);
+        }
+
+        [Fact]
         public void OpeningBalances_OfEqualDebitAndCredit_PassTheTrialBalance()
         {
             string result = null;
@@ -243,6 +280,109 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void OpeningBalance_OfAnAccountWithDepartments_IsTheSumOfItsItems_AndReachesTheTrialBalance()
+        {
+            long dept = AuxiliaryBll.GetAuxiliaryType("部门").Single().ID;
+            foreach (string name in new[] { "行政部", "后勤部" })
+                AuxiliaryBll.InsertAuxiliary(new utAuxiliary { fID = dept, type = 0, status = 0, dNum = AuxiliaryBll.AutoNum(dept), dMemo = name });
+            CourseBll.SaveCourse(new utCourse { cNum = "5602", cName = "管理费用", cLevel = 1, toGo = "借", mType = 1, status = 0 });
+            CourseBll.SaveCourse(new utCourse { cNum = "560201", cName = "办公费", cLevel = 2, toGo = "借", mType = 1, status = 0, Auxiliary = "," + dept + "," });
+            var picks = new Queue<string>(new[] { "行政部", "后勤部" });
+            object opening = null;
+            try
+            {
+                using (var entry = new frmBeginBalanceEntry())
+                {
+                    Run<Form>(() =>
+                    {
+                        entry.Show();
+                        var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(entry, "bandedGridView1");
+                        var code = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "L_cNum");
+                        var grid = Get<DevExpress.XtraGrid.GridControl>(entry, "gridControl1").Controls.OfType<DataGridView>().Single();
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, code) == "560201");
+                        view.FocusedColumn = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "balance");
+                        grid.BeginEdit(true);   // a click on the balance opens frmBeginBalanceAuxiliary
+                        Click(entry, "btnTrialBalance");
+                    }, f =>
+                    {
+                        if (f is frmBeginBalanceAuxiliary aux)
+                        {
+                            Click(aux, "sbAdd");
+                            Click(aux, "sbAdd");
+                            var items = Get<DevExpress.XtraGrid.Views.Grid.GridView>(aux, "gridView1");
+                            foreach (var (name, amount) in new[] { ("行政部", 1000.0), ("后勤部", 2000.5) })
+                                items.SetRowCellValue(Enumerable.Range(0, items.RowCount).Single(r => (string)items.GetRowCellValue(r, "辅助核算") == name), "进价额", amount);
+                            Click(aux, "sbBCGB");
+                        }
+                        else if (f is frmVoucherAuxi pick)
+                        {
+                            var combo = pick.Controls.OfType<ComboBox>().First();
+                            string name = picks.Dequeue();
+                            combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith(name));
+                            Click(pick, "BtnCheck");
+                        }
+                        else if (f is frmTrialBalance trial)
+                        {
+                            var rows = (System.Data.DataTable)Get<DevExpress.XtraGrid.GridControl>(trial, "gridControl1").DataSource;
+                            opening = rows.Rows[0]["diff"];
+                            trial.Close();
+                        }
+                    });
+                }
+                Assert.Empty(messages);
+                Assert.Equal(3000.5, CourseBll.GetCourseQuery(0, "560201").Single().balance);
+                Assert.Equal(3000.5, opening);
+            }
+            finally
+            {
+                CourseBll.UpdateCourseBalance("560201", 0, 0, 0, "", "", "", 0, 0, 0);
+            }
+        }
+
+        [Fact]
+        public void OpeningBalance_OfAnAccountAddedWithoutAuxiliaryItems_IsTypedIntoItsCell()
+        {
+            using (var course = new frmCourse())
+            {
+                course.Show();
+                Run<frmAddCourse>(() => Click(course, "btnAddCourse"), f =>
+                {
+                    Set(f, "textCnum", "100202");
+                    Set(f, "textCName", "建设银行");
+                    Click(f, "saveBut");
+                });
+            }
+            var opened = new List<frmBeginBalanceAuxiliary>();
+            try
+            {
+                using (var entry = new frmBeginBalanceEntry())
+                {
+                    Run<frmBeginBalanceAuxiliary>(() =>
+                    {
+                        entry.Show();
+                        Click(entry, "btnLevel1");
+                        var view = Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(entry, "bandedGridView1");
+                        var grid = Get<DevExpress.XtraGrid.GridControl>(entry, "gridControl1").Controls.OfType<DataGridView>().Single();
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "L_cNum")) == "100202");
+                        view.FocusedColumn = Get<DevExpress.XtraGrid.Columns.GridColumn>(entry, "balance");
+                        grid.BeginEdit(true);
+                        Application.DoEvents();
+                        Assert.True(grid.IsCurrentCellInEditMode);
+                        grid.EditingControl.Text = "800";
+                        typeof(DataGridView).GetMethod("ProcessEnterKey", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Keys) }, null).Invoke(grid, new object[] { Keys.Enter });
+                        Application.DoEvents();
+                    }, f => { opened.Add(f); f.Close(); });
+                }
+                Assert.Empty(opened);
+                Assert.Equal(800, CourseBll.GetCourseQuery(0, "100202").Single().balance);
+            }
+            finally
+            {
+                CourseBll.UpdateCourseBalance("100202", 0, 0, 0, "", "", "", 0, 0, 0);
+            }
+        }
+
+        [Fact]
         public void TrialBalance_OfUnequalFirstLevelBalances_IsNotBalanced()
         {
             var courses = new List<utCourse>
@@ -253,6 +393,55 @@ namespace Bean.Tests
             };
             using (var trial = new frmTrialBalance(courses))
                 Assert.Equal("试算结果不平衡", Get<Label>(trial, "lblResult").Text);
+        }
+        /// <summary>
+        /// A book made from the shipped dictionary (labdb_dic.sql): its preset auxiliary types are 客户 01, 供应商 02, 职员 03,
+        /// 部门 04, 项目 05, 存货 06 and 现金流量类型 07 (with its 16 items).
+        /// </summary>
+        public class ShippedDictionary : IClassFixture<ReportBookFixture>
+        {
+            private readonly BasicDataFormTests forms = new BasicDataFormTests();
+
+            public ShippedDictionary(ReportBookFixture fixture)
+            {
+                fixture.Use();
+                SavedData.UserPower = "0|0|1111111111|1111111111";
+            }
+
+            [Fact]
+            public void PresetTypes_ListTheirItems_InFrmAuxiliary()
+            {
+                using (var aux = new frmAuxiliary())
+                {
+                    aux.Show();
+                    var types = Get<DevExpress.XtraEditors.ListBoxControl>(aux, "ListBoxAuxiliaryType");
+                    var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(aux, "GridViweAuxiliary");
+                    types.SelectedItem = "现金流量类型";
+                    Assert.Equal(16, grid.RowCount);
+                    types.SelectedItem = "项目";
+                    forms.Run<frmAddAuxiliary>(() => Click(aux, "btnCreate"), f => { Set(f, "txtName", "厂房工程"); Click(f, "btnOK"); });
+                    Assert.Equal(new object[] { "厂房工程" }, Column(grid, "dMemo"));
+                }
+            }
+
+            [Fact]
+            public void Customer_TickedInFrmAddCourse_IsSavedAsTheCustomerType()
+            {
+                using (var course = new frmCourse())
+                {
+                    course.Show();
+                    forms.Run<frmAddCourse>(() => Click(course, "btnAddCourse"), f =>
+                    {
+                        Set(f, "textCnum", "112201");
+                        Set(f, "textCName", "甲公司往来");
+                        Get<DevExpress.XtraEditors.CheckEdit>(f, "checkAuxiCustomer").Checked = true;
+                        Click(f, "saveBut");
+                    });
+                }
+                Assert.Contains("数据保存成功", forms.messages);
+                string customer = AuxiliaryBll.GetAuxiliaryType("客户").Single().ID.ToString();
+                Assert.Equal("," + customer + ",", CourseBll.GetCourseQuery(0, "112201").Single().Auxiliary);
+            }
         }
     }
 }
