@@ -1,16 +1,19 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
-using Bean.Windows.Controls;
-using DevExpress.Utils;
+using Bean.Class.Bll;
+using Bean.Class.Dal;
+using Bean.Class.Model;
+using Bean.Class.Public;
+using Bean.Windows.Forms;
+using Bean.Windows.Forms.BasisSet;
+using Bean.Windows.Forms.frmSalary;
+using Bean.Windows.Forms.PrintSystem;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -18,208 +21,168 @@ using Xunit;
 namespace Bean.Tests
 {
     /// <summary>
-    /// Issue 21: what a person does with the DevExpress stand-in and the form bases, the way the controls receive it (a value
-    /// typed into a cell and Enter, a day clicked in the calendar, a click on a cell's button, a wait window over a dialog).
+    /// Issue 21: jobs done by hand in the program's own forms, the way the grids, edits and calendars receive them (a value
+    /// typed into a cell and Enter, a day clicked in the drop-down calendar, a click on a cell's button).
     /// </summary>
-    public class HandUseTests
+    public class HandUseTests : IClassFixture<UserSalaryAssetBookFixture>
     {
-        public class Row
-        {
-            public double Value { get; set; }
-            public string Code { get; set; }
-        }
-
         static readonly BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        static (Form form, GridControl grid, DataGridView dgv) ShowGrid(GridView view, params GridColumn[] columns)
+        public HandUseTests(UserSalaryAssetBookFixture fixture)
         {
-            var form = new Form { Size = new Size(600, 300) };
-            var grid = new GridControl { Dock = DockStyle.Fill, MainView = view };
-            view.Columns.AddRange(columns);
-            grid.DataSource = new List<Row> { new Row { Value = 1, Code = "" }, new Row { Value = 2, Code = "" } };
-            form.Controls.Add(grid);
-            form.Show();
-            Application.DoEvents();
-            return (form, grid, grid.Controls.OfType<DataGridView>().Single());
+            fixture.Use();
+            SavedData.CurPeriod = "202401";
+            using (var db = new BeanBodySqlite()) // the class (类别) of each course: the course picker and the balance save join it
+                foreach (var c in db.utCourse.ToList().Where(c => db.utDictionary.Find((long)c.mType) == null).GroupBy(c => c.mType).Select(g => g.First()))
+                    db.Database.ExecuteSqlCommand("INSERT INTO utDictionary (ID, fID, dMemo) VALUES (@p0, @p1, @p2)", c.mType, c.cNum[0] == '6' ? 5 : c.cNum[0] - '0', c.cName);
         }
 
-        [Fact]
-        public void ValueTypedIntoACell_WhoseHandlerRequeries_IsRaisedOnce_AndShown()
-        {
-            var view = new GridView();
-            var value = new GridColumn { FieldName = "Value", Caption = "金额", Visible = true };
-            var (form, grid, dgv) = ShowGrid(view, value);
-            using (form)
-            {
-                int raised = 0;
-                view.CellValueChanged += (s, e) =>
-                {
-                    if (++raised > 3) throw new InvalidOperationException("CellValueChanged raised again by the rebinding");
-                    grid.DataSource = ((List<Row>)grid.DataSource).Select(r => new Row { Value = r.Value }).ToList(); // re-query
-                };
-                dgv.CurrentCell = dgv.Rows[0].Cells[0];
-                dgv.BeginEdit(true);
-                dgv.EditingControl.Text = "8000";
-                typeof(DataGridView).GetMethod("ProcessEnterKey", Hidden, null, new[] { typeof(Keys) }, null).Invoke(dgv, new object[] { Keys.Enter });
-                Application.DoEvents();
-
-                Assert.Equal(1, raised);
-                Assert.Equal(8000.0, view.GetRowCellValue(0, value));
-            }
-        }
-
-        [Fact]
-        public void ButtonOfACellOnAReadOnlyColumn_RunsTheButtonClick_AndWritesTheRow()
-        {
-            var view = new GridView();
-            var button = new RepositoryItemButtonEdit();
-            button.ButtonClick += (s, e) => ((ButtonEdit)s).Text = "5602";
-            var code = new GridColumn { FieldName = "Code", Caption = "科目", Visible = true, ColumnEdit = button, Width = 120 };
-            code.OptionsColumn.ReadOnly = true;
-            var (form, grid, dgv) = ShowGrid(view, code);
-            using (form)
-            {
-                var click = new DataGridViewCellMouseEventArgs(0, 1, dgv.Columns[0].Width - 6, 8, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                typeof(DataGridView).GetMethod("OnCellMouseClick", Hidden).Invoke(dgv, new object[] { click });
-
-                Assert.Equal("5602", ((List<Row>)grid.DataSource)[1].Code);
-            }
-        }
-
-        [Fact]
-        public void BandedViewWithoutColumnHeaders_ShowsItsBands()
-        {
-            var view = new BandedGridView();
-            view.OptionsView.ShowColumnHeaders = false;
-            var column = new BandedGridColumn { FieldName = "Value", Caption = "期初金额", Visible = true };
-            var band = new GridBand { Caption = "金额" };
-            view.Bands.Add(band);
-            band.Columns.Add(column);
-            var (form, grid, dgv) = ShowGrid(view, column);
-            using (form)
-            {
-                Assert.True(dgv.ColumnHeadersVisible);
-                Assert.Equal(22, dgv.ColumnHeadersHeight); // the band row only
-            }
-        }
-
-        [Fact]
-        public void ComboDropDown_DrawsItsItems()
-        {
-            using (var combo = new ComboBoxEdit { Font = new Font("微软雅黑", 9F) })
-            using (var bitmap = new Bitmap(150, 20))
-            using (var g = Graphics.FromImage(bitmap))
-            {
-                combo.Properties.Items.Add("演示账套");
-                g.Clear(Color.White);
-                var item = new DrawItemEventArgs(g, combo.Font, new Rectangle(0, 0, 150, combo.ItemHeight), 0, DrawItemState.None, Color.Black, Color.White);
-                typeof(ComboBox).GetMethod("OnDrawItem", Hidden).Invoke(combo, new object[] { item });
-
-                Assert.Equal(DrawMode.OwnerDrawFixed, combo.DrawMode);
-                Assert.Contains(Enumerable.Range(0, 150).SelectMany(x => Enumerable.Range(0, 20).Select(y => bitmap.GetPixel(x, y))), p => p.R < 128);
-            }
-        }
-
-        [Fact]
-        public void DayPickedFromTheCalendar_OfAnEmptyUnfocusedDateEdit_IsItsValue()
-        {
-            using (var form = new Form())
-            {
-                var date = new DateEdit();
-                date.Properties.DisplayFormat.FormatType = FormatType.DateTime;
-                date.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
-                var other = new TextBox { Top = 40 };
-                form.Controls.Add(date);
-                form.Controls.Add(other);
-                date.EditValue = null;
-                form.Show();
-                form.ActiveControl = other; // the calendar, not the picker, has the focus while a day is picked
-                var calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", Hidden).GetValue(date);
-                var day = new DateTime(2024, 3, 5);
-                date.Value = day; // what Mono's picker does when a day is clicked in its calendar, the calendar having the focus
-                typeof(MonthCalendar).GetMethod("OnDateSelected", Hidden).Invoke(calendar, new object[] { new DateRangeEventArgs(day, day) });
-
-                Assert.Equal(day, date.EditValue);
-                Assert.Equal("2024-03-05", date.Text);
-            }
-        }
-
-        [Fact]
-        public void PercentMask_TakesTheNumberTypedAsPercent()
-        {
-            using (var rate = new TextEdit())
-            {
-                rate.Properties.Mask.MaskType = MaskType.Numeric;
-                rate.Properties.Mask.EditMask = "p2";
-                rate.Properties.Mask.UseMaskAsDisplayFormat = true;
-                rate.Text = "3";
-                Assert.Equal(0.03m, rate.EditValue);
-                rate.EditValue = 0.08;
-                Assert.Equal("8", rate.Text);
-            }
-        }
-
-        [Fact]
-        public void TextOfAFormattedEdit_IsTheNumber_WithoutTheDisplaySuffix()
-        {
-            using (var margin = new TextEdit())
-            {
-                margin.Properties.DisplayFormat.FormatType = FormatType.Numeric;
-                margin.Properties.DisplayFormat.FormatString = "#0.### mm";
-                margin.Properties.Mask.MaskType = MaskType.Numeric;
-                margin.Properties.Mask.EditMask = "n2";
-                margin.EditValue = 10;
-                Assert.Equal("10", margin.Text);
-                margin.Text = "12";
-                Assert.Equal(12, margin.EditValue);
-            }
-        }
-
-        [Fact]
-        public void DialogDisposedByItsFinalizer_TouchesNoOwner()
-        {
-            using (var owner = new Form())
-            using (var dialog = new SkinMain())
-            {
-                dialog.Owner = owner;
-                typeof(SkinMain).GetMethod("Dispose", Hidden, null, new[] { typeof(bool) }, null).Invoke(dialog, new object[] { false }); // as Component.Finalize
-                Assert.Same(owner, dialog.Owner);
-            }
-        }
+        static DataGridView Cells(Form form, string grid) => FormDriver.F<GridControl>(form, grid).Controls.OfType<DataGridView>().Single();
 
         static Form WaitWindow() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<Label>().Any(l => l.Text == "数据正在加载中..."));
 
-        [Fact]
-        public void WaitWindow_ShownBeforeADialog_ClosesWhenTheDialogClosesIt()
+        /// <summary>Runs act on this thread; fails it (ThreadAbortException) instead of hanging when it runs longer than the limit.</summary>
+        static void WithinSeconds(int limit, Action act)
         {
-            Form left = null;
-            LoadingWait.CreateWaitDialog();
-            using (var dialog = new Form())
+            var ui = Thread.CurrentThread;
+            using (var done = new ManualResetEvent(false))
             {
-                dialog.Load += (s, e) => { LoadingWait.CloseWaitDialog(); left = WaitWindow(); dialog.BeginInvoke(new Action(dialog.Close)); };
-                dialog.ShowDialog();
+                var watch = new Thread(() => { if (!done.WaitOne(limit * 1000)) ui.Abort(); }) { IsBackground = true };
+                watch.Start();
+                try { act(); }
+                catch (ThreadAbortException) { Thread.ResetAbort(); throw new TimeoutException("still running after " + limit + " s"); }
+                finally { done.Set(); }
             }
-            Assert.Null(left);
         }
 
         [Fact]
-        public void WaitWindow_LeftOpenByWorkThatFailed_ClosesOnceTheProgramWaitsAgain()
+        public void OpeningBalance_TypedUnderTheBandHeaders期初余额金额_IsSavedOnce_AndShown()
         {
-            try
+            SavedData.UserPower = "0|0|1111111111|1111111111";
+            var form = FormDriver.Open(new frmBeginBalanceEntry());
+            FormDriver.Click(form, "btnLevel1");
+            var view = FormDriver.F<BandedGridView>(form, "bandedGridView1");
+            var cells = Cells(form, "gridControl1");
+            Assert.True(cells.ColumnHeadersVisible); // the band headers are shown, the view hiding its column headers
+            var money = view.Bands.Cast<GridBand>().Single(b => b.Caption == "期初余额").Children.Cast<GridBand>().Single(b => b.Caption == "金额").Columns.Single();
+            int row = Enumerable.Range(0, view.RowCount).Single(r => (string)view.GetRowCellValue(r, "cNum") == "1002");
+            int saves = 0;
+            view.CellValueChanged += (s, e) => saves++;
+
+            WithinSeconds(20, () =>
             {
-                LoadingWait.CreateWaitDialog();
-                throw new InvalidOperationException("the export failed"); // CloseWaitDialog is never reached
-            }
-            catch (InvalidOperationException) { }
-            Assert.NotNull(WaitWindow());
-            using (var next = new Form()) // the program waits for the user again: a message loop with nothing to do
-            using (var timer = new Timer { Interval = 300 })
+                cells.CurrentCell = cells.Rows[row].Cells[money.Name];
+                Assert.True(cells.BeginEdit(true)); // the form lets the money column be edited
+                cells.EditingControl.Text = "8000";
+                typeof(DataGridView).GetMethod("ProcessEnterKey", Hidden, null, new[] { typeof(Keys) }, null).Invoke(cells, new object[] { Keys.Enter });
+                Application.DoEvents();
+            });
+
+            Assert.Equal(1, saves);
+            Assert.Equal(8000, CourseBll.GetCourseQuery(0, "").Single(c => c.cNum == "1002").balance);
+            Assert.Equal(8000.0, Convert.ToDouble(view.GetRowCellValue(row, money)));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void QuantityLedger_ShowsItsBandHeaders()
+        {
+            var form = FormDriver.Open(new frmQuantityGL(null, null, null));
+            Assert.True(Cells(form, "gridControl1").ColumnHeadersVisible);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Employee_WhoseHireDateIsPickedFromTheCalendar_IsSaved()
+        {
+            var form = FormDriver.Open(new frmEmployeeInput(null, null, null));
+            FormDriver.Set(form, "txt_EName", "赵六");
+            FormDriver.F<ComboBoxEdit>(form, "cmbDepartment").SelectedItem = FormDriver.F<ComboBoxEdit>(form, "cmbDepartment").Properties.Items.Cast<object>().First(i => i.ToString() == "行政部");
+            var hired = FormDriver.F<DateEdit>(form, "dt_ReservationDate");
+            var calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", Hidden).GetValue(hired);
+            var day = new DateTime(2024, 3, 5);
+            hired.Value = day; // what Mono's picker does with a day clicked in its drop-down calendar, then the calendar's DateSelected
+            typeof(MonthCalendar).GetMethod("OnDateSelected", Hidden).Invoke(calendar, new object[] { new DateRangeEventArgs(day, day) });
+            var shown = FormDriver.Click(form, "button_ok");
+
+            Assert.DoesNotContain(shown, s => s.Contains("请录入雇佣日期"));
+            Assert.Equal("2024-03-05", EmployeeBll.EnumEmployee().Single(e => e.eName == "赵六").employedDate);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void InsuranceRate_Typed3_IsStoredAs3Percent()
+        {
+            var form = FormDriver.Open(new frmSalaryItemSetting(null));
+            FormDriver.F<CheckEdit>(form, "chkSoci01").Checked = true;
+            FormDriver.Set(form, "txtEnterprise", "3");
+            var shown = FormDriver.Click(form, "btnOk");
+
+            Assert.Empty(shown);
+            Assert.Equal(0.03, SalaryBll.EnumSocialRate()[0].rate, 6);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SalaryAllocation_CostCourseCellButton_OpensThePicker_AndWritesThePickedCourse()
+        {
+            if (!SalaryBll.EnumSalaryItem().Any(i => i.siType != 1)) frmSalaryItemSetting.CreateSalaryItems(); // else it asks for them first
+            var form = FormDriver.Open(new frmSalaryAlloc(null, null));
+            var cells = Cells(form, "gcSCA");
+            var column = cells.Columns["colCostCourseNum"];
+            Form waitLeft = null;
+            FormDriver.OnDialog<xfrmCourseSelect>(() =>
             {
-                timer.Tick += (s, e) => { timer.Stop(); next.Close(); };
-                next.Shown += (s, e) => timer.Start();
-                next.ShowDialog();
+                var click = new DataGridViewCellMouseEventArgs(column.Index, 0, column.Width - 6, 8, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                typeof(DataGridView).GetMethod("OnCellMouseClick", Hidden).Invoke(cells, new object[] { click });
+            }, picker =>
+            {
+                waitLeft = WaitWindow(); // the picker's Load closed the wait window its constructor opened
+                try
+                {
+                    FormDriver.Click(picker, "btnAssistAccType4"); // 类别5: the profit and loss courses
+                    var tree = LedgerUi.All(picker).OfType<TreeView>().Single();
+                    tree.SelectedNode = Flatten(tree.Nodes).First(n => n.Text.Contains("6602"));
+                    FormDriver.Click(picker, "btnSelect");
+                }
+                finally { if (picker.Visible) picker.Close(); } // a failed pick fails the test, not hangs it
+            });
+
+            Assert.Null(waitLeft);
+            var row = ((List<frmSalaryAlloc.DepartMentandSalary>)FormDriver.F<GridView>(form, "gvSCAItem").DataSource)[0];
+            Assert.Equal("6602", row.costCourseNum);
+            Assert.Equal("6602", cells.Rows[0].Cells[column.Index].FormattedValue); // the code as it is, not as a number "6,602.00"
+            form.Dispose();
+        }
+
+        static IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Flatten(n.Nodes)));
+
+        [Fact]
+        public void VoucherPrintSetting_Reopened_IsSavedWithItsMargins()
+        {
+            PrintSettingBll.UpdateVoucherPrintSetting(new utPrintSetting { paperName = "A4", printType = 1, topMargin = 10, bottomMargin = 10, leftMargin = 10, rightMargin = 10, templatePaperName = "" });
+            var form = FormDriver.Open(new frmVoucherPrintSetting());
+            FormDriver.Set(form, "ctlMarginTop", "12");
+            List<string> shown = null;
+            shown = FormDriver.Click(form, "ctlBtnOK");
+
+            Assert.Empty(shown);
+            var saved = PrintSettingBll.GetVoucherPrintSetting();
+            Assert.Equal(new int?[] { 12, 10, 10, 10 }, new[] { saved.topMargin, saved.bottomMargin, saved.leftMargin, saved.rightMargin });
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ChangePasswordDialog_FinalizedWithItsOwnerAlive_TouchesNothing()
+        {
+            using (var owner = FormDriver.Open(new Form()))
+            {
+                var dialog = new frmModifyBookPwd(0) { userName = "王五", Owner = owner }; // shown by the login window, never disposed
+                typeof(Form).GetMethod("Dispose", Hidden, null, new[] { typeof(bool) }, null).Invoke(dialog, new object[] { false }); // as Component's finalizer
+                Assert.Same(owner, dialog.Owner);
+                Assert.Contains(dialog, owner.OwnedForms);
+                dialog.Dispose();
             }
-            Assert.Null(WaitWindow());
         }
     }
 }
