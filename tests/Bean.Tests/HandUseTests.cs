@@ -41,16 +41,16 @@ namespace Bean.Tests
 
         static Form WaitWindow() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<Label>().Any(l => l.Text == "数据正在加载中..."));
 
-        /// <summary>Runs act on this thread; fails it (ThreadAbortException) instead of hanging when it runs longer than the limit.</summary>
+        /// <summary>Runs act on this thread and aborts it after the limit: a regression that saves an edit again and again fails
+        /// the test instead of hanging it (the form's handler reports the abort in a message box, which act must answer).</summary>
         static void WithinSeconds(int limit, Action act)
         {
             var ui = Thread.CurrentThread;
             using (var done = new ManualResetEvent(false))
             {
-                var watch = new Thread(() => { if (!done.WaitOne(limit * 1000)) ui.Abort(); }) { IsBackground = true };
-                watch.Start();
+                new Thread(() => { if (!done.WaitOne(limit * 1000)) ui.Abort(); }) { IsBackground = true }.Start();
                 try { act(); }
-                catch (ThreadAbortException) { Thread.ResetAbort(); throw new TimeoutException("still running after " + limit + " s"); }
+                catch (ThreadAbortException) { Thread.ResetAbort(); throw new TimeoutException("the edit still runs after " + limit + " s"); }
                 finally { done.Set(); }
             }
         }
@@ -69,14 +69,14 @@ namespace Bean.Tests
             int saves = 0;
             view.CellValueChanged += (s, e) => saves++;
 
-            WithinSeconds(20, () =>
+            cells.CurrentCell = cells.Rows[row].Cells[money.Name];
+            Assert.True(cells.BeginEdit(true)); // the form lets the money column be edited
+            cells.EditingControl.Text = "8000";
+            WithinSeconds(15, () => FormDriver.Answer(() =>
             {
-                cells.CurrentCell = cells.Rows[row].Cells[money.Name];
-                Assert.True(cells.BeginEdit(true)); // the form lets the money column be edited
-                cells.EditingControl.Text = "8000";
                 typeof(DataGridView).GetMethod("ProcessEnterKey", Hidden, null, new[] { typeof(Keys) }, null).Invoke(cells, new object[] { Keys.Enter });
                 Application.DoEvents();
-            });
+            }));
 
             Assert.Equal(1, saves);
             Assert.Equal(8000, CourseBll.GetCourseQuery(0, "").Single(c => c.cNum == "1002").balance);
