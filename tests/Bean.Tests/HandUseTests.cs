@@ -97,7 +97,7 @@ namespace Bean.Tests
         {
             var form = FormDriver.Open(new frmEmployeeInput(null, null, null));
             FormDriver.Set(form, "txt_EName", "赵六");
-            FormDriver.F<ComboBoxEdit>(form, "cmbDepartment").SelectedItem = FormDriver.F<ComboBoxEdit>(form, "cmbDepartment").Properties.Items.Cast<object>().First(i => i.ToString() == "行政部");
+            FormDriver.F<ComboBoxEdit>(form, "cmbDepartment").SelectedItem = "行政部";
             var hired = FormDriver.F<DateEdit>(form, "dt_ReservationDate");
             var calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", Hidden).GetValue(hired);
             var day = new DateTime(2024, 3, 5);
@@ -163,8 +163,7 @@ namespace Bean.Tests
             PrintSettingBll.UpdateVoucherPrintSetting(new utPrintSetting { paperName = "A4", printType = 1, topMargin = 10, bottomMargin = 10, leftMargin = 10, rightMargin = 10, templatePaperName = "" });
             var form = FormDriver.Open(new frmVoucherPrintSetting());
             FormDriver.Set(form, "ctlMarginTop", "12");
-            List<string> shown = null;
-            shown = FormDriver.Click(form, "ctlBtnOK");
+            var shown = FormDriver.Click(form, "ctlBtnOK"); // 确定: the margins are read as numbers, not "10 mm"
 
             Assert.Empty(shown);
             var saved = PrintSettingBll.GetVoucherPrintSetting();
