@@ -8,6 +8,7 @@ using Bean.Class.Bll;
 using Bean.Class.Dal;
 using Bean.Class.Model;
 using Bean.Class.Public;
+using Bean.Windows.Controls;
 using Bean.Windows.Forms;
 using Bean.Windows.Forms.BasisSet;
 using Bean.Windows.Forms.frmSalary;
@@ -172,16 +173,20 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void ChangePasswordDialog_FinalizedWithItsOwnerAlive_TouchesNothing()
+        public void ChangePasswordDialogOfTheMainWindow_FinalizedAtExit_TouchesNoOwner()
         {
-            using (var owner = FormDriver.Open(new Form()))
-            {
-                var dialog = new frmModifyBookPwd(0) { userName = "王五", Owner = owner }; // shown by the login window, never disposed
-                typeof(Form).GetMethod("Dispose", Hidden, null, new[] { typeof(bool) }, null).Invoke(dialog, new object[] { false }); // as Component's finalizer
-                Assert.Same(owner, dialog.Owner);
-                Assert.Contains(dialog, owner.OwnedForms);
-                dialog.Dispose();
-            }
+            SavedData.UserName = "王五"; // the signed-in user, whose password question the dialog shows
+            var main = new frmMain();
+            LoadingWait.CloseWaitDialog();
+            frmModifyBookPwd dialog = null; // 操作用户 shows it with the main window as owner and never disposes it
+            FormDriver.OnDialog<frmModifyBookPwd>(() => LedgerUi.Click(main, "操作用户"), d => { dialog = d; d.DialogResult = DialogResult.Cancel; });
+            MethodInfo finalize = typeof(Form).GetMethod("Dispose", Hidden, null, new[] { typeof(bool) }, null); // what Component's finalizer calls
+            finalize.Invoke(main, new object[] { false });
+            finalize.Invoke(dialog, new object[] { false });
+
+            Assert.Same(main, dialog.Owner);
+            dialog.Dispose();
+            main.Dispose();
         }
     }
 }
