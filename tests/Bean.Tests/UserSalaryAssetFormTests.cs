@@ -52,6 +52,8 @@ namespace Bean.Tests
             BookDb = book.dataName;
             BookId = book.ID;
             Use();
+            foreach (var w in new[] { "记", "收", "付", "转" })   // the voucher words every book gets from the shipped dictionary
+                new CredentialsWordBll().AddCredent(new utCredentialsWord { CredentContent = w });
             foreach (var d in new[] { "行政部", "生产部" })
             {
                 Assert.True(DepartmentBll.InsertDepartment(new utDepartment { dNum = d == "行政部" ? "01" : "02", dName = d }));
@@ -268,6 +270,18 @@ namespace Bean.Tests
             var lines = bll.GetVoucherListByVID(bll.GetVoucherIDByPeriod("202402").Single());
             Assert.Equal(11000, lines.Single(l => l.cNum == "6602").debit);
             Assert.Equal(11000, lines.Single(l => l.cNum == "2211").credit);
+            utVoucher voucher = bll.GetVoucherByID(bll.GetVoucherIDByPeriod("202402").Single())[0];
+            Assert.Equal("记", voucher.cWord);
+            Assert.Contains("记" + voucher.cNo, CheckVoucherList());
+        }
+
+        /// <summary>The word and number of each voucher that 凭证审核 lists.</summary>
+        private static List<string> CheckVoucherList()
+        {
+            var form = FormDriver.Open(new xfrmCheckVoucher(null, new TabPage()));
+            var table = (System.Data.DataTable)FormDriver.F<DevExpress.XtraGrid.GridControl>(form, "glcVoucherDatail").DataSource;
+            form.Close();
+            return table.Rows.Cast<System.Data.DataRow>().Select(r => r["cWordNo"].ToString()).ToList();
         }
 
         [Fact]
@@ -355,6 +369,8 @@ namespace Bean.Tests
             using (var db = new BeanBodySqlite()) asset = db.utFixedAssets.Single(a => a.fNum == "A002");
             var bll = new BllVoucher();
             Assert.Equal("202405", bll.GetVoucherByID(asset.VID)[0].period);
+            Assert.Equal("记", bll.GetVoucherByID(asset.VID)[0].cWord);
+            Assert.Contains("记" + bll.GetVoucherByID(asset.VID)[0].cNo, CheckVoucherList());
             var lines = bll.GetVoucherListByVID(asset.VID);
             Assert.Equal(3000, lines.Single(l => l.cNum == "1601").debit);
             Assert.Equal(3000, lines.Single(l => l.cNum == "1002").credit);   // 购入's course
