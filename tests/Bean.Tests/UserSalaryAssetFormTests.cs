@@ -377,6 +377,28 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void SummaryPicker_OfTheAssetVoucher_OffersTheSummaryPhrases_NotTheVoucherWords()
+        {
+            SavedData.CurPeriod = "202406";
+            Assert.True(new BllAbstract().CreateAbstract("购入办公设备"));
+            var voucher = FormDriver.Open(new xfrmCreateAFVoucher());
+            var grid = FormDriver.F<DataGridView>(voucher, "dgvSummary");
+            List<string> offered = null;
+            FormDriver.OnDialog<xfmAbstract>(() => typeof(xfrmCreateAFVoucher).GetMethod("dgvSummary_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(voucher, new object[] { grid, new DataGridViewCellEventArgs(0, 0) }), picker =>
+            {
+                var list = FormDriver.F<ListBox>(picker, "lstMemo");
+                offered = list.Items.Cast<object>().Select(i => i.ToString()).ToList();
+                list.SelectedItem = "购入办公设备";
+                FormDriver.Click(picker, "btnOK");
+                if (picker.DialogResult != DialogResult.OK) picker.Close();   // a phrase not offered fails the test, not hangs it
+            });
+            Assert.Equal(new[] { "购入办公设备" }, offered);
+            Assert.Equal("购入办公设备", grid.Rows[0].Cells[0].Value);
+            voucher.Close();
+        }
+
+        [Fact]
         public void OpeningAssetCard_IsListedAsAnOpeningAsset_WithItsDepreciationSoFar()
         {
             Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "02", aName = "运输设备", encodingType = "YS1", useYear = 10, netSalvage = 0, depreciation = "", status = 0 }));

@@ -20,7 +20,7 @@ namespace Bean.Windows.Forms
         public xfmAbstract()
         {
             InitializeComponent();
-            lstMemo.Items.AddRange(new CredentialsWordBll().GetAllCredentials().Select(c => (object)c.CredentContent).ToArray());
+            lstMemo.Items.AddRange(((System.Collections.Generic.List<Bean.Class.Model.utAbstract>)new BllAbstract().GetAbstract()).Select(a => (object)a.dMemo).ToArray());
         }
 
         private void btnOK_Click(object sender, EventArgs e)
