@@ -345,7 +345,7 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void NewAssetCard_OpensItsVoucher_WhoseSaveMakesTheAssetVoucher_LinkedToTheAsset()
+        public void NewAssetCard_OpensItsVoucher_WhoseSaveMakesTheAssetVoucher_LinkedToTheAsset_AndAnEditKeepsTheLink()
         {
             SavedData.CurPeriod = "202405";
             SavedData.CurPeriodStatus = -1;
@@ -374,6 +374,14 @@ namespace Bean.Tests
             var lines = bll.GetVoucherListByVID(asset.VID);
             Assert.Equal(3000, lines.Single(l => l.cNum == "1601").debit);
             Assert.Equal(3000, lines.Single(l => l.cNum == "1002").credit);   // 购入's course
+
+            // 修改 (as xfrmFixeAssets opens the card): the edited card keeps its voucher
+            var edit = FormDriver.Open(new xfrmCreateAsset { changeMode = 0, ID = (int)asset.ID, isDiffOrEdit = true });
+            FormDriver.Set(edit, "txt_PRIME_COST", "3600");
+            Assert.Contains(FormDriver.Click(edit, "beanButtonNew1"), s => s.Contains("保存成功"));
+            utFixedAssets edited = BllFixedAsset.GetAssets(asset.ID);
+            Assert.Equal(3600, edited.fValue);
+            Assert.Equal(asset.VID, edited.VID);
         }
 
         [Fact]

@@ -89,6 +89,7 @@ namespace Bean.Windows.Forms
             textEdit5.Text = a.fFixedCourse;
             textEdit6.Text = a.fOldCourse;
             textEdit7.Text = a.fMoneyCourse;
+            vid = a.VID;
         }
 
         // 资产类别带出预计使用月数与净残值率
