@@ -35,7 +35,7 @@ namespace Bean.Tests
             {
                 var edition = dic.utCourseEdition.Add(new utCourseEdition { CName = "企业会计准则" });
                 dic.SaveChanges();
-                foreach (var c in new[] { "1002 银行存款 借 1", "1601 固定资产 借 1", "1602 累计折旧 贷 1", "2211 应付职工薪酬 贷 2", "6602 管理费用 借 5" })
+                foreach (var c in new[] { "1002 银行存款 借 1", "1601 固定资产 借 1", "1602 累计折旧 贷 1", "1606 固定资产清理 借 1", "2211 应付职工薪酬 贷 2", "6602 管理费用 借 5" })
                 {
                     var p = c.Split(' ');
                     dic.utBaseCourse.Add(new utBaseCourse { edition = edition.ID, Num = p[0], cName = p[1], toGo = p[2], mType = int.Parse(p[3]) });
@@ -382,6 +382,70 @@ namespace Bean.Tests
             utFixedAssets edited = BllFixedAsset.GetAssets(asset.ID);
             Assert.Equal(3600, edited.fValue);
             Assert.Equal(asset.VID, edited.VID);
+        }
+
+        [Fact]
+        public void AssetReduced_GetsItsVoucherClearingTheCard_AndTheChangeTableAndDetailLedgerListIt()
+        {
+            Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "04", aName = "机器设备", encodingType = "JQ1", useYear = 5, netSalvage = 0, depreciation = "", status = 0 }));
+            Assert.True(BllFixedAsset.CreateFixedChangeMode(new utChangeMode { mNum = "02", mName = "投资转入", fID = 0, cNum = "1002", cWord = "记" }));
+            Assert.True(BllFixedAsset.CreateFixedChangeMode(new utChangeMode { mNum = "11", mName = "报废", fID = 1, cNum = "1606", cWord = "记", summary = "资产报废" }));
+            void Choose(Form card, string combo, string text)
+            {
+                var c = FormDriver.F<ComboBoxEdit>(card, combo);
+                c.SelectedItem = c.Properties.Items.Cast<BeanComboxItem>().Single(i => i.Text == text);
+            }
+            Action<xfrmCreateAFVoucher> approve = v =>
+            {
+                FormDriver.Click(v, "btnApprove");
+                if (v.DialogResult != DialogResult.OK) v.Close();   // a refused save fails the test, not hangs it
+            };
+            SavedData.CurPeriod = "202407";
+            SavedData.CurPeriodStatus = -1;
+            var card = FormDriver.Open(new xfrmCreateAsset());
+            FormDriver.Set(card, "txt_Assert_Code", "A007");
+            FormDriver.Set(card, "textEdit1", "冲床");
+            Choose(card, "cb_Eocomic", "机器设备");
+            Choose(card, "txt_ChangMode", "投资转入");
+            FormDriver.Set(card, "txt_PRIME_COST", "12000");
+            FormDriver.Set(card, "txt_Use_Month", "60");
+            FormDriver.Set(card, "textEdit2", "1000");   // 已提折旧
+            FormDriver.F<DateEdit>(card, "txt_Date").DateTime = new DateTime(2024, 7, 10);
+            FormDriver.OnDialog<xfrmCreateAFVoucher>(() => FormDriver.Click(card, "beanButtonNew1"), approve);
+            long id;
+            using (var db = new BeanBodySqlite()) id = db.utFixedAssets.Single(a => a.fNum == "A007").ID;
+
+            // 减少固定资产 → 报废 (as xfrmFixeAssets opens the card), a month later
+            SavedData.CurPeriod = "202408";
+            var reduce = FormDriver.Open(new xfrmCreateAsset { changeMode = 1, ID = (int)id, isDiffOrEdit = true });
+            Choose(reduce, "txt_ChangMode", "报废");
+            List<string> saved = null;
+            FormDriver.OnDialog<xfrmCreateAFVoucher>(() => saved = FormDriver.Click(reduce, "beanButtonNew1"), approve);
+            Assert.Contains(saved, s => s.Contains("保存成功"));
+
+            utFixedAssets reduced = BllFixedAsset.GetAssets(id);
+            Assert.Equal(1, reduced.isDiff);
+            Assert.NotEqual(0, reduced.diffVid);
+            var bll = new BllVoucher();
+            Assert.Equal(new[] { "记", "202408" }, new[] { bll.GetVoucherByID(reduced.diffVid)[0].cWord, bll.GetVoucherByID(reduced.diffVid)[0].period });
+            var lines = bll.GetVoucherListByVID(reduced.diffVid);
+            Assert.Equal(12000, lines.Single(l => l.cNum == "1601").credit);
+            Assert.Equal(1000, lines.Single(l => l.cNum == "1602").debit);
+            Assert.Equal(11000, lines.Single(l => l.cNum == "1606").debit);   // 报废's course
+
+            System.Data.DataTable Report(Form report)
+            {
+                FormDriver.Open(report);
+                var table = (System.Data.DataTable)FormDriver.F<DevExpress.XtraGrid.GridControl>(report, "gcMain").DataSource;
+                report.Close();
+                return table;
+            }
+            var change = Report(new Bean.Windows.Forms.frnFixedAsset.xfrmAssetsHandle()).Select("projectNum = 'A007'");
+            Assert.Equal(new[] { "投资转入", "报废" }, change.Select(r => r["mode"].ToString()).ToArray());
+            Assert.Equal(12000.0, change[1]["upDepreciation"]);
+            var month = Report(new xfrmAsstsDetail(null, null)).Select("day = #2024-08-31#");
+            foreach (string column in new[] { "upAssetValue", "upDepreciation", "upResidual", "upPrice" })
+                Assert.Equal(month.Single(r => (string)r["mode"] == "合计")[column], month.Single(r => (string)r["mode"] == "小计")[column]);
         }
 
         [Fact]

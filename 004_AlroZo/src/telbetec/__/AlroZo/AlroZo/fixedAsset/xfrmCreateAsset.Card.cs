@@ -173,7 +173,7 @@ namespace Bean.Windows.Forms
                 XtraMessageBox.Show("资产卡片保存失败！");
                 return;
             }
-            if (ID == 0 && changeMode == 0 && !isloading) CreateAssetVoucher(a); // 新增资产生成凭证
+            if ((ID == 0 && changeMode == 0 || changeMode == 1) && !isloading) CreateAssetVoucher(a); // 新增、减少资产生成凭证
             ID = (int)a.ID;
             isEdited = false;
             OperateLogBll.CallOperateLog("固定资产", "保存资产卡片", a.fNum + " " + a.fName);
