@@ -40,6 +40,7 @@ namespace Bean.Tests
                     var p = c.Split(' ');
                     dic.utBaseCourse.Add(new utBaseCourse { edition = edition.ID, Num = p[0], cName = p[1], toGo = p[2], mType = int.Parse(p[3]) });
                 }
+                dic.utDictionary.Add(new utDictionary { ID = 1, dMemo = "流动资产", dType = 1, fID = 1 });   // the course kind 资产 that 科目选择 lists
                 dic.SaveChanges();
             }
             var group = new utUserGroup { gName = "管理组", power = "@01,", status = 0 };
@@ -389,7 +390,18 @@ namespace Bean.Tests
         {
             Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "04", aName = "机器设备", encodingType = "JQ1", useYear = 5, netSalvage = 0, depreciation = "", status = 0 }));
             Assert.True(BllFixedAsset.CreateFixedChangeMode(new utChangeMode { mNum = "02", mName = "投资转入", fID = 0, cNum = "1002", cWord = "记" }));
-            Assert.True(BllFixedAsset.CreateFixedChangeMode(new utChangeMode { mNum = "11", mName = "报废", fID = 1, cNum = "1606", cWord = "记", summary = "资产报废" }));
+            // 变动方式 → 新增 (as xfrmFixedChangeMode adds a 减少 mode): its course chosen through "..."
+            var mode = FormDriver.Open(new xfrmCreateFixedCgMode());
+            mode.changeMode.fID = 1;
+            FormDriver.Set(mode, "txt_name", "报废");
+            FormDriver.OnDialog<xfrmCourseSelect>(() => FormDriver.Click(mode, "btn_selectCourse"), select =>
+            {
+                var tree = FormDriver.F<DevExpress.XtraTreeList.TreeList>(select, "treeList1");
+                tree.FocusedNode = tree.Nodes.Single(n => (string)n.GetValue("cNum") == "1606");
+                FormDriver.Click(select, "btnSelect");
+            });
+            FormDriver.Click(mode, "btn_cancle");   // 确认
+            Assert.Equal("1606", BllFixedAsset.GetFixedChangeMode(1).Single(m => m.mName == "报废").cNum);
             void Choose(Form card, string combo, string text)
             {
                 var c = FormDriver.F<ComboBoxEdit>(card, combo);

@@ -63,7 +63,7 @@ namespace Bean.Windows.Forms
             }
             //实体赋值
             changeMode.mName = txt_name.Text;
-            changeMode.cNum = txt_classfiy_id.Text;
+            changeMode.cNum = txt_classfiy_id.Text.Split('/')[0]; // "..." shows 编码/名称; the mode keeps the course code
             changeMode.cWord = cmb_cWord.Text;
             changeMode.summary = txt_classfiy_interest.Text;
             changeMode.status = 0;
