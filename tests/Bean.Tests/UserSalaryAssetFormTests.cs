@@ -35,7 +35,7 @@ namespace Bean.Tests
             {
                 var edition = dic.utCourseEdition.Add(new utCourseEdition { CName = "企业会计准则" });
                 dic.SaveChanges();
-                foreach (var c in new[] { "1002 银行存款 借 1", "1601 固定资产 借 1", "1602 累计折旧 贷 1", "1606 固定资产清理 借 1", "2211 应付职工薪酬 贷 2", "6602 管理费用 借 5" })
+                foreach (var c in new[] { "1002 银行存款 借 1", "1601 固定资产 借 1", "1602 累计折旧 贷 1", "1603 固定资产减值准备 贷 1", "1606 固定资产清理 借 1", "2211 应付职工薪酬 贷 2", "6602 管理费用 借 5", "6701 资产减值损失 借 5" })
                 {
                     var p = c.Split(' ');
                     dic.utBaseCourse.Add(new utBaseCourse { edition = edition.ID, Num = p[0], cName = p[1], toGo = p[2], mType = int.Parse(p[3]) });
@@ -458,6 +458,39 @@ namespace Bean.Tests
             var month = Report(new xfrmAsstsDetail(null, null)).Select("day = #2024-08-31#");
             foreach (string column in new[] { "upAssetValue", "upDepreciation", "upResidual", "upPrice" })
                 Assert.Equal(month.Single(r => (string)r["mode"] == "合计")[column], month.Single(r => (string)r["mode"] == "小计")[column]);
+        }
+
+        [Fact]
+        public void Impairment_OfCardsMadeOnTheCardForm_GivesAVoucherOnTheChartsImpairmentCourses()
+        {
+            SavedData.CurPeriod = "202409";
+            Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "05", aName = "仪器", encodingType = "YQ1", useYear = 5, netSalvage = 0, depreciation = "", status = 0 }));
+            foreach (var (code, value) in new[] { ("C001", "20000"), ("D001", "8000") })
+            {
+                var card = FormDriver.Open(new xfrmCreateAsset());
+                FormDriver.Set(card, "txt_Assert_Code", code);
+                FormDriver.Set(card, "textEdit1", "仪器" + code);
+                var type = FormDriver.F<ComboBoxEdit>(card, "cb_Eocomic");
+                type.SelectedItem = type.Properties.Items.Cast<BeanComboxItem>().Single(i => i.Text == "仪器");
+                FormDriver.Set(card, "txt_PRIME_COST", value);
+                FormDriver.Set(card, "txt_Use_Month", "60");
+                FormDriver.F<DateEdit>(card, "txt_Date").DateTime = new DateTime(2024, 9, 1);
+                FormDriver.OnDialog<xfrmCreateAFVoucher>(() => FormDriver.Click(card, "beanButtonNew1"), v => v.Close());   // the card's own voucher is not the point here
+            }
+
+            var diff = FormDriver.Open(new Bean.Windows.Forms.frnFixedAsset.frmDiffValue());   // 计提减值准备
+            var cards = (System.Data.DataTable)FormDriver.F<DevExpress.XtraGrid.GridControl>(diff, "gcMain").DataSource;
+            cards.Select("fNum = 'C001'").Single()["money"] = 5000.0;
+            cards.Select("fNum = 'D001'").Single()["money"] = 1000.0;
+            Assert.Contains(FormDriver.Click(diff, "btnOk"), s => s.Contains("计提减值准备成功"));
+
+            var bll = new BllVoucher();
+            utVoucher voucher = bll.GetVoucherByID(bll.GetVoucherIDByPeriod("202409").Single())[0];
+            Assert.Equal("记", voucher.cWord);
+            var lines = bll.GetVoucherListByVID(voucher.ID);
+            Assert.Equal(new[] { "1603", "6701" }, lines.Select(l => l.cNum).Distinct().OrderBy(c => c).ToArray());
+            Assert.Equal(6000, lines.Where(l => l.cNum == "6701").Sum(l => l.debit));
+            Assert.Equal(6000, lines.Where(l => l.cNum == "1603").Sum(l => l.credit));
         }
 
         [Fact]

@@ -57,6 +57,7 @@ namespace Bean.Windows.Forms.frnFixedAsset
             vt.Columns.Add("科目代码");
             vt.Columns.Add("折旧额");
             vt.Columns.Add("累计折旧科目");
+            utCourse loss = bllVoucher.GetDefaultCourse("6701"), provision = bllVoucher.GetDefaultCourse("1603"); // 资产减值损失、固定资产减值准备, where the card names none (as the card looks up 1602/6602)
             foreach (DataRow r in ((DataTable)gcMain.DataSource).Rows)
             {
                 double money = r["money"] == DBNull.Value ? 0 : Convert.ToDouble(r["money"]);
@@ -67,7 +68,8 @@ namespace Bean.Windows.Forms.frnFixedAsset
                     return;
                 }
                 utFixedAssets asset = BllFixedAsset.GetAssets(Convert.ToInt64(r["ID"]));
-                vt.Rows.Add((asset.fDiffMoneyCourse ?? "").Split('|')[0], money, asset.fDiffCourse ?? "");
+                vt.Rows.Add((string.IsNullOrEmpty(asset.fDiffMoneyCourse) ? (loss == null ? "" : loss.cNum) : asset.fDiffMoneyCourse).Split('|')[0], money,
+                    string.IsNullOrEmpty(asset.fDiffCourse) ? (provision == null ? "" : provision.cNum) : asset.fDiffCourse);
             }
             if (vt.Rows.Count == 0)
             {
