@@ -263,6 +263,7 @@ namespace Bean.Tests
                 row.costCourseNum = "6602";
                 row.salaryCourseNum = "2211";
             }
+            FormDriver.F<LookUpEdit>(alloc, "cbSCAWord").EditValue = "记";
             FormDriver.Click(alloc, "btnOK");
             var shown = FormDriver.Click(alloc, "btnGenSalaryVoucher", DialogResult.Yes);
 
