@@ -456,9 +456,13 @@ namespace Bean.Tests
             var change = Report(new Bean.Windows.Forms.frnFixedAsset.xfrmAssetsHandle()).Select("projectNum = 'A007'");
             Assert.Equal(new[] { "投资转入", "报废" }, change.Select(r => r["mode"].ToString()).ToArray());
             Assert.Equal(12000.0, change[1]["upDepreciation"]);
-            var month = Report(new xfrmAsstsDetail(null, null)).Select("day = #2024-08-31#");
-            foreach (string column in new[] { "upAssetValue", "upDepreciation", "upResidual", "upPrice" })
-                Assert.Equal(month.Single(r => (string)r["mode"] == "合计")[column], month.Single(r => (string)r["mode"] == "小计")[column]);
+            var detail = Report(new xfrmAsstsDetail(null, null));
+            foreach (string day in new[] { "#2024-07-31#", "#2024-08-31#" })   // the month of the card, then of its reduction
+            {
+                var month = detail.Select("day = " + day);
+                foreach (string column in new[] { "upAssetValue", "upDepreciation", "upResidual", "upPriceOld", "upPrice" })
+                    Assert.Equal(month.Single(r => (string)r["mode"] == "合计")[column], month.Single(r => (string)r["mode"] == "小计")[column]);
+            }
         }
 
         [Fact]

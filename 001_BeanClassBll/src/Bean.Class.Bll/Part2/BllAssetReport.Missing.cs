@@ -24,7 +24,7 @@ namespace Bean.Class.Bll
                 valueAdd = assets.Where(a => a.period == period).Sum(a => a.fValue);
                 valueDown = down.Sum(a => a.fValue);
                 deprDown = down.Sum(a => a.fSumOld + deprs.Where(d => d.aID == a.ID).Sum(d => d.money));
-                deprUp = deprs.Where(d => d.period == period).Sum(d => d.money);
+                deprUp = deprs.Where(d => d.period == period).Sum(d => d.money) + assets.Where(a => a.period == period).Sum(a => a.fSumOld); // as the 小计 counts a new card's 已提折旧
                 resiDown = down.Sum(a => a.fDiffValue + diffs.Where(d => d.aID == a.ID).Sum(d => d.money));
                 resiUp = diffs.Where(d => d.period == period).Sum(d => d.money);
             }
