@@ -428,8 +428,12 @@ namespace Bean.Tests
             long id;
             using (var db = new BeanBodySqlite()) id = db.utFixedAssets.Single(a => a.fNum == "A007").ID;
 
-            // 减少固定资产 → 报废 (as xfrmFixeAssets opens the card), a month later
+            // a month later: 计提折旧 (its voucher takes 记1), then 减少固定资产 → 报废 (as xfrmFixeAssets opens the card)
             SavedData.CurPeriod = "202408";
+            var depr = FormDriver.Open(new xfrmDepr { title = "计提折旧" });
+            FormDriver.Set(depr, "cbbWord", "记");
+            Assert.Contains(FormDriver.Click(depr, "btnOk"), s => s.Contains("计提折旧成功"));
+            double accumulated = 1000 + BllFixedAsset.GetDeprMoney(id);
             var reduce = FormDriver.Open(new xfrmCreateAsset { changeMode = 1, ID = (int)id, isDiffOrEdit = true });
             Choose(reduce, "txt_ChangMode", "报废");
             List<string> saved = null;
@@ -440,12 +444,14 @@ namespace Bean.Tests
             Assert.Equal(1, reduced.isDiff);
             Assert.NotEqual(0, reduced.diffVid);
             var bll = new BllVoucher();
-            Assert.Equal(new[] { "记", "202408" }, new[] { bll.GetVoucherByID(reduced.diffVid)[0].cWord, bll.GetVoucherByID(reduced.diffVid)[0].period });
+            utVoucher voucher = bll.GetVoucherByID(reduced.diffVid)[0];
+            Assert.Equal(new[] { "记2", "202408" }, new[] { voucher.cWord + voucher.cNo, voucher.period });
             var lines = bll.GetVoucherListByVID(reduced.diffVid);
             Assert.Equal(12000, lines.Single(l => l.cNum == "1601").credit);
-            Assert.Equal(1000, lines.Single(l => l.cNum == "1602").debit);
-            Assert.Equal(11000, lines.Single(l => l.cNum == "1606").debit);   // 报废's course
+            Assert.Equal(accumulated, lines.Single(l => l.cNum == "1602").debit, 2);
+            Assert.Equal(12000 - accumulated, lines.Single(l => l.cNum == "1606").debit, 2);   // 报废's course
 
+            double Num(object o) => o == DBNull.Value ? 0 : Convert.ToDouble(o);
             System.Data.DataTable Report(Form report)
             {
                 FormDriver.Open(report);
@@ -461,7 +467,7 @@ namespace Bean.Tests
             {
                 var month = detail.Select("day = " + day);
                 foreach (string column in new[] { "upAssetValue", "upDepreciation", "upResidual", "upPriceOld", "upPrice" })
-                    Assert.Equal(month.Single(r => (string)r["mode"] == "合计")[column], month.Single(r => (string)r["mode"] == "小计")[column]);
+                    Assert.Equal(Num(month.Single(r => (string)r["mode"] == "合计")[column]), Num(month.Single(r => (string)r["mode"] == "小计")[column]), 2);
             }
         }
 

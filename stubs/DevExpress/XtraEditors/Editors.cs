@@ -237,7 +237,7 @@ namespace DevExpress.XtraEditors
 
         public new object SelectedItem { get => base.SelectedItem ?? editValue; set => EditValue = value; }
         // Text sets EditValue also when the text editor is hidden (DropDownList): SelectedItem then returns it.
-        public override string Text { get => base.Text; set { base.Text = value; if (DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex < 0 && !string.IsNullOrEmpty(value)) { editValue = value; RaiseIfChanged(); } } }
+        public override string Text { get => DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex < 0 && editValue != null ? Convert.ToString(editValue) : base.Text; set { base.Text = value; if (DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex < 0 && !string.IsNullOrEmpty(value)) { editValue = value; RaiseIfChanged(); } } }
 
         void RaiseIfChanged()
         {
