@@ -35,11 +35,12 @@ namespace Bean.Tests
             {
                 var edition = dic.utCourseEdition.Add(new utCourseEdition { CName = "企业会计准则" });
                 dic.SaveChanges();
-                foreach (var c in new[] { "1002 银行存款 借 1", "1601 固定资产 借 1", "1602 累计折旧 贷 1", "2211 应付职工薪酬 贷 2", "6602 管理费用 借 5" })
+                foreach (var c in new[] { "1002 银行存款 借 1", "1601 固定资产 借 1", "1602 累计折旧 贷 1", "1603 固定资产减值准备 贷 1", "1606 固定资产清理 借 1", "2211 应付职工薪酬 贷 2", "6602 管理费用 借 5", "6701 资产减值损失 借 5" })
                 {
                     var p = c.Split(' ');
                     dic.utBaseCourse.Add(new utBaseCourse { edition = edition.ID, Num = p[0], cName = p[1], toGo = p[2], mType = int.Parse(p[3]) });
                 }
+                dic.utDictionary.Add(new utDictionary { ID = 1, dMemo = "流动资产", dType = 1, fID = 1 });   // the course kind 资产 that 科目选择 lists
                 dic.SaveChanges();
             }
             var group = new utUserGroup { gName = "管理组", power = "@01,", status = 0 };
@@ -52,6 +53,8 @@ namespace Bean.Tests
             BookDb = book.dataName;
             BookId = book.ID;
             Use();
+            foreach (var w in new[] { "记", "收", "付", "转" })   // the voucher words every book gets from the shipped dictionary
+                new CredentialsWordBll().AddCredent(new utCredentialsWord { CredentContent = w });
             foreach (var d in new[] { "行政部", "生产部" })
             {
                 Assert.True(DepartmentBll.InsertDepartment(new utDepartment { dNum = d == "行政部" ? "01" : "02", dName = d }));
@@ -260,6 +263,7 @@ namespace Bean.Tests
                 row.costCourseNum = "6602";
                 row.salaryCourseNum = "2211";
             }
+            FormDriver.F<LookUpEdit>(alloc, "cbSCAWord").EditValue = "记";
             FormDriver.Click(alloc, "btnOK");
             var shown = FormDriver.Click(alloc, "btnGenSalaryVoucher", DialogResult.Yes);
 
@@ -268,6 +272,18 @@ namespace Bean.Tests
             var lines = bll.GetVoucherListByVID(bll.GetVoucherIDByPeriod("202402").Single());
             Assert.Equal(11000, lines.Single(l => l.cNum == "6602").debit);
             Assert.Equal(11000, lines.Single(l => l.cNum == "2211").credit);
+            utVoucher voucher = bll.GetVoucherByID(bll.GetVoucherIDByPeriod("202402").Single())[0];
+            Assert.Equal("记", voucher.cWord);
+            Assert.Contains("记" + voucher.cNo, CheckVoucherList());
+        }
+
+        /// <summary>The word and number of each voucher that 凭证审核 lists.</summary>
+        private static List<string> CheckVoucherList()
+        {
+            var form = FormDriver.Open(new xfrmCheckVoucher(null, new TabPage()));
+            var table = (System.Data.DataTable)FormDriver.F<DevExpress.XtraGrid.GridControl>(form, "glcVoucherDatail").DataSource;
+            form.Close();
+            return table.Rows.Cast<System.Data.DataRow>().Select(r => r["cWordNo"].ToString()).ToList();
         }
 
         [Fact]
@@ -331,7 +347,7 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void NewAssetCard_OpensItsVoucher_WhoseSaveMakesTheAssetVoucher_LinkedToTheAsset()
+        public void NewAssetCard_OpensItsVoucher_WhoseSaveMakesTheAssetVoucher_LinkedToTheAsset_AndAnEditKeepsTheLink()
         {
             SavedData.CurPeriod = "202405";
             SavedData.CurPeriodStatus = -1;
@@ -355,9 +371,159 @@ namespace Bean.Tests
             using (var db = new BeanBodySqlite()) asset = db.utFixedAssets.Single(a => a.fNum == "A002");
             var bll = new BllVoucher();
             Assert.Equal("202405", bll.GetVoucherByID(asset.VID)[0].period);
+            Assert.Equal("记", bll.GetVoucherByID(asset.VID)[0].cWord);
+            Assert.Contains("记" + bll.GetVoucherByID(asset.VID)[0].cNo, CheckVoucherList());
             var lines = bll.GetVoucherListByVID(asset.VID);
             Assert.Equal(3000, lines.Single(l => l.cNum == "1601").debit);
             Assert.Equal(3000, lines.Single(l => l.cNum == "1002").credit);   // 购入's course
+
+            // 修改 (as xfrmFixeAssets opens the card): the edited card keeps its voucher
+            var edit = FormDriver.Open(new xfrmCreateAsset { changeMode = 0, ID = (int)asset.ID, isDiffOrEdit = true });
+            FormDriver.Set(edit, "txt_PRIME_COST", "3600");
+            Assert.Contains(FormDriver.Click(edit, "beanButtonNew1"), s => s.Contains("保存成功"));
+            utFixedAssets edited = BllFixedAsset.GetAssets(asset.ID);
+            Assert.Equal(3600, edited.fValue);
+            Assert.Equal(asset.VID, edited.VID);
+        }
+
+        [Fact]
+        public void AssetReduced_GetsItsVoucherClearingTheCard_AndTheChangeTableAndDetailLedgerListIt()
+        {
+            Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "04", aName = "机器设备", encodingType = "JQ1", useYear = 5, netSalvage = 0, depreciation = "", status = 0 }));
+            Assert.True(BllFixedAsset.CreateFixedChangeMode(new utChangeMode { mNum = "02", mName = "投资转入", fID = 0, cNum = "1002", cWord = "记" }));
+            // 变动方式 → 新增 (as xfrmFixedChangeMode adds a 减少 mode): its course chosen through "..."
+            var mode = FormDriver.Open(new xfrmCreateFixedCgMode());
+            mode.changeMode.fID = 1;
+            FormDriver.Set(mode, "txt_name", "报废");
+            FormDriver.OnDialog<xfrmCourseSelect>(() => FormDriver.Click(mode, "btn_selectCourse"), select =>
+            {
+                var tree = FormDriver.F<DevExpress.XtraTreeList.TreeList>(select, "treeList1");
+                tree.FocusedNode = tree.Nodes.Single(n => (string)n.GetValue("cNum") == "1606");
+                FormDriver.Click(select, "btnSelect");
+            });
+            FormDriver.Click(mode, "btn_cancle");   // 确认
+            Assert.Equal("1606", BllFixedAsset.GetFixedChangeMode(1).Single(m => m.mName == "报废").cNum);
+            void Choose(Form card, string combo, string text)
+            {
+                var c = FormDriver.F<ComboBoxEdit>(card, combo);
+                c.SelectedItem = c.Properties.Items.Cast<BeanComboxItem>().Single(i => i.Text == text);
+            }
+            Action<xfrmCreateAFVoucher> approve = v =>
+            {
+                FormDriver.Click(v, "btnApprove");
+                if (v.DialogResult != DialogResult.OK) v.Close();   // a refused save fails the test, not hangs it
+            };
+            SavedData.CurPeriod = "202407";
+            SavedData.CurPeriodStatus = -1;
+            var card = FormDriver.Open(new xfrmCreateAsset());
+            FormDriver.Set(card, "txt_Assert_Code", "A007");
+            FormDriver.Set(card, "textEdit1", "冲床");
+            Choose(card, "cb_Eocomic", "机器设备");
+            Choose(card, "txt_ChangMode", "投资转入");
+            FormDriver.Set(card, "txt_PRIME_COST", "12000");
+            FormDriver.Set(card, "txt_Use_Month", "60");
+            FormDriver.Set(card, "textEdit2", "1000");   // 已提折旧
+            FormDriver.F<DateEdit>(card, "txt_Date").DateTime = new DateTime(2024, 7, 10);
+            FormDriver.OnDialog<xfrmCreateAFVoucher>(() => FormDriver.Click(card, "beanButtonNew1"), approve);
+            long id;
+            using (var db = new BeanBodySqlite()) id = db.utFixedAssets.Single(a => a.fNum == "A007").ID;
+
+            // a month later: 计提折旧 (its voucher takes 记1), then 减少固定资产 → 报废 (as xfrmFixeAssets opens the card)
+            SavedData.CurPeriod = "202408";
+            var depr = FormDriver.Open(new xfrmDepr { title = "计提折旧" });
+            FormDriver.Set(depr, "cbbWord", "记");
+            Assert.Contains(FormDriver.Click(depr, "btnOk"), s => s.Contains("计提折旧成功"));
+            double accumulated = 1000 + BllFixedAsset.GetDeprMoney(id);
+            var reduce = FormDriver.Open(new xfrmCreateAsset { changeMode = 1, ID = (int)id, isDiffOrEdit = true });
+            Choose(reduce, "txt_ChangMode", "报废");
+            List<string> saved = null;
+            FormDriver.OnDialog<xfrmCreateAFVoucher>(() => saved = FormDriver.Click(reduce, "beanButtonNew1"), approve);
+            Assert.Contains(saved, s => s.Contains("保存成功"));
+
+            utFixedAssets reduced = BllFixedAsset.GetAssets(id);
+            Assert.Equal(1, reduced.isDiff);
+            Assert.NotEqual(0, reduced.diffVid);
+            var bll = new BllVoucher();
+            utVoucher voucher = bll.GetVoucherByID(reduced.diffVid)[0];
+            Assert.Equal(new[] { "记2", "202408" }, new[] { voucher.cWord + voucher.cNo, voucher.period });
+            var lines = bll.GetVoucherListByVID(reduced.diffVid);
+            Assert.Equal(12000, lines.Single(l => l.cNum == "1601").credit);
+            Assert.Equal(accumulated, lines.Single(l => l.cNum == "1602").debit, 2);
+            Assert.Equal(12000 - accumulated, lines.Single(l => l.cNum == "1606").debit, 2);   // 报废's course
+
+            double Num(object o) => o == DBNull.Value ? 0 : Convert.ToDouble(o);
+            System.Data.DataTable Report(Form report)
+            {
+                FormDriver.Open(report);
+                var table = (System.Data.DataTable)FormDriver.F<DevExpress.XtraGrid.GridControl>(report, "gcMain").DataSource;
+                report.Close();
+                return table;
+            }
+            var change = Report(new Bean.Windows.Forms.frnFixedAsset.xfrmAssetsHandle()).Select("projectNum = 'A007'");
+            Assert.Equal(new[] { "投资转入", "报废" }, change.Select(r => r["mode"].ToString()).ToArray());
+            Assert.Equal(12000.0, change[1]["upDepreciation"]);
+            var detail = Report(new xfrmAsstsDetail(null, null));
+            foreach (string day in new[] { "#2024-07-31#", "#2024-08-31#" })   // the month of the card, then of its reduction
+            {
+                var month = detail.Select("day = " + day);
+                foreach (string column in new[] { "upAssetValue", "upDepreciation", "upResidual", "upPriceOld", "upPrice" })
+                    Assert.Equal(Num(month.Single(r => (string)r["mode"] == "合计")[column]), Num(month.Single(r => (string)r["mode"] == "小计")[column]), 2);
+            }
+        }
+
+        [Fact]
+        public void Impairment_OfCardsMadeOnTheCardForm_GivesAVoucherOnTheChartsImpairmentCourses()
+        {
+            SavedData.CurPeriod = "202409";
+            Assert.True(BllFixedAsset.CreateAssetType(new utAssetType { aNum = "05", aName = "仪器", encodingType = "YQ1", useYear = 5, netSalvage = 0, depreciation = "", status = 0 }));
+            foreach (var (code, value) in new[] { ("C001", "20000"), ("D001", "8000") })
+            {
+                var card = FormDriver.Open(new xfrmCreateAsset());
+                FormDriver.Set(card, "txt_Assert_Code", code);
+                FormDriver.Set(card, "textEdit1", "仪器" + code);
+                var type = FormDriver.F<ComboBoxEdit>(card, "cb_Eocomic");
+                type.SelectedItem = type.Properties.Items.Cast<BeanComboxItem>().Single(i => i.Text == "仪器");
+                FormDriver.Set(card, "txt_PRIME_COST", value);
+                FormDriver.Set(card, "txt_Use_Month", "60");
+                FormDriver.F<DateEdit>(card, "txt_Date").DateTime = new DateTime(2024, 9, 1);
+                FormDriver.OnDialog<xfrmCreateAFVoucher>(() => FormDriver.Click(card, "beanButtonNew1"), v => v.Close());   // the card's own voucher is not the point here
+            }
+
+            var diff = FormDriver.Open(new Bean.Windows.Forms.frnFixedAsset.frmDiffValue());   // 计提减值准备
+            var cards = (System.Data.DataTable)FormDriver.F<DevExpress.XtraGrid.GridControl>(diff, "gcMain").DataSource;
+            cards.Select("fNum = 'C001'").Single()["money"] = 5000.0;
+            cards.Select("fNum = 'D001'").Single()["money"] = 1000.0;
+            Assert.Contains(FormDriver.Click(diff, "btnOk"), s => s.Contains("计提减值准备成功"));
+
+            var bll = new BllVoucher();
+            utVoucher voucher = bll.GetVoucherByID(bll.GetVoucherIDByPeriod("202409").Single())[0];
+            Assert.Equal("记", voucher.cWord);
+            var lines = bll.GetVoucherListByVID(voucher.ID);
+            Assert.Equal(new[] { "1603", "6701" }, lines.Select(l => l.cNum).Distinct().OrderBy(c => c).ToArray());
+            Assert.Equal(6000, lines.Where(l => l.cNum == "6701").Sum(l => l.debit));
+            Assert.Equal(6000, lines.Where(l => l.cNum == "1603").Sum(l => l.credit));
+        }
+
+        [Fact]
+        public void SummaryPicker_OfTheAssetVoucher_OffersTheSummaryPhrases_NotTheVoucherWords()
+        {
+            SavedData.CurPeriod = "202406";
+            Assert.True(new BllAbstract().CreateAbstract("购入办公设备"));
+            var voucher = FormDriver.Open(new xfrmCreateAFVoucher());
+            var grid = FormDriver.F<DataGridView>(voucher, "dgvSummary");
+            List<string> offered = null;
+            FormDriver.OnDialog<xfmAbstract>(() => typeof(xfrmCreateAFVoucher).GetMethod("dgvSummary_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(voucher, new object[] { grid, new DataGridViewCellEventArgs(0, 0) }), picker =>
+            {
+                var list = FormDriver.F<ListBox>(picker, "lstMemo");
+                offered = list.Items.Cast<object>().Select(i => i.ToString()).ToList();
+                list.SelectedItem = "购入办公设备";
+                FormDriver.Click(picker, "btnOK");
+                if (picker.DialogResult != DialogResult.OK) picker.Close();   // a phrase not offered fails the test, not hangs it
+            });
+            Assert.Equal(new[] { "购入办公设备" }, offered);
+            Assert.Equal("购入办公设备", grid.Rows[0].Cells[0].Value);
+            voucher.Close();
         }
 
         [Fact]
