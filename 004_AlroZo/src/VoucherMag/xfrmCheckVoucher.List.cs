@@ -5,7 +5,7 @@ namespace Bean.Windows.Forms
     public partial class xfrmCheckVoucher
     {
         /// <summary>
-        /// BllVoucher.GetVoucherByTerms names the voucher ID "VID" (its "orderindex", the row index, keeps the order), the word and number "wordNum",
+        /// BllVoucher.GetVoucherByTerms names the voucher ID "VID" (its "No" is the row index), the word and number "wordNum",
         /// and gives the status as its number; the grid and the handlers read "No" (voucher ID), "cWordNo", "VoucherCreater",
         /// "Maker" and "未审核"/"已审核".
         /// </summary>
@@ -15,7 +15,7 @@ namespace Bean.Windows.Forms
             {
                 return table;
             }
-            table.Columns["orderindex"].ColumnName = "RowIndex";
+            table.Columns["No"].ColumnName = "RowIndex";
             table.Columns["VID"].ColumnName = "No";
             table.Columns["wordNum"].ColumnName = "cWordNo";
             table.Columns.Add("VoucherCreater");

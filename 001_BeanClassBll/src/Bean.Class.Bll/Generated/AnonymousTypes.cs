@@ -230,11 +230,11 @@ namespace Bean.Class.Bll
 
     internal sealed class IndexedVoucherRecord<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16>
     {
-        public IndexedVoucherRecord(T1 orderindex, T2 billDate, T3 checker, T4 course, T5 createdate, T6 creater, T7 credit, T8 debit, T9 period, T10 status, T11 summary, T12 type, T13 unchecker, T14 VID, T15 word, T16 wordNum)
+        public IndexedVoucherRecord(T1 No, T2 billDate, T3 checker, T4 course, T5 createdate, T6 creater, T7 credit, T8 debit, T9 period, T10 status, T11 summary, T12 type, T13 unchecker, T14 VID, T15 word, T16 wordNum)
         {
-            this.orderindex = orderindex; this.billDate = billDate; this.checker = checker; this.course = course; this.createdate = createdate; this.creater = creater; this.credit = credit; this.debit = debit; this.period = period; this.status = status; this.summary = summary; this.type = type; this.unchecker = unchecker; this.VID = VID; this.word = word; this.wordNum = wordNum;
+            this.No = No; this.billDate = billDate; this.checker = checker; this.course = course; this.createdate = createdate; this.creater = creater; this.credit = credit; this.debit = debit; this.period = period; this.status = status; this.summary = summary; this.type = type; this.unchecker = unchecker; this.VID = VID; this.word = word; this.wordNum = wordNum;
         }
-        public T1 orderindex { get; }
+        public T1 No { get; }
         public T2 billDate { get; }
         public T3 checker { get; }
         public T4 course { get; }

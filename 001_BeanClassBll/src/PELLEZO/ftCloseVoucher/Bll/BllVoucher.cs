@@ -82,7 +82,7 @@ namespace Bean.Class.Bll
 
             foreach (T t_val in entitys)
             {
-                ThreadPool.QueueUserWorkItem(new WaitCallback(CollectRow), new object[] { t_val, properties, entitys.Count });
+                CollectRow(new object[] { t_val, properties, entitys.Count }); // in the list's order (rows collected on the thread pool came back in any order)
             }
 
             completionSignal.WaitOne();
