@@ -283,8 +283,14 @@ namespace Bean.Tests
         public void OpeningBalance_OfAnAccountWithDepartments_IsTheSumOfItsItems_AndReachesTheTrialBalance()
         {
             long dept = AuxiliaryBll.GetAuxiliaryType("部门").Single().ID;
-            foreach (string name in new[] { "行政部", "后勤部" })
-                AuxiliaryBll.InsertAuxiliary(new utAuxiliary { fID = dept, type = 0, status = 0, dNum = AuxiliaryBll.AutoNum(dept), dMemo = name });
+            // departments of their own table whose ids are those of items of another type (the balance stores the ids)
+            long vendor = AuxiliaryBll.GetAuxiliaryType("供应商").Single().ID;
+            foreach (string name in new[] { "东方钢材", "西方钢材" })
+                AuxiliaryBll.InsertAuxiliary(new utAuxiliary { fID = vendor, type = 0, status = 0, dNum = AuxiliaryBll.AutoNum(vendor), dMemo = name });
+            var ids = AuxiliaryBll.GetAuxiliaryByFid(vendor.ToString()).Select(a => a.ID).Take(2).ToList();
+            using (var db = new BeanBodySqlite())
+                for (int i = 0; i < 2; i++)
+                    db.Database.ExecuteSqlCommand("INSERT INTO utDepartment (ID, dNum, dName) VALUES (" + ids[i] + ", 'B" + i + "', '" + new[] { "行政部", "后勤部" }[i] + "')");
             CourseBll.SaveCourse(new utCourse { cNum = "5602", cName = "管理费用", cLevel = 1, toGo = "借", mType = 1, status = 0 });
             CourseBll.SaveCourse(new utCourse { cNum = "560201", cName = "办公费", cLevel = 2, toGo = "借", mType = 1, status = 0, Auxiliary = "," + dept + "," });
             var picks = new Queue<string>(new[] { "行政部", "后勤部" });

@@ -329,6 +329,16 @@ namespace Bean.Tests
         public void Dispose() => main.Dispose();
 
         [Fact]
+        public void VoucherEntry_ClosedByItsButton_TakesItsPageAlong()
+        {
+            var tabs = LedgerUi.Field<Bean.Windows.Controls.BeanTabControl>(main, "tabControl1");
+            var entry = LedgerUi.Open<xfrmCreateVoucher>(main, "凭证录入ToolStripMenuItem");
+            Assert.Equal(2, tabs.TabCount);
+            LedgerUi.Field<Button>(entry, "btnClose").PerformClick();
+            Assert.Equal(1, tabs.TabCount);
+        }
+
+        [Fact]
         public void CarryDown_AuditsTheVouchers_MakesTheCarryVoucher_AndClosingMovesThePeriodBackAndForth()
         {
             var bll = new BllVoucher();

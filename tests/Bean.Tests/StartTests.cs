@@ -83,7 +83,7 @@ namespace Bean.Tests
             };
             for (int no = 1; no <= examples.Length; no++)
                 Assert.True(BllVoucher.CreateVoucher(new utVoucher { cWord = "记", cNo = no, period = "202401", billDate = new DateTime(2024, 1, 5 * no), createDate = DateTime.Now, creater = "test", status = 0, type = 0 },
-                    examples[no - 1].Select(l => new utVoucherList { summary = l.Item1, cNum = l.Item2, debit = l.Item3, credit = l.Item4 }).ToList()));
+                    examples[no - 1].Select(l => new utVoucherList { summary = l.Item1, cNum = l.Item2, auxiID = "0", debit = l.Item3, credit = l.Item4 }).ToList()));
             Assert.True(Book.BackupToBbr(Path.Combine(outDir, "testBook.bbr"), "", false, exampleDb));
 
             // first login on a new machine: the login form restores both files into an empty data folder
@@ -96,6 +96,7 @@ namespace Bean.Tests
             Assert.Equal(new[] { "演示账套", "示例账套" }, books.Select(b => b.BooksName));
             Book.SwitchDataBase(books[1].dataName);
             Assert.Equal(4, new BllVoucher().GetVoucherIDByPeriod("202401").Count);
+            Assert.Empty(CourseBll.GetUsedAuxiLiary("5602").Where(a => a != "0"));   // its lines are stored as the program stores a line without items (修改 on 5602 reads them)
         }
     }
 
@@ -240,6 +241,8 @@ namespace Bean.Tests
             LoadingWait.CloseWaitDialog();
             var items = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
             Assert.Empty(entries.Except(items.Select(i => i.Name)));
+            // an entry whose case name isn't its form's title is captioned with the title
+            Assert.Equal(new[] { "总账", "期末结转", "月末结账" }, new[] { "会计科目ToolStripMenuItem", "期初余额设置ToolStripMenuItem", "计提期末ToolStripMenuItem" }.Select(n => items.First(i => i.Name == n).Text));
 
             // a user without the right to the chart of accounts (module 2) is refused, no page opens
             SavedData.UserName = "clerk";

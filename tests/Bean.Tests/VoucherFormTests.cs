@@ -263,6 +263,9 @@ namespace Bean.Tests
             // the lines stand in voucher order, each voucher's together (printing and auditing take adjacent lines as one voucher)
             var nums = Enumerable.Range(0, view.RowCount).Select(r => int.Parse(Convert.ToString(view.GetRowCellValue(r, "cWordNo")).Substring(1))).ToList();
             Assert.Equal(nums.OrderBy(n => n), nums);
+            // a line's auxiliary item is named after its account, as in 凭证录入
+            string item = AuxiliaryBll.GetAuByCourseID("1122").Single(a => a.ID == new BllVoucher().GetVoucherListByVID(id).Single(l => l.cNum == "1122").auxiID).dMemo;
+            Assert.Contains(Enumerable.Range(0, view.RowCount).Select(r => Convert.ToString(view.GetRowCellValue(r, "course"))), c => c.StartsWith("1122") && c.EndsWith(item));
             int row = Enumerable.Range(0, view.RowCount).First(r => Convert.ToString(view.GetRowCellValue(r, "No")) == id.ToString());
             view.FocusedRowHandle = row;
             book.Answering(VoucherFormBook.Field<Button>(form, "bsiCreateVoucher").PerformClick, DialogResult.OK,

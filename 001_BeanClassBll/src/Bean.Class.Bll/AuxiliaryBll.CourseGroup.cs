@@ -32,7 +32,7 @@ namespace Bean.Class.Bll
                 {
                     var lines = (from a in db.utVoucherList
                                  join b in db.utVoucher on a.VID equals (long?)b.ID
-                                 where b.status >= 0 && a.auxiID != null && a.auxiID != "" && b.period.CompareTo(year) >= 0 && b.period.CompareTo(end) <= 0
+                                 where b.status >= 0 && a.auxiID != null && a.auxiID != "" && a.auxiID != "0" && b.period.CompareTo(year) >= 0 && b.period.CompareTo(end) <= 0
                                  select new { a.cNum, a.auxiID, a.debit, a.credit, b.period }).ToList()
                                  .Where(l => (begCode.Length == 0 || l.cNum.CompareTo(begCode) >= 0) && (endCode.Length == 0 || l.cNum.CompareTo(endCode) <= 0 || l.cNum.StartsWith(endCode)))
                                  .SelectMany(l => l.auxiID.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(id => new { l.cNum, id = id.Trim(), l.debit, l.credit, l.period }))

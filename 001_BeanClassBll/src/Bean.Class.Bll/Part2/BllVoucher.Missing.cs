@@ -121,7 +121,7 @@ namespace Bean.Class.Bll
                             select new { l.summary, l.cNum, cName = c == null ? "" : c.cName, l.debit, l.credit, l.amount, l.price, l.auxiID }).ToList();
                 foreach (var r in rows)
                 {
-                    string auxi = string.IsNullOrEmpty(r.auxiID) || r.auxiID == "0" ? "" : (JoinAuxiliaryEntries(r.auxiID) [1] ?? "");
+                    string auxi = string.IsNullOrEmpty(r.auxiID) || r.auxiID == "0" ? "" : (JoinAuxiliaryEntries(r.auxiID, AuxiliaryBll.GetAuByCourseID(r.cNum)) [1] ?? "");
                     dt.Rows.Add(r.summary, r.cNum, r.cName, r.debit, r.credit, auxi, "", r.amount, r.price);
                 }
             }
@@ -138,13 +138,13 @@ namespace Bean.Class.Bll
             DateTime.TryParse(endTime, out context.EndDate);
             using (BeanBodySqlite db = new BeanBodySqlite())
             {
-                context.Auxiliaries = db.vwAuxiliary.ToList();
+                List<vwAuxiliary> auxiliaries = db.vwAuxiliary.ToList();
                 var q = from v in db.utVoucher
                         join l in db.utVoucherList on (long?)v.ID equals l.VID
                         join c in db.utCourse.Where(c => c.status >= 0) on l.cNum equals c.cNum into cj
                         from c in cj.DefaultIfEmpty()
                         where v.status >= 0
-                        select new { v, l, cName = c == null ? "" : c.cName };
+                        select new { v, l, cName = c == null ? "" : c.cName, types = c == null ? "" : c.Auxiliary };
                 if (nocheck)
                     q = q.Where(x => x.v.status == 0);
                 if (!string.IsNullOrEmpty(period))
@@ -159,7 +159,8 @@ namespace Bean.Class.Bll
                     DateTime start = context.StartDate, end = context.EndDate.Date.AddDays(1);
                     q = q.Where(x => x.v.billDate >= start && x.v.billDate < end);
                 }
-                var rows = q.OrderBy(x => x.l.ID).ToList().Select(x => new VoucherSourceRow<long?, string, DateTime?, string, string, string, string, double, double, string, string, string, long?, string, DateTime?>(
+                // items of different types may share an id: a line's item is looked up among its course's types
+                var rows = q.OrderBy(x => x.l.ID).ToList().Select(x => { context.Auxiliaries = auxiliaries.Where(a => ("," + x.types + ",").Contains("," + a.fID + ",")).ToList(); return x; }).Select(x => new VoucherSourceRow<long?, string, DateTime?, string, string, string, string, double, double, string, string, string, long?, string, DateTime?>(
                     x.l.VID, x.l.summary, x.v.billDate, x.v.cWord + x.v.cNo, Convert.ToString(x.v.status), x.l.cNum + " " + x.cName, x.l.auxiID,
                     x.l.debit, x.l.credit, x.v.creater, x.v.chencker, x.v.unchecker, x.v.type, x.v.period, x.v.createDate)).Select(context.BuildRow);
                 if (terms)

@@ -47,8 +47,9 @@ namespace Bean.Class.Bll
         /// 查询科目辅助信息
         /// </summary>
         /// <param name="auxidlist">辅助id列表word:id;word:id;word:id二级科目用word:id:id两级辅助</param>
+        /// <param name="types">科目的辅助类别（Auxiliary），各类别的项目编号可能相同</param>
         /// <returns></returns>
-        public List<string[]> GetAuxiliaryList(string auxidlist)
+        public List<string[]> GetAuxiliaryList(string auxidlist, string types = null)
         {
             List<string[]> CFjiList = new List<string[]>();
             using (BeanBodySqlite dal = new BeanBodySqlite())
@@ -58,7 +59,7 @@ namespace Bean.Class.Bll
                 for (int i = 0; i < sList.Length; i++)
                 {
                     string str = sList[i];
-                    vwAuxiliary model = list.Where(s => s.word == str).FirstOrDefault();
+                    vwAuxiliary model = list.Where(s => s.word == str && (types == null || ("," + types + ",").Contains("," + s.fID + ","))).FirstOrDefault();
                     string[] CFji = new string[3];
                     int fid = int.Parse(model.fID);
                     var notelist = (from s in dal.utAuxiliary
@@ -93,7 +94,7 @@ namespace Bean.Class.Bll
                 list = auxiliaryCache;
             }
             List<vwAuxiliary> flist = new List<vwAuxiliary>();
-            string[] sList = auxidlist.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] sList = auxidlist.Split(new string[] { ";", "," }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < sList.Length; i++)
             {
                 string str = sList[i];

@@ -20,6 +20,11 @@ namespace Bean.Windows.Forms
             new[] { "工资发放", "工资人员", "工资项目", "工资数据录入", "工资分配", "工资分配表", "应付工资汇总表", "工资明细查询" },
             new[] { "系统维护", "账簿设置", "操作用户", "管理用户", "操作日志" },
         };
+        // Entries whose case name isn't the title of the form that they open are captioned with that title.
+        private static readonly System.Collections.Generic.Dictionary<string, string> Captions = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "会计科目ToolStripMenuItem", "总账" }, { "期初余额设置ToolStripMenuItem", "期末结转" }, { "计提期末ToolStripMenuItem", "月末结账" },
+        };
         // Home tool bar: caption of each page of ShowToolPanel and the menu groups whose buttons it shows.
         private static readonly string[] HomeItems = { "凭证账簿", "财务报表", "固定资产", "工资发放", "系统维护" };
         private static readonly int[] GroupToHome = { 0, 0, 0, 1, 2, 3, 4 };
@@ -91,7 +96,7 @@ namespace Bean.Windows.Forms
                 ToolStripMenuItem group = new ToolStripMenuItem(MenuEntries[g][0]);
                 for (int i = 1; i < MenuEntries[g].Length; i++)
                 {
-                    string name = MenuEntries[g][i], text = name.Replace("ToolStripMenuItem", "");
+                    string name = MenuEntries[g][i], text = Captions.ContainsKey(name) ? Captions[name] : name.Replace("ToolStripMenuItem", "");
                     group.DropDownItems.Add(new ToolStripMenuItem(text, null, toolStripMenuItem_Click1) { Name = name });
                     BeanButtonNew button = new BeanButtonNew { Name = name, Text = text, IsUseTheme = true, Size = new System.Drawing.Size(130, 40), Margin = new Padding(10) };
                     button.Click += toolStripMenuItem_Click1;

@@ -289,7 +289,7 @@ namespace Bean.Windows.Forms
                 {
                     summary = summary,
                     cNum = parts[0],
-                    auxiID = keepAuxiliary ? auxi : "",
+                    auxiID = keepAuxiliary ? (auxi == "" ? "0" : auxi) : "", // "0": no items, as the asset and salary vouchers store it (an empty text is restored from a backup as null)
                     debit = keepMoney ? debit : 0,
                     credit = keepMoney ? credit : 0,
                     amount = CellAmount(row.Cells[2]),
@@ -538,7 +538,14 @@ namespace Bean.Windows.Forms
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            Close();
+            TabPage tp = Parent as TabPage;
+            if (tp == null)
+            {
+                Close();
+                return;
+            }
+            tp.Parent.Select(); // Mono: focus left in a removed page reads a stale SelectedIndex
+            tp.Parent.Controls.Remove(tp);
         }
 
         private void xfrmCreateVoucher_FormClosing(object sender, FormClosingEventArgs e)

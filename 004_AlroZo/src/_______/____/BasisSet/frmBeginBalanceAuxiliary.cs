@@ -122,7 +122,7 @@ namespace Bean.Windows.Forms.BasisSet
             dt.Columns.Add("科目金额", typeof(double));
 
             BllVoucher BllVoucher = new BllVoucher();
-            List<string[]> list = BllVoucher.GetAuxiliaryList("," + BaginAuxiliary + ",");
+            List<string[]> list = BllVoucher.GetAuxiliaryList("," + BaginAuxiliary + ",", Auxi);
             List<string[]> list1 = GetMonryNum(BaginAuxiliaryMoney);
             List<string[]> list2 = GetMonryNum(BaginNumAuxi);
             for (int i = 0; i < list.Count; i++)
