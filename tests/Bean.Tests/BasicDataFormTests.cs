@@ -402,7 +402,7 @@ namespace Bean.Tests
         }
         /// <summary>
         /// A book made from the shipped dictionary (labdb_dic.sql): its preset auxiliary types are 客户 01, 供应商 02, 职员 03,
-        /// 部门 04, 项目 05, 存货 06 and 现金流量类型 07 (with its 16 items).
+        /// 部门 04, 项目 05, 存货 06, and 现金流量类型 with its 16 items 07001-07016.
         /// </summary>
         public class ShippedDictionary : IClassFixture<ReportBookFixture>
         {
@@ -431,7 +431,7 @@ namespace Bean.Tests
             }
 
             [Fact]
-            public void Customer_TickedInFrmAddCourse_IsSavedAsTheCustomerType()
+            public void Customer_Ticked_AndTheCashflowTypePicked_InFrmAddCourse_AreSavedOnTheAccount()
             {
                 using (var course = new frmCourse())
                 {
@@ -441,12 +441,16 @@ namespace Bean.Tests
                         Set(f, "textCnum", "112201");
                         Set(f, "textCName", "甲公司往来");
                         Get<DevExpress.XtraEditors.CheckEdit>(f, "checkAuxiCustomer").Checked = true;
+                        var more = Get<DevExpress.XtraEditors.ComboBoxEdit>(f, "comboSubjectAux");   // 新增选项
+                        Assert.Contains("现金流量类型", more.Properties.Items.Cast<object>().Select(i => i.ToString()));
+                        more.SelectedItem = "现金流量类型";
                         Click(f, "saveBut");
                     });
                 }
                 Assert.Contains("数据保存成功", forms.messages);
                 string customer = AuxiliaryBll.GetAuxiliaryType("客户").Single().ID.ToString();
-                Assert.Equal("," + customer + ",", CourseBll.GetCourseQuery(0, "112201").Single().Auxiliary);
+                string cashflow = AuxiliaryBll.GetAuxiliaryType("现金流量类型").Single().ID.ToString();
+                Assert.Equal("," + customer + "," + cashflow + ",", CourseBll.GetCourseQuery(0, "112201").Single().Auxiliary);
             }
         }
     }

@@ -127,7 +127,7 @@ namespace Bean.Tests
 
             Assert.True(BllVoucher.CreateCarry("结转损益", "记", "3", "2024-03-31", "tester"));
             long id = bll.GetVoucherIDByPeriod("202403").Last();
-            Assert.Equal(6, bll.GetVoucherByID(id).Single().type);
+            Assert.Equal(1, bll.GetVoucherByID(id).Single().type);
             var lines = bll.GetVoucherListByVID(id).ToDictionary(l => l.cNum);
             Assert.Equal(800, lines["6001"].debit);
             Assert.Equal(250, lines["6602"].credit);

@@ -298,6 +298,11 @@ namespace Bean.Tests
         [Fact]
         public void YearEnd_CarriesTheProfitToItsDistribution_AndTheNextYearsBookOpensWithIt()
         {
+            VoucherBookFixture.Save("202412", 1, ("1002", 500, 0), ("6001", 0, 500));
+            Assert.True(BllVoucher.CreateCarry("结转损益", "记", "2", "2024-12-31", "tester"));
+            foreach (long id in new BllVoucher().GetVoucherIDByPeriod("202412"))
+                new BllVoucher().UpdateVoucherStatus(id, "1");
+            Assert.False(BllVoucher.IsExistsYeaerIncomeVoucher());   // December's carry is not the year-income voucher
             Assert.True(BllVoucher.CreateYearCarry("2024年度结转", "记", "99", "2024-12-31", "admin"));   // reopening December (继续) deletes it
             Assert.True(BllVoucher.IsExistsYeaerIncomeVoucher());
             BllVoucher.DeleteYeaerIncomeVoucher();
@@ -309,7 +314,7 @@ namespace Bean.Tests
                     LedgerUi.Click(main, "计提期末ToolStripMenuItem");
             }
             Assert.Equal("报表账套_2025", SavedData.BookName);
-            Assert.Equal(new double?[] { 0, 1200 }, new[] { "4103", "4104" }.Select(c => CourseBll.GetCourse(c, 0).balance));
+            Assert.Equal(new double?[] { 0, 1700 }, new[] { "4103", "4104" }.Select(c => CourseBll.GetCourse(c, 0).balance));
         }
     }
 
@@ -346,7 +351,7 @@ namespace Bean.Tests
                 LedgerUi.Click(main, "期初余额设置ToolStripMenuItem");
             Assert.False(bll.isNoCaryy("202401"));
             var vouchers = bll.GetVoucherIDByPeriod("202401").Select(id => bll.GetVoucherByID(id).Single()).ToList();
-            utVoucher carry = vouchers.Single(v => v.type == 6);
+            utVoucher carry = vouchers.Single(v => v.type == 1);
             Assert.All(vouchers.Where(v => v != carry), v => Assert.Equal(1, v.status));
             Assert.Equal(new[] { "记", "5" }, new[] { carry.cWord, carry.cNo.ToString() });
             Assert.Equal(1500, bll.GetVoucherListByVID(carry.ID).Single(l => l.cNum == "4103").credit);   // sales 1000 + 800 - expenses 300
@@ -356,7 +361,8 @@ namespace Bean.Tests
                 LedgerUi.Click(main, "计提期末ToolStripMenuItem");
                 Assert.Contains(m.Texts, t => t.Contains("未检查签字"));
             }
-            bll.checkVoucherByPer("202401");
+            Assert.True(bll.checkVoucherByPer("202401") && bll.isNoCheckVoucher("202401"));   // the carry voucher (type 1) is left to 凭证审核
+            bll.UpdateVoucherStatus(carry.ID, "1");
             using (new LedgerModals(null, "结账"))
                 LedgerUi.Click(main, "计提期末ToolStripMenuItem");
             Assert.Equal("202402", SavedData.CurPeriod);

@@ -96,7 +96,7 @@ namespace Bean.Tests
             Assert.Equal(new[] { "演示账套", "示例账套" }, books.Select(b => b.BooksName));
             Book.SwitchDataBase(books[1].dataName);
             Assert.Equal(4, new BllVoucher().GetVoucherIDByPeriod("202401").Count);
-            Assert.Empty(CourseBll.GetUsedAuxiLiary("5602").Where(a => a != "0"));   // its lines are stored as the program stores a line without items (修改 on 5602 reads them)
+            Assert.Empty(CourseBll.GetUsedAuxiLiary("5602").Where(a => a != "0"));   // "0" as the asset and salary vouchers store a line without items ("" is restored as null; 修改 on 5602 reads them)
         }
     }
 

@@ -49,7 +49,7 @@ namespace Bean.Class.Bll
             }
         }
 
-        /// <summary>期末结转损益：把本期各损益类科目的余额转入本年利润，生成一张结转凭证（type 6）</summary>
+        /// <summary>期末结转损益：把本期各损益类科目的余额转入本年利润，生成一张结转凭证（type 1，多栏账不计；type 6 是年度收益结转凭证）</summary>
         public static bool CreateCarry(string abs, string cWord, string cNO, string billDate, string creater)
         {
             List<utVoucherList> lines = new List<utVoucherList>();
@@ -81,7 +81,7 @@ namespace Bean.Class.Bll
                 billDate = DateTime.Parse(billDate),
                 createDate = DateTime.Now,
                 period = SavedData.CurPeriod,
-                type = 6,
+                type = 1,
                 bill = 0,
                 status = 0,
                 creater = creater

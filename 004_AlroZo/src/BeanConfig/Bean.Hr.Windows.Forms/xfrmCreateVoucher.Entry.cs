@@ -289,7 +289,7 @@ namespace Bean.Windows.Forms
                 {
                     summary = summary,
                     cNum = parts[0],
-                    auxiID = keepAuxiliary ? (auxi == "" ? "0" : auxi) : "", // "0": no items, as the asset and salary vouchers store it (an empty text is restored from a backup as null)
+                    auxiID = keepAuxiliary ? auxi : "",
                     debit = keepMoney ? debit : 0,
                     credit = keepMoney ? credit : 0,
                     amount = CellAmount(row.Cells[2]),
