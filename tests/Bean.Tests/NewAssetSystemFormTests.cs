@@ -245,16 +245,17 @@ namespace Bean.Tests
         {
             var diff = new frmDiffValue();
             DataTable cards = Rows(diff);
-            Assert.Single(cards.Rows);
-            cards.Rows[0]["money"] = 500.0;
+            cards.Select("fNum = 'F001'").Single()["money"] = 500.0;
             Answering(() => Call(diff, "btnOk_Click"));
             Assert.True(BllFixedAsset.isDiff());
             Assert.Equal(500, BllFixedAsset.GetDiffMoney(book.Card1));
 
-            DataRow depr = Rows(new xfrmDeprDetail(null, null)).Select("fNum = 'F001'").Single();
+            DataTable deprs = Rows(new xfrmDeprDetail(null, null));
+            DataRow depr = deprs.Select("fNum = 'F001'").Single();
             Assert.Equal(new[] { 200.0, 500, 11300 }, new[] { Num(depr["sumOld"]), Num(depr["diff"]), Num(depr["net"]) });
+            Assert.Equal("已减少 100", deprs.Select("fNum = 'F002'").Select(r => r["state"] + " " + r["deprYear"]).Single());   // reduced after this period's depreciation
             DataRow byType = Rows(new xfrmAssetsDepr()).Rows.Cast<DataRow>().Single();
-            Assert.Equal(new[] { 12000.0, 200, 11300 }, new[] { Num(byType["fValue"]), Num(byType["sumOld"]), Num(byType["net"]) });
+            Assert.Equal(new[] { 2.0, 300 }, new[] { Num(byType["count"]), Num(byType["deprYear"]) });
             DataRow flow = Rows(new xfrmAmountDepr()).Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { 300.0, 500, 200, 11300 }, new[] { Num(flow["upPriceOld"]), Num(flow["downPrice"]), Num(flow["deprBalance"]), Num(flow["downAssetValue"]) });
             DataTable detail = Rows(new xfrmAsstsDetail(null, null));

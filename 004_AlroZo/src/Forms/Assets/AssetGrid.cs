@@ -53,7 +53,7 @@ namespace Bean.Windows.Forms
 
         /// <summary>
         /// The asset cards with their figures at the current period: this year's depreciation, accumulated
-        /// depreciation, impairment and net value. reduced=false leaves out the reduced cards.
+        /// depreciation, impairment and net value. reduced=false leaves out the cards reduced before the current period.
         /// </summary>
         public static DataTable Cards(bool reduced)
         {
@@ -67,7 +67,7 @@ namespace Bean.Windows.Forms
             foreach (utFixedAssets a in BllFixedAsset.GetFixedAssets().OrderBy(a => a.fNum))
             {
                 bool isReduced = a.isDiff == 1 && a.diffPeriod <= period;
-                if (isReduced && !reduced) continue;
+                if (isReduced && !reduced && a.diffPeriod < period) continue;
                 double deprYear = BllFixedAsset.GetDeprMoney(a.ID);
                 double sumOld = a.fSumOld + deprYear;
                 double diff = a.fDiffValue + BllFixedAsset.GetDiffMoney(a.ID);
