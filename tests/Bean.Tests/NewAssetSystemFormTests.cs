@@ -260,8 +260,9 @@ namespace Bean.Tests
             Assert.Equal(new[] { 300.0, 500, 200, 11300 }, new[] { Num(flow["upPriceOld"]), Num(flow["downPrice"]), Num(flow["deprBalance"]), Num(flow["downAssetValue"]) });
             DataTable detail = Rows(new xfrmAsstsDetail(null, null));
             Assert.Equal(500, Num(detail.Select("mode = '资产减值'").Single()["downPrice"]));
+            Assert.Equal(100, Num(detail.Select("mode = '出售'").Single()["upPrice"]));   // 折旧减少 of a card added and reduced in the period
             DataRow sale = Rows(new xfrmAssetsHandle()).Select("mode = '出售'").Single();
-            Assert.Equal(6000, Num(sale["upDepreciation"]));
+            Assert.Equal(new[] { 6000.0, 100 }, new[] { Num(sale["upDepreciation"]), Num(sale["upPrice"]) });
         }
 
         [Fact]

@@ -226,7 +226,7 @@ namespace Bean.Class.Bll
                                             double sum1 = asset.fSumOld;
                                             double sum2 = db.utDeprList.Where(x => x.aID == asset.ID && x.period <= assetMatch.Iperied && x.period > ((assetMatch.Iperied / 100) * 100)).Any() ? db.utDeprList.Where(x => x.aID == asset.ID && x.period <= assetMatch.Iperied && x.period > ((assetMatch.Iperied / 100) * 100)).Sum(x => x.money) : 0;
                                             var fSumOldT = sum1 + sum2;
-                                            if (asset.fSumOld != 0)
+                                            if (fSumOldT != 0)
                                             {
                                                 newRowCopy["upPrice"] = fSumOldT;
                                             }
