@@ -541,9 +541,15 @@ namespace Bean.Tests
             FormDriver.Set(card, "textEdit2", "12");
             Assert.Contains(FormDriver.Click(card, "beanButtonNew1"), s => s.Contains("保存成功"));
 
-            var row = BllFixedAsset.GetBeginAssets().Rows.Cast<System.Data.DataRow>().Single(r => (string)r["AssetCode"] == "Q001");
-            Assert.Equal("9000", row["BeginAmortSum"]);
-            Assert.Equal("81000", row["BeginValue"]);
+            // 期初库存 (xfrmBeginAssets): each column shows what its caption says
+            SavedData.CurPeriod = "202401";
+            SavedData.basecourse = "企业会计准则";
+            var list = FormDriver.Open(new xfrmBeginAssets(0, ""));
+            var view = FormDriver.F<GridView>(list, "gvMain");
+            int row = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "AssetCode") == "Q001");
+            Assert.Equal(new[] { "旧车", "12", "9000", "81000" }, new[] { "名称", "已使用月数", "累计折旧", "期初数" }
+                .Select(c => Convert.ToString(view.GetRowCellValue(row, view.Columns.Single(col => col.Caption == c)))));
+            list.Close();
         }
     }
 }

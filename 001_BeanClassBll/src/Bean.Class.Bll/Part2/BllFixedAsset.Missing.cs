@@ -162,7 +162,7 @@ namespace Bean.Class.Bll
         public static DataTable GetBeginAssets()
         {
             DataTable dt = new DataTable();
-            foreach (string c in new[] { "SN", "AssetCode", "AssetKind", "UnitName", "Spec", "Provider", "Description", "CheckDate_", "Original", "BeginAmortSum", "BeginDepreciation", "BeginValue", "UpdateState" })
+            foreach (string c in new[] { "SN", "AssetCode", "AssetKind", "AssetName", "Spec", "Provider", "BeginAmortMoney", "CheckDate_", "Original", "BeginAmortSum", "BeginDepreciation", "BeginValue", "UpdateState" })
                 dt.Columns.Add(c);
             using (BeanBodySqlite db = new BeanBodySqlite())
             {
@@ -175,8 +175,8 @@ namespace Bean.Class.Bll
                            orderby a.fNum
                            select new { a, aName = t == null ? "" : t.aName };
                 foreach (var r in rows.ToList())
-                    dt.Rows.Add(r.a.ID, r.a.fNum, r.aName, r.a.fName, r.a.fModels, r.a.fVendor, r.a.fName, r.a.fStartDate.ToString("yyyy-MM-dd"),
-                        r.a.fValue, r.a.fSumOld, r.a.fDepr, r.a.fValue - r.a.fSumOld - r.a.fDiffValue, r.a.isDiff);
+                    dt.Rows.Add(r.a.ID, r.a.fNum, r.aName, r.a.fName, r.a.fModels, r.a.fVendor, r.a.fSumOld, r.a.fStartDate.ToString("yyyy-MM-dd"),
+                        r.a.fValue, r.a.fUsedPeriod, r.a.fDepr, r.a.fValue - r.a.fSumOld - r.a.fDiffValue, r.a.isDiff);
             }
             return dt;
         }

@@ -828,7 +828,7 @@ namespace Bean.Windows.Forms
 			this.colAssetKind.VisibleIndex = 2;
 			this.colAssetKind.Width = 80;
 			this.colAssetName.Caption = "名称";
-			this.colAssetName.FieldName = "AssetCode";
+			this.colAssetName.FieldName = "AssetName";
 			this.colAssetName.Name = "colAssetName";
 			this.colAssetName.Visible = true;
 			this.colAssetName.VisibleIndex = 3;
