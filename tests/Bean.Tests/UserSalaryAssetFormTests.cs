@@ -320,6 +320,7 @@ namespace Bean.Tests
             FormDriver.Set(type, "txName", "电子设备");
             FormDriver.Set(type, "tbEncodingType", "DZ1");
             FormDriver.Set(type, "tbUsefulYear", "5");
+            Assert.Equal("5", FormDriver.F<TextEdit>(type, "tbUsefulYear").Lines.Single());   // the box shows the number, not its mask \d{1,2}
             FormDriver.Set(type, "tbNetSalvageRate", "0");
             Assert.Contains(FormDriver.Click(type, "SaveButton"), s => s.Contains("添加分类成功"));
             var card = FormDriver.Open(new xfrmCreateAsset());

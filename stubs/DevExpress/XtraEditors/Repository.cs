@@ -3,6 +3,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -73,12 +74,13 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; Sync(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; Sync(); } }
 
-        // Text shown for a value: the display format (or the mask when it is used as one).
+        // Text shown for a value: the display format (or the mask when it is used as one: a number format such as "n2" or "####",
+        // not a regular expression such as \d{1,2}, whose text a number format would print).
         internal string FormatValue(object value)
         {
             if (value == null || value == DBNull.Value) return "";
             if (DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.Format(value);
-            if (Mask.MaskType == MaskType.Numeric && !string.IsNullOrEmpty(Mask.EditMask) && !(value is string) && value is IFormattable f)
+            if (Mask.MaskType == MaskType.Numeric && Regex.IsMatch(Mask.EditMask ?? "", @"^[A-Za-z]\d*$|[0#]") && !(value is string) && value is IFormattable f)
                 try { return f.ToString(Mask.EditMask, null); } catch (FormatException) { }
             return Convert.ToString(value);
         }
