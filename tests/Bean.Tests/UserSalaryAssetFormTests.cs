@@ -512,6 +512,8 @@ namespace Bean.Tests
             Assert.True(new BllAbstract().CreateAbstract("购入办公设备"));
             var voucher = FormDriver.Open(new xfrmCreateAFVoucher());
             var grid = FormDriver.F<DataGridView>(voucher, "dgvSummary");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            grid.BeginEdit(true);   // the double-click has opened the cell's editor (EditOnEnter)
             List<string> offered = null;
             FormDriver.OnDialog<xfmAbstract>(() => typeof(xfrmCreateAFVoucher).GetMethod("dgvSummary_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(voucher, new object[] { grid, new DataGridViewCellEventArgs(0, 0) }), picker =>
@@ -523,6 +525,7 @@ namespace Bean.Tests
                 if (picker.DialogResult != DialogResult.OK) picker.Close();   // a phrase not offered fails the test, not hangs it
             });
             Assert.Equal(new[] { "购入办公设备" }, offered);
+            grid.CurrentCell = grid.Rows[0].Cells[1];   // the user goes on to the course: the summary stays
             Assert.Equal("购入办公设备", grid.Rows[0].Cells[0].Value);
             voucher.Close();
         }

@@ -1055,6 +1055,7 @@ namespace Bean.Windows.Forms
         {
             if (e.ColumnIndex == 0)
             {
+                this.dgvSummary.EndEdit();   // .NET ends the edit of a cell made read-only; Mono keeps its editor open
                 this.dgvSummary.Rows[e.RowIndex].Cells[0].ReadOnly = true;
                 xfmAbstract abstractList = new xfmAbstract();
                 if (abstractList.ShowDialog(this) == DialogResult.OK)
