@@ -320,6 +320,7 @@ namespace Bean.Tests
             FormDriver.Set(type, "txName", "电子设备");
             FormDriver.Set(type, "tbEncodingType", "DZ1");
             FormDriver.Set(type, "tbUsefulYear", "5");
+            Assert.Equal("5", FormDriver.F<TextEdit>(type, "tbUsefulYear").Lines.Single());   // the box shows the number, not its mask \d{1,2}
             FormDriver.Set(type, "tbNetSalvageRate", "0");
             Assert.Contains(FormDriver.Click(type, "SaveButton"), s => s.Contains("添加分类成功"));
             var card = FormDriver.Open(new xfrmCreateAsset());
@@ -511,6 +512,8 @@ namespace Bean.Tests
             Assert.True(new BllAbstract().CreateAbstract("购入办公设备"));
             var voucher = FormDriver.Open(new xfrmCreateAFVoucher());
             var grid = FormDriver.F<DataGridView>(voucher, "dgvSummary");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            grid.BeginEdit(true);   // the double-click has opened the cell's editor (EditOnEnter)
             List<string> offered = null;
             FormDriver.OnDialog<xfmAbstract>(() => typeof(xfrmCreateAFVoucher).GetMethod("dgvSummary_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(voucher, new object[] { grid, new DataGridViewCellEventArgs(0, 0) }), picker =>
@@ -522,6 +525,7 @@ namespace Bean.Tests
                 if (picker.DialogResult != DialogResult.OK) picker.Close();   // a phrase not offered fails the test, not hangs it
             });
             Assert.Equal(new[] { "购入办公设备" }, offered);
+            grid.CurrentCell = grid.Rows[0].Cells[1];   // the user goes on to the course: the summary stays
             Assert.Equal("购入办公设备", grid.Rows[0].Cells[0].Value);
             voucher.Close();
         }
@@ -541,9 +545,15 @@ namespace Bean.Tests
             FormDriver.Set(card, "textEdit2", "12");
             Assert.Contains(FormDriver.Click(card, "beanButtonNew1"), s => s.Contains("保存成功"));
 
-            var row = BllFixedAsset.GetBeginAssets().Rows.Cast<System.Data.DataRow>().Single(r => (string)r["AssetCode"] == "Q001");
-            Assert.Equal("9000", row["BeginAmortSum"]);
-            Assert.Equal("81000", row["BeginValue"]);
+            // 期初库存 (xfrmBeginAssets): each column shows what its caption says
+            SavedData.CurPeriod = "202401";
+            SavedData.basecourse = "企业会计准则";
+            var list = FormDriver.Open(new xfrmBeginAssets(0, ""));
+            var view = FormDriver.F<GridView>(list, "gvMain");
+            int row = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "AssetCode") == "Q001");
+            Assert.Equal(new[] { "旧车", "12", "9000", "81000" }, new[] { "名称", "已使用月数", "累计折旧", "期初数" }
+                .Select(c => Convert.ToString(view.GetRowCellValue(row, view.Columns.Single(col => col.Caption == c)))));
+            list.Close();
         }
     }
 }
