@@ -24,7 +24,7 @@ namespace Bean.Tests
             BeanBodySqlite.DbConn = new SQLiteConnection("Data Source=" + Path.Combine(dir, "book.db"));
             using (var db = new BeanBodySqlite())
             {
-                db.utCourse.Add(new utCourse { cNum = "1002", cName = "银行存款", toGo = "借", cLevel = 1, balance = 100, status = 0 });
+                db.utCourse.Add(new utCourse { cNum = "1002", cName = "银行存款", toGo = "借", cLevel = 1, status = 0 });   // its opening is typed on 100201
                 db.utCourse.Add(new utCourse { cNum = "100201", cName = "工商银行", toGo = "借", cLevel = 2, balance = 100, status = 0 });
                 db.utCourse.Add(new utCourse { cNum = "1001", cName = "库存现金", toGo = "借", cLevel = 1, balance = 50, status = 0 });
                 db.utCourse.Add(new utCourse { cNum = "4001", cName = "实收资本", toGo = "贷", cLevel = 1, balance = 100, status = 0 });
@@ -60,7 +60,7 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void LedgerViews_LeaveOutDeletedVouchers_CarryVouchersInNoCarryLedger_AndUnusedCourses()
+        public void LedgerViews_LeaveOutDeletedVouchers_CarryVouchersInNoCarryLedger_AndOpenings()
         {
             NewBook();
             using (var db = new BeanBodySqlite())
@@ -68,8 +68,8 @@ namespace Bean.Tests
                 Assert.Equal(new long?[] { 1, 1, 2, 2 }, db.vwVoucherSL.OrderBy(l => l.ID).Select(l => l.VID).ToArray());
                 Assert.Equal(new[] { "202401" }, db.vwVoucherGLNoCarry.Where(g => g.cNum == "4001").Select(g => g.period).ToArray());
                 Assert.Equal(2, db.vwVoucherCount.Sum(c => c.voucherCount));
-                Assert.Equal(new[] { "1002", "100201", "4001" }, db.vwUsedCourse.OrderBy(c => c.cNum).Select(c => c.cNum).ToArray());
-                Assert.Equal("1001", db.vwBalanceNoVoucher.Single().cNum);
+                Assert.Equal(new[] { "1001", "1002", "100201", "4001" }, db.vwUsedCourse.OrderBy(c => c.cNum).Select(c => c.cNum).ToArray());
+                Assert.Equal(new double?[] { 50, 100, 100, 100 }, db.vwBalanceNoVoucher.OrderBy(c => c.cNum).Select(c => c.balance).ToArray());
             }
         }
 

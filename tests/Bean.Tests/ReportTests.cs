@@ -13,8 +13,8 @@ namespace Bean.Tests
 {
     /// <summary>
     /// A data folder holding the shipped base dictionary (004_AlroZo/Data/labdb_dic.sql, copied as the first start copies
-    /// the program's Data folder), a 企业会计准则 book created from it with opening balances bank 10000 / paid-in capital
-    /// 10000, vouchers 202401 sales 1000 and expenses 300, 202402 sales 500 (bank lines with their cash-flow items), and the profit-and-loss carry of both months.
+    /// the program's Data folder), a 企业会计准则 book created from it with opening balances bank 10000 (on its sub-account 100201) /
+    /// paid-in capital 10000, vouchers 202401 sales 1000 and expenses 300, 202402 sales 500 (bank lines with their cash-flow items), and the profit-and-loss carry of both months.
     /// </summary>
     public class ReportBookFixture : IDisposable
     {
@@ -39,9 +39,9 @@ namespace Bean.Tests
             Assert.True(Book.CreateBook("报表账套", "测试公司", "", "CNY", "2024", "1", "企业会计准则", false));
             BookDb = Book.FindBookByName("报表账套").dataName;
             Use();
+            CourseBll.SaveCourse(new utCourse { cNum = "100201", cName = "工商银行", cLevel = 2, toGo = "借", status = 0, balance = 10000 });   // typed on a sub-account: kept on the leaf
             using (var db = new BeanBodySqlite())
             {
-                db.utCourse.Single(c => c.cNum == "1002").balance = 10000;
                 db.utCourse.Single(c => c.cNum == "4001").balance = 10000;
                 db.SaveChanges();
             }
@@ -133,13 +133,15 @@ namespace Bean.Tests
         [Fact]
         public void Ledgers_OfACourseWithAnOpeningBalance_CountItOnce_AndKeepItOutOfTheYearToDate()
         {
-            DataTable gl = LedgerReport.GetGeneralLegder("202401", "202402", "1002", "1002", 0, 0);   // 期初余额, then 本期合计 / 本年累计 of each month
+            DataTable gl = LedgerReport.GetGeneralLegder("202401", "202402", "1002", "1002", 1, 1);   // 期初余额, then 本期合计 / 本年累计 of each month
             Assert.Equal(new[] { 0.0, 0, 10000, 1000, 300, 10700, 1000, 300, 10700, 500, 0, 11200, 1500, 300, 11200 },
                 gl.Rows.Cast<DataRow>().SelectMany(r => new[] { Num(r["debit"]), Num(r["credit"]), Num(r["balance"]) }));
             DataTable sl = LedgerReport.GetSubsidiaryLedger("202401", "202402", "1002", "1002", 0, 0);
             Assert.Equal(10000, Num(sl.Rows[0]["balance"]));
             Assert.Equal(new[] { 1500.0, 300, 11200 }, new[] { "debit", "credit", "balance" }.Select(c => Num(sl.Rows[sl.Rows.Count - 1][c])));
             Assert.Equal(10000, Num(LedgerReport.GetGeneralLegder("202402", "202402", "4001", "4001", 0, 0).Rows[2]["balance"]));   // a 贷 course
+            DataRow total = LedgerReport.GetCourseBalance("202401", "202401", "", "", 1, 1, false).Select("cName = '合 计：'").Single();   // 科目余额表: 期初 and 期末, 借 = 贷
+            Assert.Equal(new[] { 10000.0, 10000, 10700, 10700 }, new[] { "lastYearBal", "lastDebitA", "endDebitYearA", "endCreditYearA" }.Select(c => Num(total[c])));
         }
 
         [Fact]

@@ -371,9 +371,9 @@ namespace Bean.Class.Bll
                     }
                     else
                     {
-                        if (flag == "+") vlAll = (bbs.utCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                        else if (flag == "借") vlAll = (bbs.utCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                        else vlAll = (bbs.utCourse.Where(p => p.cNum == crsId && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.credit) ?? 0);
+                        if (flag == "+") vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
+                        else if (flag == "借") vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
+                        else vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.credit) ?? 0);
                     }
                     vl = new[] { vlAll, vlAllna };
                 }

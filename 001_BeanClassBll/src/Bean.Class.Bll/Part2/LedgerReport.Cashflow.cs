@@ -24,7 +24,7 @@ namespace Bean.Class.Bll
                     return lines.Where(x => x.period == p && x.l.auxiID != null && x.l.auxiID.Contains(id)).ToList()
                         .Where(x => x.l.auxiID.Split(',', ';').Contains(id)).Sum(x => x.l.debit - x.l.credit);
                 }
-                double? opening = db.utCourse.Where(c => c.cNum == code && c.status >= 0).Select(c => c.balance).FirstOrDefault();
+                double? opening = db.vwUsedCourse.Where(c => c.cNum == code).Select(c => c.balance).FirstOrDefault();
                 return (opening ?? 0) + lines.Where(x => x.l.cNum.StartsWith(code) && x.period.CompareTo(p) < 0).ToList().Sum(x => x.l.debit - x.l.credit);
             }
         }

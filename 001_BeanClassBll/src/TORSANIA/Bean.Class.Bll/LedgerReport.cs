@@ -123,7 +123,7 @@ namespace Bean.Class.Bll
             {
                 using (var ctx = new BeanBodySqlite())
                 {
-                    var courses = ctx.utCourse.Where(c => c.cNum == crsId).ToList();
+                    var courses = ctx.vwBalanceNoVoucher.Where(c => c.cNum == crsId).ToList();
                     //获取科目余额方向
                     string toGo = courses[0].toGo;
                     //分离余额
