@@ -121,6 +121,8 @@ namespace Bean.Tests
                 DataRow total = ((DataTable)Data(f)).Select("摘要 = '本月合计'").Last();   // period 2: each column's year to date, the balance
                 Assert.Equal(new[] { -200.0, 250, 50 }, new[] { "工商银行", "建设银行", "合计" }.Select(c => Num(total[c])));
                 Assert.Equal(new[] { "50.00", "借" }, new[] { total["余额"], total["方向"] });
+                Open(f, 2, 2);   // from period 2: 工商银行 opens and closes at 400 - 600, without movement in the month
+                Assert.Equal(new[] { -200.0, 0, -200 }, new[] { "期初余额", "本月发生额", "结转下年" }.Select(a => Num(((DataTable)Data(f)).Select("摘要 = '" + a + "'").Single()["工商银行"])));
             }
         }
 

@@ -111,7 +111,7 @@ namespace Bean.Class.Bll
                 {
                     string all = crsNameLst[i];
                     int im = int.Parse(dr["直接科目"].ToString()) - 1;
-                    totAmt = ComputeBalance(crsCdsLst[i], im, "endBalance");
+                    totAmt = ComputeBalance(crsCdsLst[i], im, "平");
 
                     utCourse crs = CourseBll.GetCoursebyNo(crsCdsLst[i]);
                     int direction = 1;
@@ -227,10 +227,10 @@ namespace Bean.Class.Bll
                 {
                     string all = crsNameLst[i];
 
-                    Brow[all] = dt.Compute("sum([" + all + "])", "直接科目 = '" + per + "' and (vType<>1 or vType is null)");
+                    Brow[all] = dt.Compute("sum([" + all + "])", "直接科目 = '" + per + "' and (vType<>1 or vType is null) and VID is not null");
 
                 }
-                Brow["合计"] = dt.Compute("sum([合计])", "直接科目 = '" + per + "' and (vType<>1 or vType is null)");
+                Brow["合计"] = dt.Compute("sum([合计])", "直接科目 = '" + per + "' and (vType<>1 or vType is null) and VID is not null");
 
                 Brow[CurcName] = dt.Compute("Max(["+CurcName+"])", "直接科目 = '" + per + "' and (vType<>1 or vType is null)");
                 Brow["金额"] = dt.Rows[dt.Rows.Count - 1]["金额"];
@@ -303,7 +303,7 @@ namespace Bean.Class.Bll
                 {
                     string all = crsNameLst[i];
                     string bll = crsCdsLst[i];
-                    Mamt = ComputeBalance(bll,System.Convert.ToInt32(per),"endBalance");
+                    Mamt = ComputeBalance(bll,System.Convert.ToInt32(per),"平");
                     utCourse crs = CourseBll.GetCoursebyNo(bll);
                     int direction = 1;
                     if (crs != null && crs.toGo != CurcWhere)
