@@ -29,7 +29,7 @@ namespace Bean.Tests
                 db.utCourse.Add(new utCourse { cNum = "1001", cName = "库存现金", toGo = "借", cLevel = 1, balance = 50, status = 0 });
                 db.utCourse.Add(new utCourse { cNum = "4001", cName = "实收资本", toGo = "贷", cLevel = 1, balance = 100, status = 0 });
                 AddVoucher(db, 1, "202401", 0, 0, 30);
-                AddVoucher(db, 2, "202402", 6, 0, 10);
+                AddVoucher(db, 2, "202402", 1, 0, 10);
                 AddVoucher(db, 3, "202402", 0, -1, 99);
                 db.SaveChanges();
             }
