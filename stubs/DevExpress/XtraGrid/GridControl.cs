@@ -33,6 +33,18 @@ namespace DevExpress.XtraGrid
         sealed class Host : DataGridView
         {
             public Host() { DoubleBuffered = true; }
+
+            // Mono: on a bound grid, moving the current row clears the selection, so ctrl+click could not add a row to it;
+            // the rows selected before stay selected and the clicked row is toggled.
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                int row = HitTest(e.X, e.Y).RowIndex;
+                var kept = (ModifierKeys & Keys.Control) != 0 && MultiSelect && SelectionMode == DataGridViewSelectionMode.FullRowSelect && row >= 0 ? SelectedRows.Cast<DataGridViewRow>().ToList() : null;
+                base.OnMouseDown(e);
+                if (kept == null) return;
+                foreach (DataGridViewRow r in kept) r.Selected = true;
+                Rows[row].Selected = !kept.Contains(Rows[row]);
+            }
         }
 
         public GridControl()
