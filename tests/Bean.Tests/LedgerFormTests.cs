@@ -334,13 +334,21 @@ namespace Bean.Tests
         public void Dispose() => main.Dispose();
 
         [Fact]
-        public void VoucherEntry_ClosedByItsButton_TakesItsPageAlong()
+        public void VoucherEntry_ClosedByItsButton_AsksAboutTypedLines_ThenTakesItsPageAlong()
         {
             var tabs = LedgerUi.Field<Bean.Windows.Controls.BeanTabControl>(main, "tabControl1");
             var entry = LedgerUi.Open<xfrmCreateVoucher>(main, "凭证录入ToolStripMenuItem");
             Assert.Equal(2, tabs.TabCount);
-            LedgerUi.Field<Button>(entry, "btnClose").PerformClick();
+            var close = LedgerUi.Field<Button>(entry, "btnClose");
+            entry.isInPut = true;   // a line typed: 关闭 asks first, 否 keeps the voucher in its tab, and 打开账簿 asks at its first click
+            Assert.Contains(FormDriver.Answer(close.PerformClick, DialogResult.No), t => t.Contains("当前正在录入凭证"));
+            Assert.Equal(2, tabs.TabCount);
+            Assert.Contains(FormDriver.Answer(() => LedgerUi.Click(main, "OpenBook"), DialogResult.No), t => t.Contains("当前正在录入凭证"));
+            TabPage shown = null;
+            tabs.ControlRemoved += (s, e) => shown = tabs.SelectedTab;   // frmMain asks there, while the tabs paint
+            FormDriver.Answer(close.PerformClick, DialogResult.Yes);
             Assert.Equal(1, tabs.TabCount);
+            Assert.Same(tabs.TabPages[0], shown);
         }
 
         [Fact]

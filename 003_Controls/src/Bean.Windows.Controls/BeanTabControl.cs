@@ -35,6 +35,22 @@ namespace Bean.Windows.Controls
             base.Dispose(disposing);
         }
 
+        protected override Control.ControlCollection CreateControlsInstance() => new PageCollection(this);
+
+        /// <summary>Mono moves the selection off a removed last page only after ControlRemoved, whose handlers may ask
+        /// (frmMain) while the tabs paint with the stale index; the page before the last is selected first.</summary>
+        class PageCollection : TabControl.ControlCollection
+        {
+            public PageCollection(BeanTabControl owner) : base(owner) { }
+
+            public override void Remove(Control value)
+            {
+                TabControl tabs = (TabControl)Owner;
+                if (!tabs.Disposing && tabs.TabCount > 1 && tabs.SelectedIndex == tabs.TabCount - 1 && Contains(value)) tabs.SelectedIndex--;
+                base.Remove(value);
+            }
+        }
+
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);

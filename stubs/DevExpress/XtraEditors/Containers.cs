@@ -17,6 +17,8 @@ namespace DevExpress.XtraEditors
         public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        // From the finalizer nothing is touched: Mono's Form.Dispose(false) would lay out the owner (see XtraMessageBox).
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(true); }
     }
 
     public class XtraUserControl : UserControl
@@ -28,16 +30,27 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+        // The box is disposed once answered, as DevExpress's own is. Mono leaves its MessageBox form to the finalizer, whose
+        // Form.Dispose(false) lays out the owner, whose fonts may be finalized already (a FATAL exception, e.g. at exit).
+        static DialogResult Answer(Func<DialogResult> show)
+        {
+            Form box = null;
+            EventHandler idle = (s, e) => box = box ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().DeclaringType == typeof(MessageBox));
+            Application.Idle += idle;
+            try { return show(); }
+            finally { Application.Idle -= idle; box?.Dispose(); }
+        }
+
+        public static DialogResult Show(string text) => Answer(() => MessageBox.Show(text));
+        public static DialogResult Show(string text, string caption) => Answer(() => MessageBox.Show(text, caption));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Answer(() => MessageBox.Show(text, caption, buttons));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Answer(() => MessageBox.Show(text, caption, buttons, icon));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Answer(() => MessageBox.Show(text, caption, buttons, icon, defaultButton));
+        public static DialogResult Show(IWin32Window owner, string text) => Answer(() => MessageBox.Show(owner, text));
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => Answer(() => MessageBox.Show(owner, text, caption));
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => Answer(() => MessageBox.Show(owner, text, caption, buttons));
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Answer(() => MessageBox.Show(owner, text, caption, buttons, icon));
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Answer(() => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton));
     }
 
     public class LabelControl : Label

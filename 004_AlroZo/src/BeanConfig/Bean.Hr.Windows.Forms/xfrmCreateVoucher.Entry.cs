@@ -544,6 +544,9 @@ namespace Bean.Windows.Forms
                 Close();
                 return;
             }
+            frmMain main = tp.FindForm() as frmMain;
+            if (main != null && !main.HIsSaved(tp)) return; // asks before the page goes: while it goes, Mono's tab control points at it
+            isInPut = false; // answered: frmMain's ControlRemoved needn't ask again
             tp.Parent.Select(); // Mono: focus left in a removed page reads a stale SelectedIndex
             tp.Parent.Controls.Remove(tp);
         }
