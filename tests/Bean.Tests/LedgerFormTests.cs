@@ -209,6 +209,19 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void CourseBalance_PrintsItsBandCaptionsAboveItsRows()
+        {
+            var cb = LedgerUi.Open<frmCourseBalance>(main, "科目余额表");
+            LedgerUi.Call(cb, "btnQuit_Click", null, EventArgs.Empty);   // 打印: the preview of what is printed
+            var preview = Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>().Last();
+            object doc = preview.GetType().GetProperty("Document", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview);
+            var page = ((System.Collections.IList)doc.GetType().GetField("Pages").GetValue(doc))[0];
+            preview.Close();
+            Assert.Equal(new[] { "科目编码", "科目名称", "期初余额", "借方", "贷方", "本期发生额", "借方", "贷方", "本年累计", "借方", "贷方", "期末余额", "借方", "贷方" },
+                ((System.Collections.IEnumerable)page).Cast<object>().Take(14).Select(i => i.GetType().GetField("Text").GetValue(i)));
+        }
+
+        [Fact]
         public void QuantityGeneralLedger_ShowsTheQuantities()
         {
             var q = LedgerUi.Open<frmQuantityGL>(main, "数量总账");

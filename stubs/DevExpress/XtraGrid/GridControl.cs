@@ -175,13 +175,14 @@ namespace DevExpress.XtraGrid
             var view = View;
             if (view == null) return t;
             var cols = view.VisibleColumns;
+            string[] BandPath(GridBand b) => b == null ? new string[0] : BandPath(b.Parent).Concat(new[] { b.Caption }).ToArray();
             foreach (var c in cols)
             {
                 var h = c.AppearanceCell.TextOptions.HAlignment;
                 bool num = c.Host?.DefaultCellStyle.Alignment == DataGridViewContentAlignment.MiddleRight;
                 t.Columns.Add(new PrintColumn
                 {
-                    Caption = c.Caption, Width = c.Host?.Width ?? c.Width, Band = (c as BandedGridColumn)?.OwnerBand?.Caption,
+                    Caption = c.Caption, Width = c.Host?.Width ?? c.Width, Bands = view is GridView v && v.HeaderBandLevels > 0 ? BandPath((c as BandedGridColumn)?.OwnerBand) : null,
                     Alignment = h == HorzAlignment.Center ? StringAlignment.Center : h == HorzAlignment.Far || (h == HorzAlignment.Default && num) ? StringAlignment.Far : StringAlignment.Near,
                 });
             }

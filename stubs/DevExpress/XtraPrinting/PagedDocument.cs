@@ -118,11 +118,14 @@ namespace DevExpress.XtraPrinting
             doc.BeginPrint += (s, e) => index = 0;
             doc.PrintPage += (s, e) =>
             {
-                // Mono's printer graphics draws hundredths of an inch as points, and loses text clipped to a rectangle.
+                // Mono's printer graphics draws text at hundredths of an inch as points (lines in its page unit), and loses text clipped
+                // to a rectangle: both are drawn in points scaled by 0.72. It keeps one Graphics for all pages, so each page restores it.
                 bool mono = !doc.PrintController.IsPreview && Type.GetType("Mono.Runtime") != null;
-                if (mono) e.Graphics.ScaleTransform(0.72f, 0.72f);
+                var state = e.Graphics.Save();
+                if (mono) { e.Graphics.PageUnit = GraphicsUnit.Point; e.Graphics.ScaleTransform(0.72f, 0.72f); }
                 if (!doc.PrintController.IsPreview) e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
                 if (index < Pages.Count) foreach (var item in Pages[index]) item.Draw(e.Graphics, mono);
+                e.Graphics.Restore(state);
                 index++;
                 e.HasMorePages = index < Pages.Count;
             };

@@ -54,7 +54,7 @@ namespace DevExpress.XtraPrinting
         public string Caption { get; set; }
         public int Width { get; set; } = 75;
         public StringAlignment Alignment { get; set; }
-        public string Band { get; set; }
+        public string[] Bands { get; set; } // captions of the bands above the column, the top band first
     }
 
     public class Brick
@@ -163,7 +163,7 @@ namespace DevExpress.XtraPrinting
         protected override void InsertItem(int index, Link item) { item.PrintingSystem = owner; base.InsertItem(index, item); }
     }
 
-    // Prints the component's table: column headers (with band captions) repeated on every page, rows paginated.
+    // Prints the component's table: band captions and column headers repeated on every page, rows paginated.
     public class PrintableComponentLink : Link
     {
         public PrintableComponentLink() { }
@@ -182,7 +182,8 @@ namespace DevExpress.XtraPrinting
             var xs = new float[t.Columns.Count + 1];
             xs[0] = left;
             for (int i = 0; i < t.Columns.Count; i++) xs[i + 1] = xs[i] + Math.Max(t.Columns[i].Width, 1) * width / total;
-            bool bands = t.Columns.Any(c => !string.IsNullOrEmpty(c.Band));
+            int levels = t.Columns.Max(c => c.Bands?.Length ?? 0);
+            string Band(int i, int level) => (t.Columns[i].Bands?.Length ?? 0) > level ? string.Join("\n", t.Columns[i].Bands.Take(level + 1)) : null;
             TextAlignment Align(StringAlignment a) => a == StringAlignment.Center ? TextAlignment.MiddleCenter : a == StringAlignment.Far ? TextAlignment.MiddleRight : TextAlignment.MiddleLeft;
             DocItem Cell(float x1, float x2, float y, float h, string text, TextAlignment a, bool head) =>
                 new DocItem { Rect = new RectangleF(x1, y, x2 - x1, h), Text = text, Font = head ? new Font(font, FontStyle.Bold) : font, Alignment = a, Borders = BorderSide.All, Padding = new PaddingInfo(3, 3, 0, 0), BackColor = head ? Color.Gainsboro : Color.Empty };
@@ -192,17 +193,22 @@ namespace DevExpress.XtraPrinting
             void NewPage()
             {
                 page = new List<DocItem>(); doc.Pages.Add(page); y = top;
-                if (!t.ShowHeader) return;
-                float h = bands ? rowH * 2 : rowH;
+                if (!t.ShowHeader && levels == 0) return;
+                float h = rowH * (levels + (t.ShowHeader ? 1 : 0));
                 for (int i = 0; i < t.Columns.Count; i++)
                 {
                     var c = t.Columns[i];
-                    if (string.IsNullOrEmpty(c.Band)) { page.Add(Cell(xs[i], xs[i + 1], y, h, c.Caption, TextAlignment.MiddleCenter, true)); continue; }
-                    int j = i;
-                    while (j + 1 < t.Columns.Count && t.Columns[j + 1].Band == c.Band) j++;
-                    page.Add(Cell(xs[i], xs[j + 1], y, rowH, c.Band, TextAlignment.MiddleCenter, true));
-                    for (int k = i; k <= j; k++) page.Add(Cell(xs[k], xs[k + 1], y + rowH, rowH, t.Columns[k].Caption, TextAlignment.MiddleCenter, true));
-                    i = j;
+                    int depth = c.Bands?.Length ?? 0;
+                    if (depth == 0) { page.Add(Cell(xs[i], xs[i + 1], y, h, c.Caption, TextAlignment.MiddleCenter, true)); continue; }
+                    // each band once, over its columns; a band without child bands reaches down to the column captions
+                    for (int l = 0; l < depth; l++)
+                    {
+                        if (i > 0 && Band(i - 1, l) == Band(i, l)) continue;
+                        int j = i;
+                        while (j + 1 < t.Columns.Count && Band(j + 1, l) == Band(i, l)) j++;
+                        page.Add(Cell(xs[i], xs[j + 1], y + l * rowH, l == depth - 1 ? (levels - l) * rowH : rowH, c.Bands[l], TextAlignment.MiddleCenter, true));
+                    }
+                    if (t.ShowHeader) page.Add(Cell(xs[i], xs[i + 1], y + levels * rowH, rowH, c.Caption, TextAlignment.MiddleCenter, true));
                 }
                 y += h;
             }
