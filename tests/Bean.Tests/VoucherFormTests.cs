@@ -243,6 +243,36 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void SummaryCellDoubleClicked_OpensThePicker_WhichAddsAPhraseOnce_AndPutsThePickedOneInTheCell()
+        {
+            var form = new xfrmCreateVoucher();
+            form.Show();
+            var grid = VoucherFormBook.Field<DataGridView>(form, "gridEntries");
+            grid.CurrentCell = grid[0, 0];
+            List<string> refused = null, offered = null;
+            FormDriver.OnDialog<xfmAbstract>(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) }), picker =>
+                {
+                    try
+                    {
+                        FormDriver.Set(picker, "txtMemo", "购入电脑");
+                        FormDriver.Click(picker, "btnAdd");
+                        FormDriver.Set(picker, "txtMemo", "购入电脑");
+                        refused = FormDriver.Click(picker, "btnAdd");
+                        var list = FormDriver.F<ListBox>(picker, "lstMemo");
+                        offered = list.Items.Cast<string>().ToList();
+                        list.SelectedItem = "购入电脑";
+                        FormDriver.Click(picker, "btnOK");
+                    }
+                    finally { if (picker.DialogResult != DialogResult.OK) picker.Close(); }   // fails the test, not hangs it
+                });
+            Assert.Contains(refused, t => t.Contains("摘要内容重复，请重新输入!"));
+            Assert.Equal(new[] { "购入电脑" }, offered);
+            Assert.Equal("购入电脑", grid[0, 0].Value);
+            book.Answering(form.Close, DialogResult.No);
+        }
+
+        [Fact]
         public void UnbalancedVoucher_IsRefused()
         {
             int before = Vouchers().Count;

@@ -207,6 +207,7 @@ namespace Bean.Windows.Forms
             this.gridEntries.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
             this.gridEntries.CellValueChanged += new DataGridViewCellEventHandler(this.gridEntries_CellValueChanged);
             this.gridEntries.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.gridEntries_CellBeginEdit);
+            this.gridEntries.CellDoubleClick += new DataGridViewCellEventHandler(this.gridEntries_CellDoubleClick);
             this.gridEntries.DataError += new DataGridViewDataErrorEventHandler(this.gridEntries_DataError);
             // 
             // gridTotal

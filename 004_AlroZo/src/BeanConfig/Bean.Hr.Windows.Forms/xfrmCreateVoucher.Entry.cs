@@ -181,6 +181,25 @@ namespace Bean.Windows.Forms
             }
         }
 
+        /// <summary>
+        /// 双击摘要单元格：选择常用摘要
+        /// </summary>
+        private void gridEntries_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex != 0 || e.RowIndex < 0 || gridEntries.ReadOnly)
+            {
+                return;
+            }
+            gridEntries.EndEdit();   // .NET ends the edit of a cell made read-only; Mono keeps its editor open
+            gridEntries.Rows[e.RowIndex].Cells[0].ReadOnly = true;
+            xfmAbstract frm = new xfmAbstract();
+            if (frm.ShowDialog(this) == DialogResult.OK)
+            {
+                gridEntries.Rows[e.RowIndex].Cells[0].Value = frm.strMemo;
+            }
+            gridEntries.Rows[e.RowIndex].Cells[0].ReadOnly = false;
+        }
+
         private void gridEntries_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)

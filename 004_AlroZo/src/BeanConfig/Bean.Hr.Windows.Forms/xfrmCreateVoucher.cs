@@ -176,6 +176,7 @@ namespace Bean.Windows.Forms
 			InitializeComponent();
 			gridEntries.SetCourseSelecting(OnCourseSelecting);
 			gridEntries.SetCourseMatching(IsCourseValueMatch);
+			xfmAbstract.PassDoubleClicks(gridEntries, gridEntries_CellDoubleClick);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -32,6 +32,7 @@ namespace Bean.Windows.Forms
         public xfrmCreateAFVoucher()
         {
             InitializeComponent();
+            xfmAbstract.PassDoubleClicks(dgvSummary, dgvSummary_CellDoubleClick);
 
             if (Environment.OSVersion.Platform == PlatformID.Win32NT && 
                 Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 1)
