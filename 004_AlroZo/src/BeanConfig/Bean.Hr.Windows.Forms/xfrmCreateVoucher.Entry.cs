@@ -190,11 +190,11 @@ namespace Bean.Windows.Forms
             {
                 return;
             }
-            gridEntries.EndEdit();   // .NET ends the edit of a cell made read-only; Mono keeps its editor open
             gridEntries.Rows[e.RowIndex].Cells[0].ReadOnly = true;
             xfmAbstract frm = new xfmAbstract();
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
+                gridEntries.EndEdit();   // .NET ends the edit of a cell made read-only; Mono keeps its editor open (ended before the dialog, it leaves the keyboard nowhere)
                 gridEntries.Rows[e.RowIndex].Cells[0].Value = frm.strMemo;
             }
             gridEntries.Rows[e.RowIndex].Cells[0].ReadOnly = false;

@@ -1056,11 +1056,11 @@ namespace Bean.Windows.Forms
         {
             if (e.ColumnIndex == 0)
             {
-                this.dgvSummary.EndEdit();   // .NET ends the edit of a cell made read-only; Mono keeps its editor open
                 this.dgvSummary.Rows[e.RowIndex].Cells[0].ReadOnly = true;
                 xfmAbstract abstractList = new xfmAbstract();
                 if (abstractList.ShowDialog(this) == DialogResult.OK)
                 {
+                    this.dgvSummary.EndEdit();   // .NET ends the edit of a cell made read-only; Mono keeps its editor open (ended before the dialog, it leaves the keyboard nowhere)
                     this.dgvSummary.Rows[e.RowIndex].Cells[0].Value = abstractList.strMemo;
                 }
                 this.dgvSummary.Rows[e.RowIndex].Cells[0].ReadOnly = false;
