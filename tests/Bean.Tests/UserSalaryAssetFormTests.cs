@@ -518,10 +518,8 @@ namespace Bean.Tests
             FormDriver.OnDialog<xfmAbstract>(() => typeof(xfrmCreateAFVoucher).GetMethod("dgvSummary_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(voucher, new object[] { grid, new DataGridViewCellEventArgs(0, 0) }), picker =>
             {
-                var list = FormDriver.F<ListBox>(picker, "lstMemo");
-                offered = list.Items.Cast<object>().Select(i => i.ToString()).ToList();
-                list.SelectedItem = "购入办公设备";
-                FormDriver.Click(picker, "btnOK");
+                offered = ((List<utAbstract>)FormDriver.F<DevExpress.XtraGrid.GridControl>(picker, "gcMain").DataSource).Select(a => a.dMemo).ToList();
+                FormDriver.Click(picker, "btnOk");   // the focused (only) row
                 if (picker.DialogResult != DialogResult.OK) picker.Close();   // a phrase not offered fails the test, not hangs it
             });
             Assert.Equal(new[] { "购入办公设备" }, offered);

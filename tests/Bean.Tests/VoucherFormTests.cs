@@ -259,10 +259,8 @@ namespace Bean.Tests
                         FormDriver.Click(picker, "btnAdd");
                         FormDriver.Set(picker, "txtMemo", "购入电脑");
                         refused = FormDriver.Click(picker, "btnAdd");
-                        var list = FormDriver.F<ListBox>(picker, "lstMemo");
-                        offered = list.Items.Cast<string>().ToList();
-                        list.SelectedItem = "购入电脑";
-                        FormDriver.Click(picker, "btnOK");
+                        offered = ((List<utAbstract>)FormDriver.F<DevExpress.XtraGrid.GridControl>(picker, "gcMain").DataSource).Select(a => a.dMemo).ToList();
+                        FormDriver.Click(picker, "btnOk");   // the focused (only) row
                     }
                     finally { if (picker.DialogResult != DialogResult.OK) picker.Close(); }   // fails the test, not hangs it
                 });
