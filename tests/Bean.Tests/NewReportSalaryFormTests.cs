@@ -228,6 +228,18 @@ namespace Bean.Tests
                 Assert.Equal(new[] { 500.0, 1500 }, new[] { Convert.ToDouble(income["IsFiguresLastYear"]), Convert.ToDouble(income["IsFigures"]) });
             }
         }
+
+        [Fact]
+        public void IncomeStatement_NumbersItsLines()
+        {
+            using (var f = new frmIncomeStatement())
+            {
+                f.Show();
+                var dgv = f.Controls.OfType<GridControl>().Single().Controls.OfType<DataGridView>().Single();
+                int col = dgv.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "行次").Index;
+                Assert.Equal(new object[] { "1", "2" }, new[] { dgv.Rows[0].Cells[col].FormattedValue, dgv.Rows[1].Cells[col].FormattedValue });
+            }
+        }
     
         [Fact]
         public void CashflowStatements_ShowTheFiguresOfTheBooksStatement()

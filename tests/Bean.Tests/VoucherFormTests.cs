@@ -306,6 +306,20 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void CheckVoucher_AClickOnTheVoucherHighlightedAtOpening_EnablesAudit()
+        {
+            SaveBalancedVoucher();
+            var form = FormDriver.Open(new xfrmCheckVoucher(null, new TabPage()));
+            var audit = VoucherFormBook.Field<Button>(form, "bsiCreateVoucher");
+            var grid = VoucherFormBook.Field<DevExpress.XtraGrid.GridControl>(form, "glcVoucherDatail").Controls.OfType<DataGridView>().Single();
+            Assert.False(audit.Enabled);
+            var cell = grid.GetCellDisplayRectangle(1, 0, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+            Assert.True(audit.Enabled);
+            form.Close();
+        }
+
+        [Fact]
         public void Preview_ShowsOnePagePerVoucher()
         {
             long id = SaveBalancedVoucher();

@@ -35,12 +35,16 @@ namespace DevExpress.XtraGrid
             public Host() { DoubleBuffered = true; }
 
             // Mono: on a bound grid, moving the current row clears the selection, so ctrl+click could not add a row to it;
-            // the rows selected before stay selected and the clicked row is toggled.
+            // the rows selected before stay selected and the clicked row is toggled. A plain click selects the row afresh, which
+            // DevExpress reports as a selection change even when that row was the one selected.
             protected override void OnMouseDown(MouseEventArgs e)
             {
                 int row = HitTest(e.X, e.Y).RowIndex;
-                var kept = (ModifierKeys & Keys.Control) != 0 && MultiSelect && SelectionMode == DataGridViewSelectionMode.FullRowSelect && row >= 0 ? SelectedRows.Cast<DataGridViewRow>().ToList() : null;
+                bool multi = MultiSelect && SelectionMode == DataGridViewSelectionMode.FullRowSelect && row >= 0;
+                var kept = (ModifierKeys & Keys.Control) != 0 && multi ? SelectedRows.Cast<DataGridViewRow>().ToList() : null;
+                bool same = (ModifierKeys & (Keys.Control | Keys.Shift)) == 0 && multi && SelectedRows.Count == 1 && Rows[row].Selected;
                 base.OnMouseDown(e);
+                if (same) OnSelectionChanged(EventArgs.Empty);
                 if (kept == null) return;
                 foreach (DataGridViewRow r in kept) r.Selected = true;
                 Rows[row].Selected = !kept.Contains(Rows[row]);

@@ -101,7 +101,7 @@ namespace Bean.Windows.Forms
             this.colname.VisibleIndex = 0;
             this.colname.Width = 350;
             this.colrowNumber.Caption = "行次";
-            this.colrowNumber.FieldName = "rowNumber";
+            this.colrowNumber.FieldName = "ID";
             this.colrowNumber.Name = "colrowNumber";
             this.colrowNumber.Visible = true;
             this.colrowNumber.VisibleIndex = 1;
