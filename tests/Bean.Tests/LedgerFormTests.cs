@@ -209,8 +209,9 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void CourseBalance_PrintsItsBandCaptionsAboveItsRows()
+        public void CourseBalance_PrintsItsBandCaptionsAboveItsRows_AndEachFigureOnOneLine()
         {
+            ReportFormBookFixture.SaveLines("202402", 9, new utVoucherList { cNum = "1601", debit = 123456 }, new utVoucherList { cNum = "2211", credit = 123456 });
             var cb = LedgerUi.Open<frmCourseBalance>(main, "科目余额表");
             LedgerUi.Call(cb, "btnQuit_Click", null, EventArgs.Empty);   // 打印: the preview of what is printed
             var preview = Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>().Last();
@@ -219,6 +220,16 @@ namespace Bean.Tests
             preview.Close();
             Assert.Equal(new[] { "科目编码", "科目名称", "期初余额", "借方", "贷方", "本期发生额", "借方", "贷方", "本年累计", "借方", "贷方", "期末余额", "借方", "贷方" },
                 ((System.Collections.IEnumerable)page).Cast<object>().Take(14).Select(i => i.GetType().GetField("Text").GetValue(i)));
+            // a figure is on one line when it is no wider than its cell less the padding (3 + 3), at 100 dots an inch as the page is laid out
+            object F(object i, string name) => i.GetType().GetField(name).GetValue(i);
+            var figures = ((System.Collections.IEnumerable)page).Cast<object>().Where(i => System.Text.RegularExpressions.Regex.IsMatch(F(i, "Text") as string ?? "", @"^-?[\d,]+\.\d\d$")).ToList();
+            Assert.Contains(figures, i => (string)F(i, "Text") == "123,456.00");
+            using (var bmp = new System.Drawing.Bitmap(1, 1))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                bmp.SetResolution(100, 100);
+                Assert.All(figures, i => Assert.True(g.MeasureString((string)F(i, "Text"), (System.Drawing.Font)F(i, "Font")).Width <= ((System.Drawing.RectangleF)F(i, "Rect")).Width - 6, (string)F(i, "Text")));
+            }
         }
 
         [Fact]

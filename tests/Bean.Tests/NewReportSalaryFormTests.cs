@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Bean.Class.Bll;
 using Bean.Class.Model;
@@ -123,6 +124,28 @@ namespace Bean.Tests
                 Assert.Equal(new[] { "50.00", "借" }, new[] { total["余额"], total["方向"] });
                 Open(f, 2, 2);   // from period 2: 工商银行 opens and closes at 400 - 600, without movement in the month
                 Assert.Equal(new[] { -200.0, 0, -200 }, new[] { "期初余额", "本月发生额", "结转下年" }.Select(a => Num(((DataTable)Data(f)).Select("摘要 = '" + a + "'").Single()["工商银行"])));
+            }
+        }
+
+        [Fact]
+        public void ColumnarJournal_PrintsItsDatesAsTheScreenShowsThem()
+        {
+            frmBookLogin.LoginBook(Book.FindBookByName("凭证账套"), ProductRegister.DefaultUser);
+            SavedData.CurPeriod = "202402";
+            PrintSettingBll.UpdateVoucherPrintSetting(new utPrintSetting { paperName = "A4", templatePaperName = "A5" });   // the report's setting is the second row, as shipped
+            PrintSettingBll.UpdateReportPrintSetting(new utPrintSetting { paperName = "A4", templatePaperName = "A4", topMargin = 10, bottomMargin = 10, leftMargin = 10, rightMargin = 10 });
+            using (var f = Open(new frmColumnarJournal(null, null)))
+            {
+                f.Controls.OfType<ComboBoxEdit>().Single().SelectedIndex = 0;
+                Open(f, 1, 2);
+                var print = f.Controls.OfType<BeanDropDownButtonNew>().Single(b => b.Text == "打印");
+                print.PerformClick();
+                FormDriver.Answer(LedgerUi.Field<ContextMenuStrip>(print, "menu").Items[0].PerformClick);   // 打印预览, after 报表列过多
+                var preview = Application.OpenForms.OfType<DevExpress.XtraPrinting.Preview.PrintPreviewFormEx>().Last();
+                object doc = preview.GetType().GetProperty("Document", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview);
+                var page = ((System.Collections.IList)doc.GetType().GetField("Pages").GetValue(doc))[0];
+                preview.Close();
+                Assert.Contains(((IEnumerable)page).Cast<object>(), i => (string)i.GetType().GetField("Text").GetValue(i) == "2024-01-20");
             }
         }
 

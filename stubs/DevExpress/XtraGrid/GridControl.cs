@@ -190,7 +190,7 @@ namespace DevExpress.XtraGrid
                     Alignment = h == HorzAlignment.Center ? StringAlignment.Center : h == HorzAlignment.Far || (h == HorzAlignment.Default && num) ? StringAlignment.Far : StringAlignment.Near,
                 });
             }
-            for (int r = 0; r < view.RowCount; r++) t.Rows.Add(cols.Select(c => view.GetRowCellDisplayText(r, c)).ToArray());
+            for (int r = 0; r < view.RowCount; r++) t.Rows.Add(cols.Select(c => Convert.ToString(Grid.Rows[r].Cells[c.Host.Index].FormattedValue)).ToArray());   // the text the screen shows
             if (view is GridView gv) { t.ShowHeader = gv.OptionsPrint.PrintHeader; t.Font = gv.Appearance.Row.FontSet ? gv.Appearance.Row.Font : Font; }
             return t;
         }

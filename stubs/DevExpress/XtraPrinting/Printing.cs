@@ -177,8 +177,10 @@ namespace DevExpress.XtraPrinting
             var size = doc.PageSize;
             float left = Margins.Left, top = Margins.Top, bottom = size.Height - Margins.Bottom, width = size.Width - Margins.Left - Margins.Right;
             var font = t.Font ?? new Font("宋体", 9f);
-            float rowH = font.SizeInPoints * 100f / 72f * 1.3f + 6f;
             float total = t.Columns.Sum(c => Math.Max(c.Width, 1));
+            // columns narrowed to the page take their text along (a screen pixel is 1/0.96 of a hundredth of an inch)
+            if (width / total * 0.96f < 1) font = new Font(font.FontFamily, font.Size * width / total * 0.96f, font.Style, font.Unit);
+            float rowH = font.SizeInPoints * 100f / 72f * 1.3f + 6f;
             var xs = new float[t.Columns.Count + 1];
             xs[0] = left;
             for (int i = 0; i < t.Columns.Count; i++) xs[i + 1] = xs[i] + Math.Max(t.Columns[i].Width, 1) * width / total;
