@@ -321,17 +321,33 @@ namespace Bean.Tests
         [Fact]
         public void Preview_InReportMode_ShowsTheVoucherReport()
         {
-            long id = SaveBalancedVoucher();
+            Assert.Single(ReportPreviewPages(SaveBalancedVoucher()));
+        }
+
+        [Fact]
+        public void Preview_InReportMode_KeepsEachVoucherOnOnePage()
+        {
+            // four vouchers fill more than an A4 page: the one crossing its bottom goes to page 2 whole, title to signatures
+            var pages = ReportPreviewPages(SaveBalancedVoucher(), SaveBalancedVoucher(), SaveBalancedVoucher(), SaveBalancedVoucher());
+            Assert.Equal(2, pages.Count);
+            Assert.All(pages, p => Assert.Single(new[] { "记 账 凭 证", "合计：", "制单：" }.Select(w => p.Count(t => t.StartsWith(w))).Distinct()));
+        }
+
+        // 打印 in report mode (the print setting's printType 1): the texts of each page of Printer's preview.
+        private List<List<string>> ReportPreviewPages(params long[] ids)
+        {
             var setting = PrintSettingBll.GetVoucherPrintSetting();
             setting.printType = 1;
             Assert.True(PrintSettingBll.UpdateVoucherPrintSetting(setting));
-            string pages = null;
+            var pages = new List<List<string>>();
             try
             {
-                book.Answering(() => new Printer(0).ShowVoucherPreview(new List<long> { id }), DialogResult.OK,
+                book.Answering(() => new Printer(0).ShowVoucherPreview(ids.ToList()), DialogResult.OK,
                     (typeof(DevExpress.XtraPrinting.Preview.PrintPreviewFormEx), f =>
                     {
-                        pages = f.Controls.OfType<ToolStrip>().Single().Items.OfType<ToolStripLabel>().Single().Text;
+                        object doc = f.GetType().GetProperty("Document", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        foreach (System.Collections.IEnumerable page in (System.Collections.IList)doc.GetType().GetField("Pages").GetValue(doc))
+                            pages.Add(page.Cast<object>().Select(i => "" + i.GetType().GetField("Text").GetValue(i)).ToList());
                         f.Close();
                     }));
             }
@@ -340,7 +356,7 @@ namespace Bean.Tests
                 setting.printType = 0;
                 PrintSettingBll.UpdateVoucherPrintSetting(setting);
             }
-            Assert.Equal("1 / 1", pages);
+            return pages;
         }
 
         [Fact]

@@ -22,6 +22,7 @@ namespace DevExpress.XtraPrinting
         public TextAlignment Alignment = TextAlignment.TopLeft;
         public BorderSide Borders;
         public PaddingInfo Padding;
+        public object Keep;   // the block of a KeepTogether band: its items go to a page together
 
         public DocItem Offset(float dx, float dy) { var c = (DocItem)MemberwiseClone(); c.Rect.Offset(dx, dy); return c; }
 
@@ -110,7 +111,11 @@ namespace DevExpress.XtraPrinting
                 foreach (System.Drawing.Printing.PaperSize p in doc.PrinterSettings.PaperSizes)
                     if ((PaperKind != PaperKind.Custom && p.Kind == PaperKind) || (PaperName != null && p.PaperName == PaperName)) { paper = p; break; }
                 doc.DefaultPageSettings.PaperSize = paper ?? new System.Drawing.Printing.PaperSize(PaperName ?? PaperKind.ToString(), Math.Min(s.Width, s.Height), Math.Max(s.Width, s.Height));
-                doc.DefaultPageSettings.Landscape = Landscape;
+                // Mono draws a landscape job on landscape-shaped PostScript pages and yet asks CUPS for landscape=True, which turns every
+                // page by 90 degrees; the PostScript's own page size undoes that only where the size changes, on page 1. Landscape-shaped
+                // paper instead (not Landscape) leaves CUPS nothing to turn.
+                if (Landscape && Type.GetType("Mono.Runtime") != null) doc.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize(doc.DefaultPageSettings.PaperSize.PaperName, Math.Max(s.Width, s.Height), Math.Min(s.Width, s.Height));
+                else doc.DefaultPageSettings.Landscape = Landscape;
                 doc.DefaultPageSettings.Margins = Margins;
             }
             catch (Exception) { }

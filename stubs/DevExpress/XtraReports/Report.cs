@@ -221,10 +221,13 @@ namespace DevExpress.XtraReports.UI
 
     public class Band : XRControl
     {
+        public bool KeepTogether { get; set; }
+
         internal Block Block(RenderContext ctx)
         {
             var b = new Block();
             b.Height = Math.Max(SizeF.Height, RenderChildren(b.Items, 0, 0, ctx));
+            if (KeepTogether) foreach (var i in b.Items) i.Keep = b;
             return b;
         }
     }
@@ -313,8 +316,11 @@ namespace DevExpress.XtraReports.UI
                 while (y + b.Height > bottom + 0.5f)
                 {
                     if (body) { NewPage(); continue; }
+                    // an item fits with all of its kept-together band (e.g. a subreport's voucher), unless that band alone is too tall
                     float avail = bottom - y;
-                    var fit = b.Items.Where(i => i.Rect.Bottom <= avail + 0.5f).ToList();
+                    var low = b.Items.Where(i => i.Keep != null).GroupBy(i => i.Keep).ToDictionary(g => g.Key, g => g.Max(i => i.Rect.Bottom));
+                    var fit = b.Items.Where(i => (i.Keep == null ? i.Rect.Bottom : low[i.Keep]) <= avail + 0.5f).ToList();
+                    if (fit.Count == 0) fit = b.Items.Where(i => i.Rect.Bottom <= avail + 0.5f).ToList();
                     var rest = b.Items.Except(fit).ToList();
                     if (fit.Count == 0 || rest.Count == 0) break;
                     float cut = rest.Min(i => i.Rect.Top);

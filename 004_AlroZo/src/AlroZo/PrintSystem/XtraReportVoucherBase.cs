@@ -11,7 +11,7 @@ namespace Bean.Windows.Forms.PrintSystem
     public class XtraReportVoucherBase : XtraReport
     {
         private const int RowCount = 5;
-        private readonly DetailBand detail = new DetailBand();
+        private readonly DetailBand detail = new DetailBand { KeepTogether = true };   // 一张凭证不跨页
         private readonly XRLabel lblCompany, lblCredWord, lblDate, lblTotalChinese, lblTotalDebit, lblTotalCredit, lblCreater, lblChecker, lblCarryer;
         private readonly XRLabel[,] cells = new XRLabel[RowCount, 4];
         /// <summary>附单据数</summary>
