@@ -333,30 +333,18 @@ namespace Bean.Tests
         }
 
         [Fact]
-        public void Preview_InReportMode_ShowsTheVoucherReport()
+        public void Preview_InReportMode_ShowsTheVoucherReport_KeepingEachVoucherOnOnePage()
         {
-            Assert.Single(ReportPreviewPages(SaveBalancedVoucher()));
-        }
-
-        [Fact]
-        public void Preview_InReportMode_KeepsEachVoucherOnOnePage()
-        {
-            // four vouchers fill more than an A4 page: the one crossing its bottom goes to page 2 whole, title to signatures
-            var pages = ReportPreviewPages(SaveBalancedVoucher(), SaveBalancedVoucher(), SaveBalancedVoucher(), SaveBalancedVoucher());
-            Assert.Equal(2, pages.Count);
-            Assert.All(pages, p => Assert.Single(new[] { "记 账 凭 证", "合计：", "制单：" }.Select(w => p.Count(t => t.StartsWith(w))).Distinct()));
-        }
-
-        // 打印 in report mode (the print setting's printType 1): the texts of each page of Printer's preview.
-        private List<List<string>> ReportPreviewPages(params long[] ids)
-        {
+            // 打印 in report mode (the print setting's printType 1): four vouchers fill more than an A4 page, and the one crossing
+            // its bottom goes to page 2 whole, title to signatures
+            var ids = new List<long> { SaveBalancedVoucher(), SaveBalancedVoucher(), SaveBalancedVoucher(), SaveBalancedVoucher() };
             var setting = PrintSettingBll.GetVoucherPrintSetting();
             setting.printType = 1;
             Assert.True(PrintSettingBll.UpdateVoucherPrintSetting(setting));
             var pages = new List<List<string>>();
             try
             {
-                book.Answering(() => new Printer(0).ShowVoucherPreview(ids.ToList()), DialogResult.OK,
+                book.Answering(() => new Printer(0).ShowVoucherPreview(ids), DialogResult.OK,
                     (typeof(DevExpress.XtraPrinting.Preview.PrintPreviewFormEx), f =>
                     {
                         object doc = f.GetType().GetProperty("Document", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
@@ -370,7 +358,8 @@ namespace Bean.Tests
                 setting.printType = 0;
                 PrintSettingBll.UpdateVoucherPrintSetting(setting);
             }
-            return pages;
+            Assert.Equal(2, pages.Count);
+            Assert.All(pages, p => Assert.Single(new[] { "记 账 凭 证", "合计：", "制单：" }.Select(w => p.Count(t => t.StartsWith(w))).Distinct()));
         }
 
         [Fact]
