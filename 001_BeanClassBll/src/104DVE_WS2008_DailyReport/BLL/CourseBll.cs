@@ -133,7 +133,7 @@ namespace Bean.Class.Bll
         public static IList<utCourse> GetCourseUsed() {
             using (BeanBodySqlite beanBodySqlite = new BeanBodySqlite())
             {
-                return beanBodySqlite.utCourse.Where(t => t.status == 0 && beanBodySqlite.utCourse.Where(p => p.status == 0 && p.cNum.StartsWith(t.cNum)).ToList().Count == 1).ToList();
+                return beanBodySqlite.utCourse.Where(t => t.status == 0 && beanBodySqlite.utCourse.Where(p => p.status == 0 && p.cNum.StartsWith(t.cNum)).Count() == 1).ToList();
             }
         }
 
