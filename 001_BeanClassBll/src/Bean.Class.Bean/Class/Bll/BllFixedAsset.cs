@@ -65,7 +65,7 @@ namespace Bean.Class.Bll
                         auxily = dr["累计折旧科目"].ToString().Split('|').Length > 1 ? dr["累计折旧科目"].ToString().Split('|')[1] : "";
                         if (lstPrice.Where(c => c.cNum == course && c.auxiID == auxily).ToList().Count > 0)
                         {
-                            utVoucherList vList = lstPrice.Where(c => c.cNum == course).FirstOrDefault();
+                            utVoucherList vList = lstPrice.Where(c => c.cNum == course && c.auxiID == auxily).FirstOrDefault();
                             vList.credit += voucherlist.debit;
                         }
                         else
