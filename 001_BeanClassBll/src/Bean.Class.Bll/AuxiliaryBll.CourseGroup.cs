@@ -51,7 +51,7 @@ namespace Bean.Class.Bll
                         string courseName;
                         courses.TryGetValue(g.Key.cNum, out courseName);
                         dt.Rows.Add(g.Key.cNum, courseName, code, name, begin == end ? begin : begin + "-" + end,
-                            endBal > 0 ? "借" : endBal < 0 ? "贷" : "平", Math.Abs(beginBal), debit, credit,
+                            endBal > 0 ? "借" : endBal < 0 ? "贷" : "平", endBal < 0 ? -beginBal : beginBal, debit, credit,
                             g.Sum(l => l.debit), g.Sum(l => l.credit), Math.Abs(endBal));
                     }
                 }
