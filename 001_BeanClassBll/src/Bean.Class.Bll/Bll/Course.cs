@@ -41,7 +41,8 @@ namespace Bean.Class.Bll
                 IOrderedQueryable<VoucherGlNoCarry> returnList;
 
                 DbSet<vwVoucherGLNoCarry> vwVoucherGlNoCarry = db.vwVoucherGLNoCarry;
-                IQueryable<vwVoucherGLNoCarry> query = vwVoucherGlNoCarry.Where(a => a.period.Substring(4, 2) == sMonth.ToString() && a.cLevel == 1);
+                string sMonthText = sMonth.ToString("00");
+                IQueryable<vwVoucherGLNoCarry> query = vwVoucherGlNoCarry.Where(a => a.period.Substring(4, 2) == sMonthText && a.cLevel == 1);
 
                 var q2 = from a in query
                          select new VoucherGlNoCarry
@@ -176,7 +177,7 @@ namespace Bean.Class.Bll
                 return courseQueryModel.Auxiliary;
             }
             courseQueryModel.Auxiliary = "|" + courseQueryModel.Auxiliary + "|";
-            var arr = GetAuxiLiaryMemo().Where(s => (s.iNumber.ToString() + "|").IndexOf(courseQueryModel.Auxiliary) >= 0).ToList();
+            var arr = GetAuxiLiaryMemo().Where(s => courseQueryModel.Auxiliary.Replace(',', '|').IndexOf("|" + s.iNumber.ToString() + "|") >= 0).ToList();
             var r = "";
             if (arr.Count > 0)
             {
