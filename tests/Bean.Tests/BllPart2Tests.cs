@@ -179,5 +179,27 @@ namespace Bean.Tests
             Assert.Equal(0.03, tax.indivTax);
             Assert.Equal(88.5, tax.indivPaidMoney);
         }
+
+        [Fact]
+        public void EmployeeMovedToAnotherDepartment_TakesThisMonthsSalaryToItsNewRecord()
+        {
+            SavedData.CurPeriod = "202405";
+            Assert.True(DepartmentBll.InsertDepartment(new utDepartment { dNum = "03", dName = "采购部" }));
+            Assert.True(DepartmentBll.InsertDepartment(new utDepartment { dNum = "04", dName = "仓储部" }));
+            utDepartment from = DepartmentBll.FindDepartmentByName("采购部"), to = DepartmentBll.FindDepartmentByName("仓储部");
+            foreach (var (num, name) in new[] { ("101", "王五"), ("102", "赵六") })
+                Assert.True(EmployeeBll.InsertEmployee(new utEmployee { eNum = num, eName = name, departmentID = (int)from.ID, departmentName = "采购部", identitycardId = num, employedDate = "2024-01-01", status = 0 }));
+            Assert.True(EmployeeBll.DeleteEmployee(EmployeeBll.EnumUsedEmployee().Single(e => e.eNum == "101").ID));   // the employees' IDs now have a gap
+            var emp = EmployeeBll.EnumUsedEmployee().Single(e => e.eNum == "102");
+            var salary = new utEmployeeSalary { ID = SalaryBll.GetNewEmployeeSalaryId(), empolyeeId = emp.ID, salaryDate = "202405" };
+            Assert.True(SalaryBll.UpdateEmployeeSalary(salary, new List<utSalaryAmount>()));
+
+            emp.departmentID = (int)to.ID;
+            emp.departmentName = "仓储部";
+            Assert.True(EmployeeBll.UpdateEmployeeWithDepartmentChanged(emp, (int)from.ID, "采购部"));
+            var moved = EmployeeBll.EnumUsedEmployee().Single(e => e.eNum == "102");
+            Assert.Equal("仓储部", moved.departmentName);
+            Assert.Equal(moved.ID, SalaryBll.GetEmployeeSalaryByPeriod("202405").Single().empolyeeId);
+        }
     }
 }

@@ -392,7 +392,8 @@ namespace Bean.Class.Bll
 
                         if (v7 != null)
                         {
-                            v7.empolyeeId = (iDb.utEmployee == null ? 1 : iDb.utEmployee.ToList().Count + 1);
+                            iDb.SaveChanges();
+                            v7.empolyeeId = newEmployee.ID;
                             iDb.utEmployeeSalary.AddOrUpdate(v7);
                         }
                     }
