@@ -364,7 +364,7 @@ namespace Bean.Class.Bll
                         {
                             if (flag == "+") vlTep = (bbs.utCourse.Where(p => p.cNum == c.cNum).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
                             else if (flag == "借") vlTep = (bbs.utCourse.Where(p => p.cNum == c.cNum).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                            else vlTep = (bbs.utCourse.Where(p => p.cNum == c.cNum && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.credit) ?? 0);
+                            else vlTep = (bbs.utCourse.Where(p => p.cNum == c.cNum && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == c.cNum).Sum(p => p.credit - p.debit) ?? 0);
                             if (vlTep < 0) vlAllna += vlTep;
                             else vlAll += vlTep;
                         }
@@ -373,7 +373,7 @@ namespace Bean.Class.Bll
                     {
                         if (flag == "+") vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
                         else if (flag == "借") vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId).Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.toGo == "借" ? p.debit - p.credit : p.credit - p.debit) ?? 0);
-                        else vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.credit) ?? 0);
+                        else vlAll = (bbs.vwUsedCourse.Where(p => p.cNum == crsId && p.toGo == "-1").Select(p => p.balance).FirstOrDefault() ?? 0) + (lstBalance.Where(p => p.period <= period && p.cNum == crsId).Sum(p => p.credit - p.debit) ?? 0);
                     }
                     vl = new[] { vlAll, vlAllna };
                 }
