@@ -99,9 +99,9 @@ namespace Bean.Class.Bll
                                   select v.formula).FirstOrDefault<string>();
                     result += this.CalculateValueFromFormula(str, 3, Period);
                 }
-                else if (strArray[0].ToLower().StartsWith("balancesheet"))
+                else if (strArray[0].ToLower().StartsWith("balancesheet") || strArray[0] == "netassets" || strArray[0] == "netassets2")
                 {
-                    string rowNum = strArray[0].ToLower().Substring(2);
+                    string rowNum = strArray[0].ToLower().StartsWith("balancesheet") ? strArray[0].ToLower().Substring("balancesheet".Length) : string.Empty;
                     if (int.TryParse(rowNum, out num1))
                     {
                         if (BSorIS.ContainsKey(strArray[0]+Period))
@@ -225,7 +225,7 @@ namespace Bean.Class.Bll
                     }
                     else
                     {
-                        string rowNum = strArray[0].Substring(2);
+                        string rowNum = strArray[0].Substring("incomestatement".Length);
                         string str = (from v in incomestatement
                                       where (v.rowNumber == int.Parse(rowNum))
                                       select v.formula).FirstOrDefault<string>();
@@ -275,8 +275,9 @@ namespace Bean.Class.Bll
                 return result;
 
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                Public.Log.WriteLog(exp.StackTrace + "\n" + exp.Message);
                 return 0;
             }
 
