@@ -59,7 +59,7 @@ namespace Bean.Class.Bll
 
                     var courseTemp = (object)record as utCourse;
                     BllVoucher mBllVoucher = new BllVoucher();
-                    List<string[]> listAuxi = mBllVoucher.GetAuxiliaryList(" order by Num asc where BeginPeriod='" + (courseTemp.BaginAuxiliary ?? "").Replace("'", "''") + "' ");
+                    List<string[]> listAuxi = mBllVoucher.GetAuxiliaryList("," + courseTemp.BaginAuxiliary + ",", courseTemp.Auxiliary);
                     foreach (var item in listAuxi)
                     {
                         CourseRecord listCourse = new CourseRecord();
@@ -103,16 +103,16 @@ namespace Bean.Class.Bll
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static CourseRecord FindCourse(string cNum, int type)
         {
-            var course = GetUsedCourses(cNum, cNum, 0, 0);
+            var course = GetUsedCourses("", "", 0, 0);
             foreach (CourseRecord item in course)
             {
                 if (item.cNum == cNum) { return item; }
             }
 
             if (type == 0)
-            { course = GetBalanceCourses(cNum, cNum, 0, 0); }
+            { course = GetBalanceCourses("", "", 0, 0); }
             else
-            { course = GetAmountCourses(cNum, cNum, 0, 0); }
+            { course = GetAmountCourses("", "", 0, 0); }
             foreach (CourseRecord item in course)
             {
                 if (item.cNum == cNum) { return item; }
