@@ -18,7 +18,7 @@ namespace Bean.Class.Bll
                 return cf.utAuxiliary.Where(s => s.ID == auxiID).Select(ak => new
                 {
                     dMemo = ak.dMemo
-                }).FirstOrDefault().dMemo;
+                }).FirstOrDefault()?.dMemo;
             }
         }
 
