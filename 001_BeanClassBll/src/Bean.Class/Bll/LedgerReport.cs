@@ -182,6 +182,7 @@ namespace Bean.Class.Bll
             }
             catch (Exception exp)
             {
+                Public.Log.WriteLog(exp.StackTrace + "\n" + exp.Message);
                 return 0;
             }
 
@@ -258,6 +259,7 @@ namespace Bean.Class.Bll
             }
             catch (Exception exp)
             {
+                Public.Log.WriteLog(exp.StackTrace + "\n" + exp.Message);
                 return 0;
             }
         }
