@@ -62,8 +62,9 @@ namespace Bean.Class.Bll
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Public.Log.WriteLog(ex.StackTrace + "\n" + ex.Message);
                 retval = 0.0;
             }
             return retval;
