@@ -32,7 +32,7 @@ namespace Bean.Class.Bll
                             case 2:
                                 var guo = lstMAu[0].ID; dt.Rows[i - 1]["子表条件"] = guo; break;
                             case 3:
-                                var guotype = lstMAu[1].ID; dt.Rows[i - 1]["期初数"] = "－"; dt.Rows[i - 1]["子表条件"] = guotype; break;
+                                var guotype = lstMAu[1].ID; dt.Rows[i - 1]["期初数"] = DBNull.Value; dt.Rows[i - 1]["子表条件"] = guotype; break;
                             case 4:
                                 var wangwei = lstMAu[2].ID; dt.Rows[i - 1]["子表条件"] = wangwei; break;
                             case 5:
@@ -42,7 +42,7 @@ namespace Bean.Class.Bll
                             case 7:
                                 var xianwei = lstMAu[5].ID; dt.Rows[i - 1]["子表条件"] = xianwei; break;
                             case 8:
-                                dt.Rows[i - 1]["期初数"] = "－"; dt.Rows[i - 1]["子表条件"] = "CA000002"; break;
+                                dt.Rows[i - 1]["期初数"] = DBNull.Value; dt.Rows[i - 1]["子表条件"] = "CA000002"; break;
                             case 10:
                                 var money = lstMAu[6].ID; dt.Rows[i - 1]["子表条件"] = money; break;
                             case 11:
