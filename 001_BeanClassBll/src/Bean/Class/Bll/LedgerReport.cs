@@ -317,7 +317,7 @@ namespace Bean.Class.Bll
             double num3;
             foreach (vwVoucherGL item in YearVoucher)
             {
-                string cond = "cNum like '" + item.cNum.Replace("'", "''") + "%'";
+                string cond = "cNum = '" + item.cNum.Replace("'", "''") + "'";
                 DataRow[] array = dataTable.Select(cond);
                 if (array.Length > 0)
                 {
