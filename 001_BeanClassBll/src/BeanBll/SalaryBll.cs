@@ -553,7 +553,16 @@ namespace Bean.Class.Bll
             }
             catch(Exception err)
             {
-                transaction.Rollback();
+                try
+                {
+                    if (transaction != null)
+                    {
+                        transaction.Rollback();
+                    }
+                }
+                catch (Exception)
+                {
+                }
                 Log.WriteLog(err.StackTrace + StringLookup.Get(6) + err.Message);
                 return false;
             }
