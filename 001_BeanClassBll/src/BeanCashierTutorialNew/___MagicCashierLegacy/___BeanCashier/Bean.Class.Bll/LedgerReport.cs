@@ -282,7 +282,7 @@ namespace Bean.Class.Bll
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static double ComputeCreditTypeValue<JCT, JYE>(string courseCode, string period, int calcuType, List<JCT> courseList, List<JYE> yeList)
         {
-            string courseStr = courseCode.Substring(0, courseCode.IndexOf('.'));
+            string courseStr = courseCode.Substring(0, courseCode.LastIndexOf('_'));
             double val = ComputeAccountValue<JCT, JYE>(courseStr, period, calcuType, courseList, yeList);
             if (val.Equals(0))
             {
@@ -322,7 +322,7 @@ namespace Bean.Class.Bll
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static double ComputeDebitTypeValue<JCT, JYE>(string courseCode, string period, int calcuType, List<JCT> courseList, List<JYE> yeList)
         {
-            string courseStr = courseCode.Substring(0, courseCode.IndexOf('.'));
+            string courseStr = courseCode.Substring(0, courseCode.LastIndexOf('_'));
             double val = ComputeAccountValue<JCT, JYE>(courseStr, period, calcuType, courseList, yeList);
             if (val.Equals(0))
             {
@@ -416,7 +416,7 @@ namespace Bean.Class.Bll
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsDebitType(string str)
         {
-            return str.Length > 3 && str.Substring(str.Length - 3, 3).Equals("_借");
+            return str.Length > 2 && str.Substring(str.Length - 2, 2).Equals("_借");
         }
         /// <summary>
         /// 判断科目代码是否是贷方('_贷'结尾)
@@ -426,7 +426,7 @@ namespace Bean.Class.Bll
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsCreditType(string str)
         {
-            return str.Length > 3 && str.Substring(str.Length - 3, 3).Equals("_贷");
+            return str.Length > 2 && str.Substring(str.Length - 2, 2).Equals("_贷");
         }
         /// <summary>
         /// 是否以'B__'开头、'_借'结尾
