@@ -52,7 +52,7 @@ namespace Bean.Class.Bll
                         }
                     }
                     //如果该科目辅助余额为0
-                    if (list.Count == 0)
+                    if (string.IsNullOrEmpty(toGo))
                     {
                         List<utCourse> list2 = c.utCourse.Where(p => p.cNum.StartsWith(cNum) && p.status > -1).ToList();
                         if (list2.Count > 0)
