@@ -129,6 +129,7 @@ namespace Bean.Class.Bll
         {
             using (var beanbody = new BeanBodySqlite())
             {
+                beanbody.utAuxiliary.Attach(auxiliary);
 
                 beanbody.utAuxiliary.Remove(auxiliary);
                 beanbody.SaveChanges();
