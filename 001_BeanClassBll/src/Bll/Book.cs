@@ -110,12 +110,17 @@ namespace Bean.Class.Bll
                     }
 
                 }
+                catch
+                {
+                    Directory.Delete(rootDir + tempDir, true);
+                    throw;
+                }
                 finally
                 {
                     if(dbheadsqlite!=null)
                         dbheadsqlite.Dispose();
+                    SwitchDataBase(SavedData.BookDbName);
                 }
-                SwitchDataBase(SavedData.BookDbName);
             }
             else
             {
