@@ -145,7 +145,7 @@ namespace Bean.Class.Bll
                     double surplus_diff = Math.Round(surplus_g, 2) - Math.Round(balance, 2);
                     if (surplus_diff > 0)//多了
                     {
-                        csDt.Select("cra_code='" + d + "'").FirstOrDefault()["surplus"] = ReadRoundedAmount(csDt.Select("cra_code='" + d + "'").FirstOrDefault(), "surplus") + surplus_diff;//加上去
+                        csDt.Select("cra_code='" + d + "'").FirstOrDefault()["surplus"] = ReadRoundedAmount(csDt.Select("cra_code='" + d + "'").FirstOrDefault(), "surplus") - surplus_diff;//减去
                     }
                     else
                     {
@@ -159,7 +159,7 @@ namespace Bean.Class.Bll
                     double debit_diff = Math.Round(debit_g, 2) - Math.Round(balance, 2);
                     if (debit_diff > 0)//多了
                     {
-                        csDt.Select("cra_code='" + d + "'").FirstOrDefault()["debit_bal"] = ReadRoundedAmount(csDt.Select("cra_code='" + d + "'").FirstOrDefault(), "debit_bal") + debit_diff;//加上去
+                        csDt.Select("cra_code='" + d + "'").FirstOrDefault()["debit_bal"] = ReadRoundedAmount(csDt.Select("cra_code='" + d + "'").FirstOrDefault(), "debit_bal") - debit_diff;//减去
                     }
                     else
                     {
