@@ -51,7 +51,7 @@ namespace Bean.Class.Bll
                 {
                     sqlconn.Open();
                     string quotedDb = "[" + (db ?? "").Replace("]", "]]") + "]";
-                    SqlCommand sqlcommand = new SqlCommand("alter database " + quotedDb + " set offline with rollback immediate;drop database " + quotedDb + "", sqlconn);
+                    SqlCommand sqlcommand = new SqlCommand("alter database " + quotedDb + " set single_user with rollback immediate;drop database " + quotedDb + "", sqlconn);
                     sqlcommand.ExecuteScalar();
                     sqlconn.Close();
                 }
