@@ -100,8 +100,8 @@ namespace Bean.Class.Bll
 				if (borflag == 0)
 				{
                     List<vwVoucherQSL> periods = FilterByPrefixAndName(thisvouchr.cNum, PeriodOfMonth, lYearSubjSum);
-					double thisdebit = 0;
-					double thisblanofdebit = 0, thisblanofcredit = 0;
+					double thisdebit = ReadRoundedAmount(dtGetData.Rows[dtGetData.Rows.Count - 1], StringLookup.Get(738));
+					double thisblanofdebit = 0, thisblanofcredit = ReadRoundedAmount(dtGetData.Rows[dtGetData.Rows.Count - 1], StringLookup.Get(13224));
 					double thisprice = 0, thispriceb = 0;
 					double thisdebitsum = 0, thispriceofA = 0;
 					DataRow datarow;
