@@ -64,7 +64,7 @@ namespace Bean.Class.Bll
                     List<string> codeLis = db.utAssetType.Select(u => u.encodingType).ToList();
                     for (int i = 0; i < codeLis.Count; i++)
                     {
-                        if (codeLis[i].StartsWith(header) && int.TryParse(codeLis[i].Replace(header, ""), out int val))
+                        if (header.Length == 0 ? codeLis[i] == code : codeLis[i].StartsWith(header) && int.TryParse(codeLis[i].Replace(header, ""), out int val))
                             return true;
                     }
                 }
