@@ -60,6 +60,11 @@ namespace Bean.Class.Bll
                 {
                     string str = sList[i];
                     vwAuxiliary model = list.Where(s => s.word == str && (types == null || ("," + types + ",").Contains("," + s.fID + ","))).FirstOrDefault();
+                    if (model == null)
+                    {
+                        CFjiList.Add(new string[] { str, "", "" });
+                        continue;
+                    }
                     string[] CFji = new string[3];
                     int fid = int.Parse(model.fID);
                     var notelist = (from s in dal.utAuxiliary
