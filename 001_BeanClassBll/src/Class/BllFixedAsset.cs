@@ -69,7 +69,8 @@ namespace Bean.Class.Bll
                     .Where(c1 => c1.aID == ID && c1.period <= curPeriod &&
                         c1.period > (curPeriod / 100) * 100).Count() > 0)
                     return db.utDiffList
-                        .Where(c1 => c1.aID == ID && c1.period <= curPeriod).Sum(c1 => c1.money);
+                        .Where(c1 => c1.aID == ID && c1.period <= curPeriod &&
+                            c1.period > (curPeriod / 100) * 100).Sum(c1 => c1.money);
                 else
                     return 0;
             }
