@@ -138,7 +138,7 @@ namespace Bean.Class.Bll
                     }
                     if (lsVWVoucher.Count > 0)
                     {
-                        value = (lsVWVoucher[0].balance ?? 0) + ("贷".Equals(lsVWVoucher[0].toGo) ? debit - credit : credit - debit);
+                        value = (lsVWVoucher[0].balance ?? 0) + ("贷".Equals(lsVWVoucher[0].toGo) ? credit - debit : debit - credit);
                     }
                 }
 
