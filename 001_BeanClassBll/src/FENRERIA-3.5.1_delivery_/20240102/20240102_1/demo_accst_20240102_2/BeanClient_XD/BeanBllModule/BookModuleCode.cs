@@ -149,7 +149,7 @@ namespace Bean.Class.Bll
                         return false;
                     }
 
-                    if (ID == 1)
+                    if (Isdemo)
                     {
                         return true;
                     }
