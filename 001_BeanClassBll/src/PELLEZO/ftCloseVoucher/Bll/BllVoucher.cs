@@ -23,7 +23,7 @@ namespace Bean.Class.Bll
             {
                 using (beanSqlite = new BeanBodySqlite())
                 {
-                    vouchers = beanSqlite.utVoucher.OrderBy(sw => sw.cWord).Where(sw => sw.period == period && sw.status >= 0).ToList();
+                    vouchers = beanSqlite.utVoucher.OrderBy(sw => sw.cWord).ThenBy(sw => sw.cNo).Where(sw => sw.period == period && sw.status >= 0).ToList();
                     cNoIndex = 0;
                     cWord = "";
                     
