@@ -30,7 +30,7 @@ namespace Bean.Class.Bll
                 {
                     var summary = new GroupSummaryBuilder();
                     summary.CourseKeyHolder = new AuxiliaryFilter2 { FirmId = FID, CourseId = CID };
-                    var sqlBrace = $"{{";
+                    var sqlBrace = ",";
                     var res1 = sqlite.utCourse.Where(p =>p.status >= (long?)0 && 
                     (sqlBrace + p.BaginAuxiliary + sqlBrace).Contains(sqlBrace+"" + CID + "" + sqlBrace)
                     && p.cNum == FID).ToList();
