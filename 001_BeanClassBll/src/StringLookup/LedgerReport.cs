@@ -101,7 +101,7 @@ namespace Bean.Class.Bll
                                     }
                                     else
                                     {
-                                        string tempsub = Convert.ToString(item["ledgersub"]).Trim().Replace("+", "@")
+                                        string tempsub = Convert.ToString(item["ledgersub"]).Trim().Replace("+", "@").Replace("-", "@+")
                                                          .Replace(",", "").Replace("。", "");
 
                                         if (tempsub.Contains("(嵌套汇总表)"))
