@@ -97,7 +97,7 @@ namespace Bean.Class.Bll
                         if (toGo.Equals("贷") && To != "平")
                             return creditAccm;
 
-                        if (toGo.Equals("平") && To != "贷")
+                        if (toGo.Equals("借") && To != "贷")
                             return debitAccm;
 
                     }
