@@ -69,8 +69,8 @@ namespace Bean.Class.Bll
             dr1["Abstract"] = "期初余额";
             if (data.Length > 0)
             {
-                amount = double.Parse(data[1]);
-                balance = double.Parse(data[0]);
+                amount = data[1] != "-" ? double.Parse(data[1]) : 0;
+                balance = data[0] != "-" ? double.Parse(data[0]) : 0;
                 if (data[1] != "-")
                 {
                     dr1["amount"] = double.Parse(data[1]);
@@ -91,6 +91,8 @@ namespace Bean.Class.Bll
 
             }
             table.Rows.Add(dr1);
+            double openBalance = balance;
+            double openAmount = amount;
             for (int a = 0; a < durationlist.Length; a++)
             {
                 PeriodFilter2 periodFilter = new PeriodFilter2();
@@ -127,7 +129,7 @@ namespace Bean.Class.Bll
                     }
                     double temp1 = ReadRoundedAmount(table.Rows[table.Rows.Count - 1], "balance");
                     double tc_amount = ReadRoundedAmount(table.Rows[table.Rows.Count - 1], "amount");
-                    if (Debitx > 0)
+                    if (!"贷".Equals(Convert.ToString(dr1["direction"])))
                     {
                         balance = temp1 + ReadRoundedAmount(dr, "debit") - ReadRoundedAmount(dr, "credit");
                         accamount = tc_amount + ReadRoundedAmount(dr, "d_amount") - ReadRoundedAmount(dr, "c_amount");
@@ -140,7 +142,7 @@ namespace Bean.Class.Bll
                     if (!balance.Equals(0))
                     {
                         dr["balance"] = balance;
-                        dr["direction"] = data[2];
+                        dr["direction"] = dr1["direction"];
                     }
                     else
                     {
@@ -183,7 +185,7 @@ namespace Bean.Class.Bll
                 if (!balance1.Equals(0))
                 {
                     dr2["balance"] = balance1;
-                    dr2["direction"] = data[2];
+                    dr2["direction"] = dr1["direction"];
                 }
                 else
                 {
@@ -262,13 +264,13 @@ namespace Bean.Class.Bll
                 {
                     if (gl[0].toGo.Equals("借"))
                     {
-                        abs = double.Parse(data[0]) + (double)(gl[0].creditAccmu ?? 0) - (double)(gl[0].debitAccmu ?? 0);
-                        add = double.Parse(data[1]) + (double)(gl[0].creditAccmuAmount ?? 0) - (double)(gl[0].debitAccmuAmount ?? 0);
+                        abs = openBalance + (double)(gl[0].creditAccmu ?? 0) - (double)(gl[0].debitAccmu ?? 0);
+                        add = openAmount + (double)(gl[0].creditAccmuAmount ?? 0) - (double)(gl[0].debitAccmuAmount ?? 0);
                     }
                     else
                     {
-                        abs = double.Parse(data[0]) + (double)(gl[0].debitAccmu ?? 0) - (double)(gl[0].creditAccmu ?? 0);
-                        add = double.Parse(data[1]) + (double)(gl[0].debitAccmuAmount ?? 0) - (double)(gl[0].creditAccmuAmount ?? 0);
+                        abs = openBalance + (double)(gl[0].debitAccmu ?? 0) - (double)(gl[0].creditAccmu ?? 0);
+                        add = openAmount + (double)(gl[0].debitAccmuAmount ?? 0) - (double)(gl[0].creditAccmuAmount ?? 0);
                     }
                 }
                 balance = ComputeAdjustedBalance<Bean.Class.Model.vwVoucherQGL>(periodFilter.period, strcls[0], true, gl, abs);
@@ -276,7 +278,7 @@ namespace Bean.Class.Bll
                 if (!balance.Equals(0))
                 {
                     dr3["balance"] = balance;
-                    dr3["direction"] = data[2];
+                    dr3["direction"] = dr1["direction"];
                 }
                 else
                 {
