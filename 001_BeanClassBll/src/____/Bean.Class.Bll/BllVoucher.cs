@@ -93,7 +93,9 @@ namespace Bean.Class.Bll
             using (BeanBodySqlite dbBody = new BeanBodySqlite())
             {
 
-                long vID = dbBody.utVoucher.Max(c => c.ID);
+                long? maxID = dbBody.utVoucher.Max(c => (long?)c.ID);
+                if (maxID == null) return new List<utVoucher>();
+                long vID = maxID.Value;
                 List<utVoucher> voucherList = GetVoucherByID(vID);
                 return voucherList;
             }
