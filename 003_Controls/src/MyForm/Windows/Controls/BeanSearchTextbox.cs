@@ -76,7 +76,9 @@ namespace Bean.Windows.Controls
                 {
                     if (string.IsNullOrEmpty(_editMask)) _editMask = @"^(?!\s)(-)?[\d]\d*\.?\d?\d?$";
                     var re = new Regex(_editMask);
-                    if ((e.KeyChar != 8) && (e.KeyChar != 10) && (!re.IsMatch(e.KeyChar.ToString())))
+                    var start = _textbox.SelectionStart;
+                    var candidate = _textbox.Text.Remove(start, _textbox.SelectionLength).Insert(start, e.KeyChar.ToString());
+                    if ((e.KeyChar != 8) && (e.KeyChar != 10) && (!re.IsMatch(candidate)) && (!re.IsMatch(candidate + "0")))
                         e.Handled = true;
                 };
         }
