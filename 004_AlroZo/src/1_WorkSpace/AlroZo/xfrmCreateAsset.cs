@@ -150,7 +150,7 @@ namespace Bean.Windows.Forms
             this.ID = 0;
             this.vid = 0;
             string str = this.W3IsuYPdHg.Text;
-            if (str != "")
+            if ((str != "") && char.IsNumber(str, str.Length - 1))
             {
                 int index = 1;
                 while (index < str.Length)
@@ -382,7 +382,7 @@ namespace Bean.Windows.Forms
             }
             string numReference = BllFixedAsset.GetMaxAsstsNum(int.Parse(((BeanComboxItem) this.XqusH9S71k.SelectedItem).Value));
             numReference = numReference == "" ? asset.encodingType : numReference;
-            if (numReference != "")
+            if ((numReference != "") && char.IsNumber(numReference, numReference.Length - 1))
             {
                 int index = 1;
                 while (index < numReference.Length)
