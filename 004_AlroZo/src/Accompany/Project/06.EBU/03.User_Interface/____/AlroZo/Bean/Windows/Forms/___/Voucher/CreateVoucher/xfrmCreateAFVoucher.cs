@@ -361,7 +361,7 @@ namespace Bean.Windows.Forms
                         else if (index == 5)
                         {
                             dgvSummary.SelectedCells[0].Value = debitAmount == 0 ? null : (-debitAmount).ToString();
-                            if (dgvSummary.Rows[currRow].Cells[2].Value !=null && dgvSummary.Rows[currRow].Cells[2].Value.ToString() !="")
+                            if (dgvSummary.SelectedCells[0].Value != null && dgvSummary.Rows[currRow].Cells[2].Value !=null && dgvSummary.Rows[currRow].Cells[2].Value.ToString() !="")
                             {
                                 dgvSummary.Rows[currRow].Cells[3].Value = Math.Round(double.Parse(dgvSummary.SelectedCells[0].Value.ToString()), 2) / 100 / double.Parse(dgvSummary.Rows[currRow].Cells[2].Value.ToString());
                             }                            
@@ -503,7 +503,7 @@ namespace Bean.Windows.Forms
                         {
                             return false;
                         }
-                        lID = savedVoucher.cNo == null ? 0 : (long)savedVoucher.cNo;
+                        lID = 0;
                     }
                 }
             }
@@ -633,6 +633,7 @@ namespace Bean.Windows.Forms
             {
                 isInPut = true;
                 XtraMessageBox.Show("记账凭证保存失败！");
+                return false;
             }
             return true;
         }
