@@ -41,7 +41,7 @@ namespace Bean.Windows.Forms
                 return true;
             }
 
-            string power = SavedData.UserPower.Split('|')[moduleNum];
+            string power = SavedData.UserPower.Split('|')[moduleNum].Substring(0, 1);
             return Convert.ToInt32(power) > 0;
         }
 
