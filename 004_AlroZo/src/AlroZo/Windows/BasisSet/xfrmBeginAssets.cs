@@ -137,6 +137,7 @@ namespace Bean.Windows.Forms
 		{
 			if (Bean.Class.Public.SavedData.UserName != "admin" && Bean.Class.Public.SavedData.UserPower.Split(new char[] { '|' })[14].IndexOf("1") < 0)
 			{
+				Bean.Windows.Controls.LoadingWait.CloseWaitDialog();
 				XtraMessageBox.Show("无\"固定资产\"-\"基础设置\"的操作权限！");
 				base.Close();
 				return;
