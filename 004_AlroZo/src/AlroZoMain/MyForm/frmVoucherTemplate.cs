@@ -115,7 +115,7 @@ namespace Bean.Windows.Forms
                             }
                             else
                             {
-                                lID = vVoucher.cNo == null ? 0 : (long)vVoucher.cNo;
+                                lID = 0;
                             }
                         }
                     }
@@ -174,10 +174,10 @@ namespace Bean.Windows.Forms
                     }
                     //当来源科目作为主科目存在的时候需要检测4位
                     string strCcom2 = dr.Cells[1].Value.ToString();
-                    string strTag = dr.Cells[1].Tag.ToString();
+                    string strTag = dr.Cells[1].Tag == null ? "" : dr.Cells[1].Tag.ToString();
                     string strCnum = dr.Cells[1].Value.ToString().Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries)[0];
 
-                    if (strCcom2.StartsWith("1002") || strCcom2.StartsWith("1122") || strCcom2.StartsWith("1403"))
+                    if (strCnum == "1002" || strCnum == "1122" || strCnum == "1403")
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("很抱歉，请在会计科目中选择精细科目再保存数据");
                         return false;
