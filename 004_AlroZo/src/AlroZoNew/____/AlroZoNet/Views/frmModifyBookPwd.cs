@@ -120,6 +120,10 @@ namespace Bean.Windows.Forms
     private void frmModifyBookPwd_Load(object sender, EventArgs e)
     {
       utUsers utUsers = this.bllUser.GetUser(SavedData.UserName);
+      if (utUsers == null)
+      {
+        return;
+      }
       this.cmbQuestion.Text = ((utUsers.question == null) ? "您的出生地?" : utUsers.question);
       this.txtAnswer.Text = utUsers.answer;
     }
