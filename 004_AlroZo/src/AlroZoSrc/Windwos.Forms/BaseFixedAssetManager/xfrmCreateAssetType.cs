@@ -166,6 +166,11 @@ namespace Bean.Windows.Forms
                     return;
                 }
             }
+            else if (tbEncodingType.Text != assetType.encodingType && BllFixedAsset.GetFixedAsset().Exists(t => t.ID != assetType.ID && t.encodingType == tbEncodingType.Text))
+            {
+                XtraMessageBox.Show("分类编码已存在");
+                return;
+            }
 
             if (tbEncodingType.Text != "")
             {
