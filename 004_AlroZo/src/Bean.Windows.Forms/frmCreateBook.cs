@@ -123,6 +123,12 @@ namespace Bean.Windows.Forms
             string BooksType = cboBookType.SelectedItem.ToString(); //账套类型
             string SetupYear = spUseDateYear.Text; //使用年度
             string SetupMonth = spUseDateMonth.Text; //使用月度
+            if (cboCourseEdition.SelectedItem == null)
+            {
+                XtraMessageBox.Show("会计科目版别不能为空，请选择");
+                cboCourseEdition.Focus();
+                return;
+            }
             string SubjCardVer = cboCourseEdition.SelectedItem.ToString(); //会计科目版别
 
             //新建账套使用的视图
