@@ -46,7 +46,7 @@ namespace Bean.Windows.Forms
                     }
                     countNumber += 1;
                 }
-                PspPkx0ZXXD.Text = int.TryParse(strAssetNum, out m) ? (m + 1).ToString().PadLeft(countNumber, '0') : strAssetNum.Substring(0, strAssetNum.Length - countNumber + 1) + (int.Parse(strAssetNum.Substring(strAssetNum.Length - countNumber + 1, countNumber - 1)) + 1).ToString().PadLeft(countNumber - 1, '0');
+                PspPkx0ZXXD.Text = int.TryParse(strAssetNum, out m) ? (m + 1).ToString().PadLeft(countNumber, '0') : countNumber == 1 ? strAssetNum : strAssetNum.Substring(0, strAssetNum.Length - countNumber + 1) + (int.Parse(strAssetNum.Substring(strAssetNum.Length - countNumber + 1, countNumber - 1)) + 1).ToString().PadLeft(countNumber - 1, '0');
             }
         }
 
