@@ -53,6 +53,7 @@ namespace Bean.Windows.Forms
         {
             this.TopMost = false;
             bool b= false;
+            bool retry = false;
             try
             {
                 this._isApplicationExit = false;
@@ -86,6 +87,7 @@ namespace Bean.Windows.Forms
                     else
                     {
                         this.Visible = true;
+                        retry = true;
                     }
                 }
 
@@ -98,7 +100,7 @@ namespace Bean.Windows.Forms
                     Class.Public.SavedData.IsReStart = true;
                     System.Windows.Forms.Application.Exit();
                 }
-                else
+                else if (!retry)
                 {
                     this.Close();
                 }
