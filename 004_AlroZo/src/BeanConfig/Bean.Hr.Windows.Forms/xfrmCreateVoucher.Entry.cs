@@ -683,8 +683,11 @@ namespace Bean.Windows.Forms
                     lblMakerValue.Text = data[7].ToString();
                 }
             }
-            cmbWord.Text = key.Substring(0, 1);
-            spnNumber.Text = key.Substring(1);
+            if (key != "")
+            {
+                cmbWord.Text = key.Substring(0, 1);
+                spnNumber.Text = key.Substring(1);
+            }
             DateTime date;
             if (DateTime.TryParse(LoadData.Rows[IntRow][0].ToString(), out date))
             {
