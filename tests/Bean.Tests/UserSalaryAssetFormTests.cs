@@ -246,6 +246,7 @@ namespace Bean.Tests
             {
                 view.FocusedRowHandle = row;
                 FormDriver.Set(typein, "textEdit20", money);
+                if (row == 0) FormDriver.Set(typein, "txtMedicalBase", ".");   // typing begins with the decimal point
                 if (row == 0) FormDriver.Set(typein, "txtMedicalBase", "3000");   // the next employee starts from 0
                 FormDriver.Click(typein, "beanButtonNew1");
             }

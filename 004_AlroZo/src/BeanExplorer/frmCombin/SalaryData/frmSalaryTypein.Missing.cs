@@ -187,9 +187,10 @@ namespace Bean.Windows.Forms.frmSalary
             List<utSocialRate> rateList = SalaryBll.EnumSocialRate();
             if (rateList == null || rateList.Count == 0) return;
             utSocialRate r = rateList.Where(a => a.ID == n + 1).FirstOrDefault();
-            if (r != null && per.Enabled)
+            double b;
+            if (r != null && per.Enabled && double.TryParse(t.Text, out b))
             {
-                per.EditValue = Convert.ToDouble(t.Text) * r.rate;
+                per.EditValue = b * r.rate;
             }
         }
 
