@@ -377,7 +377,7 @@ namespace Bean.Windows.Forms.frmSalary
                 return;
             }
             List<utEmployee> es = (List<utEmployee>)this.gridControl1.DataSource;
-            utEmployee e = es[rowHandle];
+            utEmployee e = (utEmployee)this.gridView1.GetRow(rowHandle);
             this.textEdit22.Text = e.eNum;
             this.textEdit23.Text = e.eName;
             this.textEdit21.Text = e.employedStatus;
@@ -386,8 +386,8 @@ namespace Bean.Windows.Forms.frmSalary
             if (eSalary == null)
             {
                 this.eSalaryId = -1;
-                this.txtFundBase.EditValue = e.houseFundBase.GetValueOrDefault(0);
                 ClearSalary();
+                this.txtFundBase.EditValue = e.houseFundBase.GetValueOrDefault(0);
                 return;
             }
             this.eSalaryId = eSalary.ID;
@@ -455,7 +455,7 @@ namespace Bean.Windows.Forms.frmSalary
             }
 
             List<utEmployee> es = (List<utEmployee>)this.gridControl1.DataSource;
-            utEmployee e = es[rowHandle];
+            utEmployee e = (utEmployee)this.gridView1.GetRow(rowHandle);
 
             utEmployeeSalary eSalary = new utEmployeeSalary();
             eSalary.empolyeeId = e.ID;
