@@ -390,13 +390,13 @@ namespace Bean.Windows.Forms.BasisSet
                     #region 开末余额计算
                     if (list.ElementAt(i).toGo.Equals("借"))
                     {
-                        list.ElementAt(i).yearAmount = startSummary - debitAccmuAmount + creditAccmuAmount;
-                        list.ElementAt(i).yearBalance = balanceSummary - debitAccmu + creditAccmu;
+                        list.ElementAt(i).yearAmount = list.ElementAt(i).startAmount.Value - list.ElementAt(i).debitAccmuAmount.Value + list.ElementAt(i).creditAccmuAmount.Value;
+                        list.ElementAt(i).yearBalance = list.ElementAt(i).balance.Value - list.ElementAt(i).debitAccmu.Value + list.ElementAt(i).creditAccmu.Value;
                     }
                     else
                     {
-                        list.ElementAt(i).yearAmount = startSummary + debitAccmuAmount - creditAccmuAmount;
-                        list.ElementAt(i).yearBalance = balanceSummary + debitAccmu - creditAccmu;
+                        list.ElementAt(i).yearAmount = list.ElementAt(i).startAmount.Value + list.ElementAt(i).debitAccmuAmount.Value - list.ElementAt(i).creditAccmuAmount.Value;
+                        list.ElementAt(i).yearBalance = list.ElementAt(i).balance.Value + list.ElementAt(i).debitAccmu.Value - list.ElementAt(i).creditAccmu.Value;
                     }
                     #endregion
                 }
