@@ -190,7 +190,7 @@ namespace Bean.Windows.Forms
         {
             this.Y16PE8XNbBC.Visible = true;
             this.Y16PE8XNbBC.Enabled = true;
-            if (IntRow == (LoadData.Rows.Count - 1))
+            if (IntRow == LoadData.Rows.Count)
             {
                 MessageBox.Show("录入完成！");
                 this.DialogResult = DialogResult.OK;
@@ -281,12 +281,12 @@ namespace Bean.Windows.Forms
                     this.zK9PP0URyNB.Enabled = true;
                     if (i == LoadData.Rows.Count - 1)
                     {
-                        IntRow = i;
+                        IntRow = i + 1;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("第" + (i + 1) + "行数据有误：" + ex.Message);
                 }
 
             }
