@@ -274,7 +274,7 @@ namespace Bean.Windows.Forms
 							if (control6.Name.StartsWith("powers"))
 							{
 								CheckedListBoxControl checkedListBoxControl3 = (CheckedListBoxControl)control6;
-								int num = int.Parse(checkedListBoxControl3.Name.Remove(0, 4));
+								int num = int.Parse(checkedListBoxControl3.Name.Remove(0, 6));
 								for (int k = 0; k < ((CheckedListBoxControl)control6).Items.Count; k++)
 								{
 									((CheckedListBoxControl)control6).SetItemChecked(k, (this.le2PovHCoH5[num].Substring(k, 1) == "0") ? false : true);
@@ -393,7 +393,7 @@ namespace Bean.Windows.Forms
 		private void powers_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
 		{
 			CheckedListBoxControl checkedListBoxControl = (CheckedListBoxControl)sender;
-			int num = int.Parse(checkedListBoxControl.Name.Remove(0, 4));
+			int num = int.Parse(checkedListBoxControl.Name.Remove(0, 6));
 			this.le2PovHCoH5[num] = this.le2PovHCoH5[num].Remove(e.Index, 1).Insert(e.Index, (e.State == CheckState.Checked) ? "1" : "0");
 			if (this.ATOPolGeT5K != 0 && this.k0DPonZoQhd)
 			{
