@@ -84,6 +84,7 @@ namespace AlroZo.Export
                 cells[3, i].PutValue(fieldCaptions[i]);
                 cells[3, i].SetStyle(headerStyle);
             }
+            ICellStyle o = null;
             int rb = 4;
             for (int rowIndex = 0; rowIndex < rowsLength; ++rowIndex)
             {
@@ -109,7 +110,9 @@ namespace AlroZo.Export
                     {
                         //日期格式
                         cells[rowIndex + rb, cloumnIndex].PutValue(DateTime.Parse(dt.Rows[rowIndex][fieldNames[cloumnIndex]].ToString()).ToString(Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(10422)));
-                        ICellStyle o = workbook.CreateCellStyle();//新增样式 
+                        if (o == null)
+                        {
+                        o = workbook.CreateCellStyle();//新增样式 
                         o.Alignment = HorizontalAlignment.Left;
                         o.VerticalAlignment = VerticalAlignment.Center;
                         o.BorderLeft = BorderStyle.Thin;//应用边界线 左边界 
@@ -117,6 +120,7 @@ namespace AlroZo.Export
                         o.BorderRight = BorderStyle.Thin;//应用边界线 右边界 
                         o.BorderBottom = BorderStyle.Thin;//应用边界线 下边界 
                         o.DataFormat = workbook.CreateDataFormat().GetFormat(Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(10422));
+                        }
                         cells[rowIndex + rb, cloumnIndex].SetStyle(o);
                     }
                     else
