@@ -193,7 +193,7 @@ namespace Bean.Windows.Forms.frmSalary
                 row.DepartMentName = matchDepartMent.ToList<Bean.Class.Model.utDepartment>()[0].dName;
 
                 var matchSalaryItem = from salaryItem in list2 where salaryItem.ID == allocItems[i].salaryItemId select salaryItem;
-                row.SalaryName = matchSalaryItem.ToList<Bean.Class.Model.utSalaryItem>()[0].siName;
+                row.SalaryName = matchSalaryItem.Select(s => s.siName).FirstOrDefault();
 
                 row.costCourseNum = allocItems[i].costCourseNum;
                 row.salaryCourseNum = allocItems[i].salaryCourseNum;
