@@ -59,7 +59,7 @@ namespace Bean.Windows.Forms.frmVoucher
                     Items.AddRange(results.ToArray());
                 }
             }
-            this.Select(originlist.Count, 0);
+            this.Select(this.Text.Length, 0);
             DroppedDown = true;
             this.Cursor = Cursors.Default;
             base.OnTextUpdate(e);
