@@ -230,7 +230,15 @@ namespace Bean.Windows.Forms.BasisSet
             {
                 return;
             }
-            File.Copy(filename, Path.Combine(path, DownLoadFile), true);
+            try
+            {
+                File.Copy(filename, Path.Combine(path, DownLoadFile), true);
+            }
+            catch (Exception copyException)
+            {
+                XtraMessageBox.Show(this, copyException.Message);
+                return;
+            }
             ProcessStartInfo Info = new ProcessStartInfo();
             Info.FileName = Path.Combine(path, DownLoadFile);
             Info.Arguments = "";
@@ -391,7 +399,7 @@ namespace Bean.Windows.Forms.BasisSet
             {
                 if (isXls)
                 {
-                    return null;
+                    throw;
                 }
                 else
                     throw new Exception("读取Excel时出错，请确认你所读取的文件未被其他程序占用！");
@@ -678,7 +686,7 @@ namespace Bean.Windows.Forms.BasisSet
                     throw new Exception("第" + (rowindex + 1).ToString() + "行“日期*”列为空！");
                 }
                 DateTime vPieodDate = new DateTime(int.Parse(SavedData.CurPeriod.Substring(0, 4)), int.Parse(SavedData.CurPeriod.Substring(4, 2)), 1);
-                if (vPieodDate.CompareTo(vtime) >= 0)
+                if (vPieodDate.CompareTo(vtime) > 0)
                 {
                     throw new Exception("凭证日期小于当账套前会计月");
                 }
@@ -806,7 +814,7 @@ namespace Bean.Windows.Forms.BasisSet
                     {
                         throw new Exception("第" + (rowindex + 1).ToString() + "行“对应科目需要填写数量辅助核算”。");
                     }
-                    else if ((units * price != valueC) && (units * price != valueD))
+                    else if (((decimal)units * (decimal)price != (decimal)valueC) && ((decimal)units * (decimal)price != (decimal)valueD))
                     {
                         throw new Exception("第" + (rowindex + 1).ToString() + "行“数量*单价”与科目发生额不相符。");
                     }
