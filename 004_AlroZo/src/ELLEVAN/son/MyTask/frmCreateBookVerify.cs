@@ -64,6 +64,13 @@ namespace Bean.Windows.Forms
                 return;
             }
 
+            if (this.cboEditon.SelectedItem == null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("请选择教材版本！");
+                this.cboEditon.Focus();
+                return;
+            }
+
             SavedData.UserName = _UserName;
             string strSemesterType = this.cboSemesterType.SelectedItem.ToString();
             string strStartDate = this.speStartDate.Text;
