@@ -246,6 +246,7 @@ namespace Bean.Tests
             var diff = new frmDiffValue();
             DataTable cards = Rows(diff);
             cards.Select("fNum = 'F001'").Single()["money"] = 500.0;
+            foreach (DataRow other in cards.Select("fNum <> 'F001'")) other["money"] = DBNull.Value;   // a cell the user cleared
             Answering(() => Call(diff, "btnOk_Click"));
             Assert.True(BllFixedAsset.isDiff());
             Assert.Equal(500, BllFixedAsset.GetDiffMoney(book.Card1));

@@ -77,7 +77,7 @@ namespace Bean.Windows.Forms.frnFixedAsset
                 return;
             }
             foreach (DataRow r in ((DataTable)gcMain.DataSource).Rows)
-                if (Convert.ToDouble(r["money"]) != 0)
+                if (r["money"] != DBNull.Value && Convert.ToDouble(r["money"]) != 0)
                     BllFixedAsset.AddDiffValue(Convert.ToInt32(r["ID"]), Convert.ToDouble(r["money"]));
             int no = BllFixedAsset.AddDiffVoucher(cbbWord.Text, edtSummary.Text, edtDate.DateTime, vt);
             if (no <= 0)
