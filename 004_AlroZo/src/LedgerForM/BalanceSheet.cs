@@ -79,8 +79,7 @@ namespace Bean.Windows.Forms
         {
             DataTable dt = m_bllVoucherReport.GetBalanceSheet(int.Parse(GetFullPeriod(m_spnPeriod.Text)), m_checkTPlus.Checked);
             m_gridControl.DataSource = dt;
-            int Days = Bean.Class.Public.DateUtil.GetDaysOfMonth(Convert.ToInt32(SavedData.StartDate.Substring(0, 4)), Convert.ToInt32(m_spnPeriod.Text));
-            string strPeriod = string.Format("{0}年{1}月第{2}期", SavedData.StartDate.Substring(0, 4), m_spnPeriod.Text, Days);
+            string strPeriod = string.Format("{0}年{1}月第{2}期", SavedData.CurPeriod.Substring(0, 4), m_spnPeriod.Text, m_spnPeriod.Text);
             m_printer.SetReportPeiod(strPeriod);
         }
 
@@ -182,7 +181,8 @@ string date =endTime.ToString("yyyy-MM-dd");
             }
             catch (Exception exe)
             {
-                XtraMessageBox.Show("导出中...过程发生异常！");
+                LoadingWait.CloseWaitDialog();
+                XtraMessageBox.Show("导出中...过程发生异常！" + exe.Message);
             }
 
         }
