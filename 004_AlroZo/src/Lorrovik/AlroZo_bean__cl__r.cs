@@ -388,11 +388,11 @@ namespace Bean.Windows.Forms
 			utFixedAssets assets = BllFixedAsset.GetAssets(ID);
 			if (ID != 0 && assets != null && assets.fType == int.Parse(((BeanComboxItem)cmbAssetType.SelectedItem).Value))
 			{
-				txtAssetCode.Text = (int.TryParse(text, out result) ? result.ToString().PadLeft(digits, '0') : (text.Substring(0, text.Length - digits + 1) + int.Parse(text.Substring(text.Length - digits + 1, digits - 1)).ToString().PadLeft(digits - 1, '0')));
+				txtAssetCode.Text = (int.TryParse(text, out result) ? result.ToString().PadLeft(digits, '0') : (text.Substring(0, text.Length - digits + 1) + ((digits > 1) ? int.Parse(text.Substring(text.Length - digits + 1, digits - 1)).ToString().PadLeft(digits - 1, '0') : "")));
 			}
 			else
 			{
-				txtAssetCode.Text = (int.TryParse(text, out result) ? (result + 1).ToString().PadLeft(digits, '0') : (text.Substring(0, text.Length - digits + 1) + (int.Parse(text.Substring(text.Length - digits + 1, digits - 1)) + 1).ToString().PadLeft(digits - 1, '0')));
+				txtAssetCode.Text = (int.TryParse(text, out result) ? (result + 1).ToString().PadLeft(digits, '0') : (text.Substring(0, text.Length - digits + 1) + (((digits > 1) ? int.Parse(text.Substring(text.Length - digits + 1, digits - 1)) : 0) + 1).ToString().PadLeft(digits - 1, '0')));
 			}
 		}
 
