@@ -113,7 +113,13 @@ namespace Bean.Windows.Forms
             }
             else
             {
-                string[] strDate = System.DateTime.Parse(this.zK9PP0URyNB.Text.ToString()).ToString(EncodedText.eTePQhoYB7L(10422)).Split('-');
+                DateTime parsedDate;
+                if (!System.DateTime.TryParse(this.zK9PP0URyNB.Text.ToString(), out parsedDate))
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("请输入凭证日期！");
+                    return;
+                }
+                string[] strDate = parsedDate.ToString(EncodedText.eTePQhoYB7L(10422)).Split('-');
                 if (int.Parse(strDate[0] + strDate[1]) < int.Parse(inkPPrP4AMB))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(EncodedText.eTePQhoYB7L(85494));
@@ -344,7 +350,7 @@ namespace Bean.Windows.Forms
                     bPVPPeyB80I.Rows.RemoveAt(iALPP9E90Oo);
                     bPVPPeyB80I.Rows.Insert(iALPP9E90Oo - 1, dvr);
                 }
-                if (e.ClickedItem.Text == EncodedText.eTePQhoYB7L(85650))
+                if (e.ClickedItem.Text == EncodedText.eTePQhoYB7L(85650) && iALPP9E90Oo >= 0 && iALPP9E90Oo + 1 < bPVPPeyB80I.Rows.Count && !bPVPPeyB80I.Rows[iALPP9E90Oo + 1].IsNewRow)
                 {
                     DataGridViewRow dvr = bPVPPeyB80I.Rows[iALPP9E90Oo + 1];
                     bPVPPeyB80I.Rows.RemoveAt(iALPP9E90Oo + 1);
