@@ -110,7 +110,7 @@ namespace Bean.Windows.Forms
                     return "缩小至  100%";
 
                 case PreviewStringId.Zoom_500:
-                    return "放大 200%";
+                    return "放大 500%";
 
                 case PreviewStringId.Zoom_75:
                     return "屏幕宽度";
@@ -317,7 +317,7 @@ namespace Bean.Windows.Forms
                     return "放大 150%";
 
                 case PreviewStringId.RB_Jan:
-                    return "八月";
+                    return "1月";
 
                 case PreviewStringId.Msg_NoPageForPrinting:
                     return "要打印的页面";
