@@ -512,6 +512,19 @@ namespace Bean.Windows.Forms.frmSalary
                 DialogResult v = XtraMessageBox.Show("是否保存修改数据?", "工资条目", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
                 if (v == DialogResult.Yes)
                 {
+                    if (!this.checkInputData(this.glkUserSalary) || !this.checkInputData(this.filCombox_tempsalary)
+                        || !this.checkInputData(this.filCombox_tempwelfar) || !this.checkInputData(this.filCombox_tempsubsidy)
+                        || !this.checkInputData(this.filCombox_tempothcost) || !this.checkInputData(this.filCombo_tempincom)
+                        || !this.checkInputData(this.txtbaseOccupatinIniury) || !this.checkInputData(this.txtperSocialsec)
+                        || !this.checkInputData(this.txtperUrbanPension) || !this.checkInputData(this.txtperUnemployment)
+                        || !this.checkInputData(this.txtcpOccupatinIniury) || !this.checkInputData(this.txtcompensate)
+                        || !this.checkInputData(this.txtAcSocialCost) || !this.checkInputData(this.txtAcIncomeTax)
+                        || !this.checkInputData(this.txtbaseSocialsec) || !this.checkInputData(this.txtbaseUrbanPension)
+                        || !this.checkInputData(this.txtbaseUnemployment))
+                    {
+                        e.Allow = false;
+                        return;
+                    }
                     this.DisableData();
                     this.calShouldPaidNum();
                     this.initShouldNum();
