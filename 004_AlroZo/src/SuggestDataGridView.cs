@@ -132,7 +132,7 @@ namespace AlroZo
 				if (this.ItemSelected != null)
 				{
 					string tag = this.CurrentCell.Tag == null ? "" : this.CurrentCell.Tag.ToString();
-					string text = this.suggestionList.SelectedItem.ToString();
+					string text = this.suggestionList.GetItemText(this.suggestionList.SelectedItem);
 					this.filterOnTextChange = false;
 					if (this.ItemSelected(ref text, ref tag))
 					{
@@ -159,11 +159,15 @@ namespace AlroZo
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override System.Boolean ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
 		{
+			if (this.CurrentCell == null)
+			{
+				return base.ProcessCmdKey(ref msg, keyData);
+			}
 			if (this.CurrentCell.IsInEditMode && this.suggestEditing)
 			{
 				if (keyData == System.Windows.Forms.Keys.Up)
 				{
-					this.suggestionList.SelectedIndex = this.suggestionList.SelectedIndex > 0 ? this.suggestionList.SelectedIndex - 1 : 0;
+					this.suggestionList.SelectedIndex = this.suggestionList.SelectedIndex > 0 ? this.suggestionList.SelectedIndex - 1 : System.Math.Min(0, this.suggestionList.Items.Count - 1);
 					return true;
 				}
 				if (keyData == System.Windows.Forms.Keys.Down)
@@ -178,7 +182,7 @@ namespace AlroZo
 						if (this.ItemSelected != null)
 						{
 							string tag = this.CurrentCell.Tag == null ? "" : this.CurrentCell.Tag.ToString();
-							string text = this.suggestionList.SelectedItem.ToString();
+							string text = this.suggestionList.GetItemText(this.suggestionList.SelectedItem);
 							if (this.ItemSelected(ref text, ref tag))
 							{
 								this.filterOnTextChange = false;
@@ -247,7 +251,7 @@ namespace AlroZo
 			if (keyData == (System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Return))
 			{
 				column--;
-				while (column > 0 && (!this[column, row].Visible || this[column, row].ReadOnly))
+				while (column >= 0 && (!this[column, row].Visible || this[column, row].ReadOnly))
 				{
 					column--;
 				}
@@ -255,12 +259,15 @@ namespace AlroZo
 				{
 					column = row > 0 ? this.ColumnCount - 1 : 0;
 					row = row > 0 ? row - 1 : row;
-					while (column > 0 && (!this[column, row].Visible || this[column, row].ReadOnly))
+					while (column >= 0 && (!this[column, row].Visible || this[column, row].ReadOnly))
 					{
 						column--;
 					}
 				}
-				this.CurrentCell = this[column, row];
+				if (column >= 0)
+				{
+					this.CurrentCell = this[column, row];
+				}
 				return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
@@ -408,7 +415,7 @@ namespace AlroZo
 			int column = this.CurrentCell.ColumnIndex;
 			if (this.suggestionSources.ContainsKey(column))
 			{
-				if (this.sourceKind == 0)
+				if (this.suggestionSources[column] is System.Collections.Generic.List<string>)
 				{
 					System.Collections.Generic.List<string> items = (System.Collections.Generic.List<string>)this.suggestionSources[column];
 					System.Collections.Generic.List<string> matches = new System.Collections.Generic.List<string>();
@@ -435,7 +442,7 @@ namespace AlroZo
 					}
 					this.suggestionList.DataSource = matches;
 				}
-				if (this.sourceKind == 1)
+				if (this.suggestionSources[column] is System.Data.DataTable)
 				{
 					System.Data.DataTable table = (System.Data.DataTable)this.suggestionSources[column];
 					if (table != null && table.Rows.Count > 0 && table.Columns.Count > 0)

@@ -222,6 +222,20 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void UpKey_UnderAnAccountCodeThatMatchesNothing_IsTakenByTheEmptyList()
+        {
+            var form = new xfrmCreateVoucher();
+            form.Show();
+            var grid = VoucherFormBook.Field<DataGridView>(form, "gridEntries");
+            grid.CurrentCell = grid[1, 0];
+            grid.BeginEdit(true);
+            ((TextBox)grid.EditingControl).SelectedText = "9999";
+            var key = grid.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True((bool)key.Invoke(grid, new object[] { new Message(), Keys.Up }));
+            form.Close();
+        }
+
+        [Fact]
         public void VoucherTypedKeyByKey_IsSavedWithTheTypedAmounts()
         {
             var form = new xfrmCreateVoucher();
