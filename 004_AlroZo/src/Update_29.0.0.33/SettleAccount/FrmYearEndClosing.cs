@@ -145,7 +145,7 @@ namespace Bean.Windows.Forms
                 e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
             }
 
-            if(e.Column.FieldName=="Status" && e.CellValue.ToString()!="开启")
+            if(e.Column.FieldName=="Status" && e.CellValue.ToString()!="0")
             {
                 e.Appearance.ForeColor = System.Drawing.Color.Red;
             }
