@@ -316,6 +316,11 @@ namespace Bean.Tests
             view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(r => Convert.ToString(view.GetRowCellValue(r, "No")) == id.ToString());
             book.Answering(VoucherFormBook.Field<Button>(form, "bsiUpdateVoucher").PerformClick, DialogResult.Yes);
             Assert.Equal(0, new BllVoucher().GetVoucherByID(id)[0].status);
+            // a voucher is audited from any of its lines, not only its first
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Last(r => Convert.ToString(view.GetRowCellValue(r, "No")) == id.ToString());
+            book.Answering(VoucherFormBook.Field<Button>(form, "bsiCreateVoucher").PerformClick, DialogResult.OK,
+                (typeof(xfrmCheck), f => f.Controls.OfType<Button>().First(b => b.Name == "btnOK").PerformClick()));
+            Assert.Equal(1, new BllVoucher().GetVoucherByID(id)[0].status);
             form.Close();
         }
 

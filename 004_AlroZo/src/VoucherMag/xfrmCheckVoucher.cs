@@ -159,7 +159,7 @@ namespace Bean.Windows.Forms
                 //更新状态
                 foreach (int i in usvVoucher.GetSelectedRows())
                 {
-                    if (i > 0)
+                    if (i > 0 && usvVoucher.IsRowSelected(i - 1))
                     {
                         if (dataTable.Rows[i][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString() == dataTable.Rows[i - 1][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString())
                         {
@@ -272,7 +272,7 @@ namespace Bean.Windows.Forms
                 foreach (int row in selectedRows)
                 {
 
-                    if (row > 0)
+                    if (row > 0 && usvVoucher.IsRowSelected(row - 1))
                     {
                         if (voucherTable.Rows[row][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString() == voucherTable.Rows[row - 1][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString())
                         {
@@ -477,7 +477,7 @@ namespace Bean.Windows.Forms
 
             foreach (int i in usvVoucher.GetSelectedRows())
             {
-                if (i > 0)
+                if (i > 0 && usvVoucher.IsRowSelected(i - 1))
                 {
                     if (voucherTable.Rows[i][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString() == voucherTable.Rows[i - 1][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString())
                     {
@@ -639,7 +639,7 @@ namespace Bean.Windows.Forms
             DataTable voucherTable = (DataTable)glcVoucherDatail.DataSource;
             foreach (int i in selectedRows)
             {
-                if (i > 0)
+                if (i > 0 && usvVoucher.IsRowSelected(i - 1))
                 {
                     if (voucherTable.Rows[i][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString() == voucherTable.Rows[i - 1][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString())
                     {
@@ -700,7 +700,7 @@ namespace Bean.Windows.Forms
                 DataTable voucherTable = (DataTable)glcVoucherDatail.DataSource;
                 foreach (int i in selectedRows)
                 {
-                    if (i > 0)
+                    if (i > 0 && usvVoucher.IsRowSelected(i - 1))
                     {
                         if (voucherTable.Rows[i][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString() == voucherTable.Rows[i - 1][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString())
                         {
@@ -749,7 +749,7 @@ namespace Bean.Windows.Forms
                 DataTable voucherTable = (DataTable)glcVoucherDatail.DataSource;
                 foreach (int i in selectedRows)
                 {
-                    if (i > 0)
+                    if (i > 0 && usvVoucher.IsRowSelected(i - 1))
                     {
                         if (voucherTable.Rows[i][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString() == voucherTable.Rows[i - 1][Ayh4WtRTDXlu0w3Dsv.dOu4Rs5ZaVepksfAbQ.eTePQhoYB7L(24312)].ToString())
                         {

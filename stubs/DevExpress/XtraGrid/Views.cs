@@ -178,6 +178,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return rows.Where(r => r >= 0).ToArray();
         }
         public int SelectedRowsCount => GetSelectedRows().Length;
+        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
 
         internal void RaiseCellValueChanged(CellValueChangedEventArgs e) => CellValueChanged?.Invoke(this, e);
         internal void RaiseSelectionChanged() => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
