@@ -183,7 +183,10 @@ namespace Bean.Windows.Forms
         /// </summary>
         private void addDateEdit_TextChanged(object sender, System.EventArgs e)
         {
-            double period = Calculation.PeriodDiff(SavedData.CurPeriod, DateTime.Parse(this.ExWMBUCuJ1.Text).ToString("yyyyMM"));
+            DateTime bookDate;
+            if (!DateTime.TryParse(this.ExWMBUCuJ1.Text, out bookDate))
+                return;
+            double period = Calculation.PeriodDiff(SavedData.CurPeriod, bookDate.ToString("yyyyMM"));
             this.GFCMgJ710d.Text = (period > 0 ? period - 1 : 0).ToString();
             UPAMwurVIL = true;
         }
@@ -497,7 +500,7 @@ namespace Bean.Windows.Forms
             utVoucherList balanceEntry = new utVoucherList();
             if (changeMode == 0)
             {
-                balanceEntry.credit = Math.Round(assetValue - estimateValue + estimateValue, 2);
+                balanceEntry.credit = Math.Round(Math.Round(assetValue, 2) - Math.Round(estimateValue, 2) + Math.Round(double.Parse(this.Pg0MJLMUmd.Text), 2), 2);
                 balanceEntry.debit = 0;
             }
             else
