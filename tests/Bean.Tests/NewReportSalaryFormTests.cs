@@ -214,6 +214,20 @@ namespace Bean.Tests
         }
 
         [Fact]
+        public void EmployeeInput_LeavingTicked_ThenCancelled_KeepsTheMonthsSalary()
+        {
+            SavedData.CurPeriod = "202401";
+            using (var f = FormDriver.Open(new frmEmployeeInput(EmployeeBll.EnumEmployee().Single(x => x.eName == "张三"))))
+            {
+                var leaving = FormDriver.F<CheckEdit>(f, "chk_IsDisable");
+                FormDriver.Answer(() => typeof(CheckEdit).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(leaving, new object[] { EventArgs.Empty }), DialogResult.Yes);
+                Assert.True(leaving.Checked);
+                FormDriver.Click(f, "button_cancel");
+            }
+            Assert.NotNull(SalaryBll.GetEmployeeSalary(1, "202401"));
+        }
+
+        [Fact]
         public void PersonIndivIncomeSetting_ListsTheBrackets_AndSavesTheDeductionBase()
         {
             using (var f = Open(new frmPersonIndivIncomeSetting()))

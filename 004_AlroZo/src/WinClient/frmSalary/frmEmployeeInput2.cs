@@ -30,6 +30,10 @@ namespace Bean.Windows.Forms.frmSalary
         /// 录入修改前部门名称
         /// </summary>
         string strOldDepName;
+        /// <summary>
+        /// 保存成功后是否删除该员工的期间工资
+        /// </summary>
+        bool bDeleteSalary;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -370,6 +374,11 @@ namespace Bean.Windows.Forms.frmSalary
                 return;
             }
             {
+                if (bDeleteSalary)
+                {
+                    SalaryBll.DeleteSalaryInfo(_EmployEEModel.ID, Class.Public.SavedData.CurPeriod);
+                    bDeleteSalary = false;
+                }
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存员工信息成功");
                 TopLevelControl.BringToFront();
                 
@@ -563,8 +572,8 @@ namespace Bean.Windows.Forms.frmSalary
                     if (DialogResult.Yes == XtraMessageBox.Show(@"该员工存在期间工资,是否转为离职,如要转为离职则该员工"
                         + @"的工资会删除,是否继续操作", @"提示", MessageBoxButtons.YesNo))
                     {
-                        //删除
-                        SalaryBll.DeleteSalaryInfo(_EmployEEModel.ID, Class.Public.SavedData.CurPeriod);
+                        //保存成功后删除
+                        bDeleteSalary = true;
                     }
                     else
                     {
@@ -578,6 +587,7 @@ namespace Bean.Windows.Forms.frmSalary
             else
             {
                 cmbWorkStatue.Enabled = true;
+                bDeleteSalary = false;
             }
         }
 
@@ -635,6 +645,11 @@ namespace Bean.Windows.Forms.frmSalary
 
             else
             {
+                if (bDeleteSalary)
+                {
+                    SalaryBll.DeleteSalaryInfo(_EmployEEModel.ID, Class.Public.SavedData.CurPeriod);
+                    bDeleteSalary = false;
+                }
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功");
 
                 txt_EName.Text = "";
