@@ -126,7 +126,8 @@ namespace Bean.Windows.Forms
                                 if (dataGridView.Rows[dataGridView.SelectedCells[0].RowIndex].Cells[dataGridView.SelectedCells[0].ColumnIndex - 1].Value == null)
                                 {
                                     dataGridView.SelectedCells[0].Value = dblBorrowSumTotal == 0 ? null : (-dblBorrowSumTotal).ToString();
-                                    if (dataGridView.Rows[row].Cells[(int)VoucherDataColumn.quantity].Value != null
+                                    if (dataGridView.SelectedCells[0].Value != null
+                                         && dataGridView.Rows[row].Cells[(int)VoucherDataColumn.quantity].Value != null
                                          && dataGridView.Rows[row].Cells[(int)VoucherDataColumn.quantity].Value.ToString() != "")
                                     {
                                         dataGridView.Rows[row].Cells[(int)VoucherDataColumn.unitprice].Value = Math.Round(Double.Parse(dataGridView.SelectedCells[0].Value.ToString()), 2) / 100 / Double.Parse(dataGridView.Rows[row].Cells[(int)VoucherDataColumn.quantity].Value.ToString());
