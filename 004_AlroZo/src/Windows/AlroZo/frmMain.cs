@@ -143,7 +143,7 @@ namespace Bean.Windows.Forms
         {
             if (System.Diagnostics.Process.GetProcessesByName("calculator").GetUpperBound(0) < 0)
             {
-                System.Diagnostics.Process.Start(AppDomain.CurrentDomain.SetupInformation.ApplicationBase.TrimEnd('\\') + "\\System32\\calc.exe");
+                System.Diagnostics.Process.Start(Environment.SystemDirectory.TrimEnd('\\') + "\\calc.exe");
             }
         }
 
