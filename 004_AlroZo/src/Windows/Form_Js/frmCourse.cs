@@ -622,10 +622,16 @@ namespace Bean.Windows.Forms
                         statusText = (a.status.HasValue && a.status.Value == 0) ? "启用" : "停用"
                     }).ToList();
                     LoadingWait.CreateWaitDialog();
-                    string[] colName = new string[] { "cNum", "cName", "mTypeText", "startAmount", "creditAccmu", "nUnit", "statusText" };
-                    string[] headtext = new string[] { "科目编码", "科目名称", "科目类别", "期初余额", "贷方发生额", "辅度核算", "状态" };
-                    AlroZo.Export.ExcelExporter.ExportList(data, colName, headtext, "科目信息:", "", "", SavedData.CompanyName, "", save.FileName);
-                    LoadingWait.CloseWaitDialog();
+                    try
+                    {
+                        string[] colName = new string[] { "cNum", "cName", "mTypeText", "startAmount", "creditAccmu", "nUnit", "statusText" };
+                        string[] headtext = new string[] { "科目编码", "科目名称", "科目类别", "期初余额", "贷方发生额", "辅度核算", "状态" };
+                        AlroZo.Export.ExcelExporter.ExportList(data, colName, headtext, "科目信息:", "", "", SavedData.CompanyName, "", save.FileName);
+                    }
+                    finally
+                    {
+                        LoadingWait.CloseWaitDialog();
+                    }
                     XtraMessageBox.Show("文件保存成功：" + save.FileName + " 是否需要打开？", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     try
                     {
