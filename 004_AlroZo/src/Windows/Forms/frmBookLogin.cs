@@ -400,6 +400,10 @@ namespace Bean.Windows.Forms
                     {
                         isDone = true;
                     }
+                    else
+                    {
+                        Thread.Sleep(1000);
+                    }
 
 
                 }
@@ -423,9 +427,12 @@ namespace Bean.Windows.Forms
             }
             catch (Exception ex)
             {
-                pictureBox1.Visible = false;
-                this.linkLabel1.Visible = true;
-                lbRefresh.Visible = true;
+                this.Invoke(new EventHandler(delegate
+                {
+                    pictureBox1.Visible = false;
+                    this.linkLabel1.Visible = true;
+                    lbRefresh.Visible = true;
+                }));
                 Bean.Windows.Controls.LoadingWait.CloseWaitDialog();
                 Bean.Class.Public.Log.WriteLog(ex.ToString());
 
@@ -713,7 +720,7 @@ namespace Bean.Windows.Forms
             {
                 ShowBooksDropOption(-1);
                 // 建立完成，设置成最新的账套。
-                cbBookName.SelectedIndex = cbBookName.Properties.Items.Count - 1;
+                cbBookName.SelectedIndex = cbBookName.Properties.Items.Count - 2;
             }
         }
 
