@@ -178,6 +178,10 @@ namespace Bean.Windows.Forms
         /// <param name="e"></param>
         private void btnSelect_Click(object sender, EventArgs e)
         {
+            if (treeList1.Selection.Count == 0)
+            {
+                return;
+            }
             if (!enableSelectAll)
             {
                 if (treeList1.Selection[0].Nodes.Count > 0)
@@ -233,7 +237,7 @@ namespace Bean.Windows.Forms
         /// <param name="e"></param>
         private void treeList1_DoubleClick(object sender, EventArgs e)
         {
-            if (treeList1.Selection[0].Nodes.Count > 0)
+            if (treeList1.Selection.Count == 0 || treeList1.Selection[0].Nodes.Count > 0)
             {
                 return;
             }
