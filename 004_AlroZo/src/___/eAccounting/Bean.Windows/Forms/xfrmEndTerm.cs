@@ -91,7 +91,7 @@ namespace Bean.Windows.Forms
             }
 
             bllVoucher.EndTerm(SavedData.CurPeriod);
-            if (SavedData.CurPeriod.IndexOf("12") == 4)//年度年终结账结转
+            if (SavedData.CurPeriod.IndexOf("12", 4) == 4)//年度年终结账结转
             {
                 SavedData.CurPeriodStatus = 1;
                 string msg = @"会计年度结束，您确定要创建下一个会计年度的账套吗？
