@@ -99,9 +99,9 @@ namespace Bean.Windows.Forms
             if (!PubFuction.NumOK(txtUsePeriods.Text, 4, false, 1, 1188, true)) { PubFuction.SelectAllText(txtUsePeriods); return; }
             double value = double.Parse(txtOriginalAmount.Text), sumOld, net;
             int used;
-            double.TryParse(txtBeginDepreciation.Text, out sumOld);
-            double.TryParse(txtResidualValue.Text, out net);
-            int.TryParse(textEdit2.Text, out used);
+            if (!double.TryParse(txtBeginDepreciation.Text, out sumOld) && txtBeginDepreciation.Text.Trim() != "") { XtraMessageBox.Show("请输入正确的数字！"); PubFuction.SelectAllText(txtBeginDepreciation); return; }
+            if (!double.TryParse(txtResidualValue.Text, out net) && txtResidualValue.Text.Trim() != "") { XtraMessageBox.Show("请输入正确的数字！"); PubFuction.SelectAllText(txtResidualValue); return; }
+            if (!int.TryParse(textEdit2.Text, out used) && textEdit2.Text.Trim() != "") { XtraMessageBox.Show("请输入正确的数字！"); PubFuction.SelectAllText(textEdit2); return; }
             if (sumOld + net > value)
             {
                 XtraMessageBox.Show("期初已提折旧与残值之和不能大于原值！");

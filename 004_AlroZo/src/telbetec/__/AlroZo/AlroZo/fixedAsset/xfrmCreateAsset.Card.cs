@@ -131,9 +131,9 @@ namespace Bean.Windows.Forms
             }
             double sumOld, net;
             int usedPeriod;
-            double.TryParse(textEdit2.Text, out sumOld);
-            double.TryParse(textEdit3.Text, out net);
-            int.TryParse(textEdit4.Text, out usedPeriod);
+            if (!double.TryParse(textEdit2.Text, out sumOld) && textEdit2.Text.Trim() != "") { XtraMessageBox.Show("请输入正确的数字！"); PubFuction.SelectAllText(textEdit2); return; }
+            if (!double.TryParse(textEdit3.Text, out net) && textEdit3.Text.Trim() != "") { XtraMessageBox.Show("请输入正确的数字！"); PubFuction.SelectAllText(textEdit3); return; }
+            if (!int.TryParse(textEdit4.Text, out usedPeriod) && textEdit4.Text.Trim() != "") { XtraMessageBox.Show("请输入正确的数字！"); PubFuction.SelectAllText(textEdit4); return; }
             utFixedAssets a = new utFixedAssets
             {
                 fNum = txt_Assert_Code.Text.Trim(),
