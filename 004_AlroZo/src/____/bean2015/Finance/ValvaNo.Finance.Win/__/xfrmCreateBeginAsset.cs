@@ -171,6 +171,10 @@ namespace Bean.Windows.Forms
             {
                 pagebegin();
             }
+            else
+            {
+                InitializeComponent();
+            }
         }
         private void pagebegin()
         {
@@ -226,7 +230,7 @@ namespace Bean.Windows.Forms
                         setUseStatus(itemDt, excelRow, i);
                         break;
                     case "折旧计提方式":
-                        setEntryMode(itemDt, excelRow, i);
+                        setDepreciationMode(itemDt, excelRow, i);
                         break;
                     case "规格型号":
                         txtSpecification.Text = itemDt.Rows[excelRow][i].ToString();
@@ -278,6 +282,24 @@ namespace Bean.Windows.Forms
                 {
                     cmbEntryMode.SelectedItem = item;
                     cmbEntryMode.SelectedIndex = int.Parse(item.Value);
+                    break;
+                }
+            }
+        }
+
+        private void setDepreciationMode(DataTable itemDt, int excelRow, int columni)
+        {
+            if (cmbDepreciationMode.Properties.Items.Count == 0)
+            {
+                cmbDepreciationMode.Properties.Items.Add(new BeanComboxItem("月初计提（下月开始）", "0"));
+                cmbDepreciationMode.Properties.Items.Add(new BeanComboxItem("月中计提（当月开始）", "1"));
+            }
+            foreach (BeanComboxItem item in cmbDepreciationMode.Properties.Items)
+            {
+                if (item.Text == itemDt.Rows[excelRow][columni].ToString())
+                {
+                    cmbDepreciationMode.SelectedItem = item;
+                    cmbDepreciationMode.SelectedIndex = int.Parse(item.Value);
                     break;
                 }
             }
