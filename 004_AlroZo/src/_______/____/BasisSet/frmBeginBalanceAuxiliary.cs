@@ -449,7 +449,7 @@ namespace Bean.Windows.Forms.BasisSet
         }
         void SaveManytimes(object sender, EventArgs e)
         {
-            if (checkSameValued()) XtraMessageBox.Show("请确保数据的正确性！");
+            if (!checkSameValued()) XtraMessageBox.Show("请确保数据的正确性！");
             else XtraMessageBox.Show("保存成功"); 
         }
         bool checkSameValued()
