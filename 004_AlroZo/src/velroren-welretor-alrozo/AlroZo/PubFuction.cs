@@ -345,8 +345,9 @@ namespace Bean.Windows.Forms.Common
                     for (int j = 0; j < folders.Length; j++)
                     {
                         Directory.GetDirectories(sourcePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j]));
-                        CopyOldLabFilesToNewLab(sourcePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j])
-                             , savePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j]), names);
+                        if (!CopyOldLabFilesToNewLab(sourcePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j])
+                             , savePath + Path.DirectorySeparatorChar + Path.GetFileName(folders[j]), names))
+                            return false;
                     }
                 }
             }
