@@ -40,13 +40,16 @@ namespace Bean.Windows.Forms.Common
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(path);
-            XmlNode ele = doc.SelectSingleNode(ElementName);
+            XmlNode ele = FindElement(doc, ElementName);
             if (ele == null)
             {
                 var element = doc.CreateElement(ElementName);  //创建一个节点
-                doc.AppendChild(element);         //在doc节点下创建一个根节点
+                if (doc.DocumentElement == null)
+                    doc.AppendChild(element);         //在doc节点下创建一个根节点
+                else
+                    doc.DocumentElement.AppendChild(element);  //已有根节点时添加到根节点下
             }
-            ele = doc.SelectSingleNode(ElementName);   //保留ele 节点的引用
+            ele = FindElement(doc, ElementName);   //保留ele 节点的引用
             XmlNode chlidEle = ele.SelectSingleNode(ChlidName);    //判断是否此节点存在 
             if (chlidEle == null)        //不存在child
             {
@@ -73,7 +76,7 @@ namespace Bean.Windows.Forms.Common
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(path);
-            XmlNode ele = doc.SelectSingleNode(ElementName);
+            XmlNode ele = FindElement(doc, ElementName);
             if (ele == null)
             {
                 value = "";
@@ -91,6 +94,16 @@ namespace Bean.Windows.Forms.Common
                 }
             }
             return value;
+        }
+
+        private static XmlNode FindElement(XmlDocument doc, string ElementName)
+        {
+            XmlNode node = doc.SelectSingleNode(ElementName);
+            if (node == null && doc.DocumentElement != null)
+            {
+                node = doc.DocumentElement.SelectSingleNode(ElementName);
+            }
+            return node;
         }
         #endregion
     }
