@@ -17,7 +17,7 @@ using Xunit;
 namespace Bean.Tests
 {
     /// <summary>
-    /// Basic data (issue 8): the forms the main window opens for 会计科目, 辅助核算目录设置 and 基础资料, driven through their
+    /// Basic data: the forms the main window opens for 会计科目, 辅助核算目录设置 and 基础资料, driven through their
     /// buttons. Modal dialogs and message boxes are answered from a timer while the form waits in ShowDialog.
     /// </summary>
     public class BasicDataFormTests : IClassFixture<BookFixture>

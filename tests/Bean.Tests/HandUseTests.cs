@@ -22,7 +22,7 @@ using Xunit;
 namespace Bean.Tests
 {
     /// <summary>
-    /// Issue 21: jobs done by hand in the program's own forms, the way the grids, edits and calendars receive them (a value
+    /// Jobs done by hand in the program's own forms, the way the grids, edits and calendars receive them (a value
     /// typed into a cell and Enter, a day clicked in the drop-down calendar, a click on a cell's button). Not tested here, having
     /// no form-level effect to check: the combo drop-downs drawing their items, and the wait window closing at the next idle.
     /// </summary>
