@@ -5,8 +5,8 @@ namespace Bean.Windows.Forms
 {
     // Designer part of the main window (lost): the menu with every navigation entry of the dispatcher
     // (toolStripMenuItem_Click1), the home page with its tool bar and panels, the tab pages the entries open,
-    // the status bar and the tray icon. The other copies name some of these controls differently (tabForm,
-    // obfuscated names); those names refer to the same controls here.
+    // the status bar and the tray icon. The other copies name some of these controls differently (tabForm);
+    // that name refers to the same control here.
     partial class frmMain
     {
         // Menu groups (as the dispatcher's regions and log texts name them) and their entries: case name (= Name), caption.
@@ -35,25 +35,15 @@ namespace Bean.Windows.Forms
         private ToolStripStatusLabel txtUser;
         private ToolStripStatusLabel stbiniPeriod;
         private bool boolfrmEnd;
-        private bool yHHfC2NPy8, HNGf1E8ZNh, HdUfqHCOf0, N6pfGhBG8X;
+        private bool backToVoucherTab, backToSalaryTab, pageLoading, exitChosen;
 
         private TabPage 基础资料, 凭证审核, 总账, 科目余额表, 数量总账, 明细账, 凭证汇总表, 数量明细账, 多栏账, 科目三栏式设置,
             辅助往来余额表, 资产负债表, 利润表, 现金流量表, 直接法现金流量表, 工资项目, 工资数据录入, 工资分配, 工资分配表,
             应付工资汇总表, 工资明细查询, 固定资产, 资产清单, 减少固定资产, 固定资产明细账, 折旧表, 资产类型, 类型折旧明细账,
             折旧金额流量表, 固定资产变动表, 会计科目, 辅助核算目录设置ToolStripMenuItem, 工资人员, 部门档案, 操作日志, 管理用户;
 
-        // Names the other copies give to the same controls and state.
+        // The name the other copies give to the tab control.
         private BeanTabControl tabForm => tabControl1;
-        private BeanTabControl GCtHH9bTOg => tabControl1;
-        private TabPage i2AHR3AsdK => TpAccount;
-        private TabPage JqLHvENbtU => 工资数据录入;
-        private BeanToolBar HSFH6EqFwU => beanToolBar1;
-        private ToolStripStatusLabel XVyHyCpMao => stbBookName;
-        private ToolStripStatusLabel nR8HNwqmD7 => txtUser;
-        private ToolStripStatusLabel stDH4OavFQ => stbiniPeriod;
-        private NotifyIcon flxHcXKhfo => notifyIcon1;
-        private System.Diagnostics.Process cN7fFLU39A => hostedProcess;
-        private bool na3fSnL1JT { get => boolfrmEnd; set => boolfrmEnd = value; }
 
         protected override void Dispose(bool disposing)
         {

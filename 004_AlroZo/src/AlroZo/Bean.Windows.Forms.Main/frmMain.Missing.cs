@@ -56,7 +56,7 @@ namespace Bean.Windows.Forms
         /// <summary>The web service answered nothing: the program ends.</summary>
         private void closeProcess()
         {
-            N6pfGhBG8X = true;
+            exitChosen = true;
             Close();
         }
 

@@ -22,8 +22,8 @@ namespace Bean.Windows.Forms {
                         if(resultT == DialogResult.Yes) {
                             return;
                         }
-                        GCtHH9bTOg.Controls.Add(e.Control);
-                        na3fSnL1JT = true;
+                        tabForm.Controls.Add(e.Control);
+                        boolfrmEnd = true;
                     }
                 } else {
                     if(e.Control.Name == "tpSalary") {
@@ -34,8 +34,8 @@ namespace Bean.Windows.Forms {
                             if(result == DialogResult.Yes) {
                                 sry.SaveSalary();
                             } else if(result == DialogResult.Cancel) {
-                                GCtHH9bTOg.Controls.Add(e.Control);
-                                na3fSnL1JT = true;
+                                tabForm.Controls.Add(e.Control);
+                                boolfrmEnd = true;
                             }
 
                         }
@@ -47,14 +47,14 @@ namespace Bean.Windows.Forms {
         }
 
         private void tcHome_SelectedIndexChanged(object sender, EventArgs e) {
-            if(yHHfC2NPy8) {
-                GCtHH9bTOg.SelectedTab = tpCreateVoucher;
-                yHHfC2NPy8 = false;
+            if(backToVoucherTab) {
+                tabForm.SelectedTab = tpCreateVoucher;
+                backToVoucherTab = false;
                 return;
             }
-            if(HNGf1E8ZNh) {
-                GCtHH9bTOg.SelectedTab = JqLHvENbtU;
-                HNGf1E8ZNh = false;
+            if(backToSalaryTab) {
+                tabForm.SelectedTab = 工资数据录入;
+                backToSalaryTab = false;
             }
         }
 
@@ -62,19 +62,19 @@ namespace Bean.Windows.Forms {
 
         #region
         private void NewBook(object sender, EventArgs e) {
-            if(!na3fSnL1JT) {
-                for(int i = 0; i < GCtHH9bTOg.Controls.Count; i++) {
-                    if(!HIsSaved(GCtHH9bTOg.TabPages[i])) {
+            if(!boolfrmEnd) {
+                for(int i = 0; i < tabForm.Controls.Count; i++) {
+                    if(!HIsSaved(tabForm.TabPages[i])) {
                         return;
                     }
                 }
-                ActiveControl = GCtHH9bTOg; // Mono: focus left in a removed page reads a stale SelectedIndex
-                while(GCtHH9bTOg.Controls.Count > 1 && !na3fSnL1JT) {
-                    GCtHH9bTOg.Controls.RemoveAt(1);
+                ActiveControl = tabForm; // Mono: focus left in a removed page reads a stale SelectedIndex
+                while(tabForm.Controls.Count > 1 && !boolfrmEnd) {
+                    tabForm.Controls.RemoveAt(1);
                 }
             }
-            if(na3fSnL1JT) {
-                na3fSnL1JT = false;
+            if(boolfrmEnd) {
+                boolfrmEnd = false;
                 return;
             }
             Point frmPoint = new Point((this.Left + this.Right) / 2, (this.Top + this.Bottom) / 2);
@@ -90,19 +90,19 @@ namespace Bean.Windows.Forms {
         }
 
         private void OpenBook(object sender, EventArgs e) {
-            if(!na3fSnL1JT) {
-                for(int i = 0; i < GCtHH9bTOg.Controls.Count; i++) {
-                    if(!HIsSaved(GCtHH9bTOg.TabPages[i])) {
+            if(!boolfrmEnd) {
+                for(int i = 0; i < tabForm.Controls.Count; i++) {
+                    if(!HIsSaved(tabForm.TabPages[i])) {
                         return;
                     }
                 }
-                ActiveControl = GCtHH9bTOg; // Mono: focus left in a removed page reads a stale SelectedIndex
-                while(GCtHH9bTOg.Controls.Count > 1 && !na3fSnL1JT) {
-                    GCtHH9bTOg.Controls.RemoveAt(1);
+                ActiveControl = tabForm; // Mono: focus left in a removed page reads a stale SelectedIndex
+                while(tabForm.Controls.Count > 1 && !boolfrmEnd) {
+                    tabForm.Controls.RemoveAt(1);
                 }
             }
-            if(na3fSnL1JT) {
-                na3fSnL1JT = false;
+            if(boolfrmEnd) {
+                boolfrmEnd = false;
                 return;
             }
             Point frmPoint = new Point((this.Left + this.Right) / 2, (this.Top + this.Bottom) / 2);
@@ -116,15 +116,15 @@ namespace Bean.Windows.Forms {
         }
 
         private void ResetForm() {
-            this.GCtHH9bTOg.Controls.Clear();
-            this.GCtHH9bTOg.Controls.Add(this.i2AHR3AsdK);
+            this.tabForm.Controls.Clear();
+            this.tabForm.Controls.Add(this.TpAccount);
             SelectHomeIndex(0);
-            this.XVyHyCpMao.Text = "当前账簿：" + Bean.Class.Public.SavedData.BookName;
-            this.nR8HNwqmD7.Text = "当前用户：" + Bean.Class.Public.SavedData.UserName;
-            this.stDH4OavFQ.Text = "当前会计期间：" + Bean.Class.Public.SavedData.CurPeriod.Substring(0, 4) + "年" + Bean.Class.Public.SavedData.CurPeriod.Substring(4, 2) + "月";
-            HSFH6EqFwU.SelectedIndex = 0;
-            HSFH6EqFwU.SelectedItem = HSFH6EqFwU.Items[0];
-            i2AHR3AsdK.Text = " - " + HSFH6EqFwU.SelectedItem.Text + " - ";
+            this.stbBookName.Text = "当前账簿：" + Bean.Class.Public.SavedData.BookName;
+            this.txtUser.Text = "当前用户：" + Bean.Class.Public.SavedData.UserName;
+            this.stbiniPeriod.Text = "当前会计期间：" + Bean.Class.Public.SavedData.CurPeriod.Substring(0, 4) + "年" + Bean.Class.Public.SavedData.CurPeriod.Substring(4, 2) + "月";
+            beanToolBar1.SelectedIndex = 0;
+            beanToolBar1.SelectedItem = beanToolBar1.Items[0];
+            TpAccount.Text = " - " + beanToolBar1.SelectedItem.Text + " - ";
 
         }
 
@@ -137,12 +137,12 @@ namespace Bean.Windows.Forms {
                     DialogResult resultT = DevExpress.XtraEditors.XtraMessageBox.Show("当前正在录入凭证，是否直接退出？", "温馨提示",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                     if(resultT == DialogResult.Yes) {
-                        yHHfC2NPy8 = false;
-                        na3fSnL1JT = false;
+                        backToVoucherTab = false;
+                        boolfrmEnd = false;
                         return true;
                     }
                     ret = false;
-                    na3fSnL1JT = false;
+                    boolfrmEnd = false;
                 }
             } else if(ta.Name == "tpSalary") {
                 Bean.Windows.Forms.frmSalary.frmSalaryTypein sry = (Bean.Windows.Forms.frmSalary.frmSalaryTypein)ta.Controls[0];
@@ -152,14 +152,14 @@ namespace Bean.Windows.Forms {
                     if(result == DialogResult.Yes) {
                         ret = true;
                         sry.SaveSalary();
-                        HNGf1E8ZNh = false;
+                        backToSalaryTab = false;
                     } else if(result == DialogResult.Cancel) {
                         ret = false;
                     } else {
                         ret = true;
-                        HNGf1E8ZNh = false;
+                        backToSalaryTab = false;
                     }
-                    na3fSnL1JT = false;
+                    boolfrmEnd = false;
                 }
             }
 
@@ -171,7 +171,7 @@ namespace Bean.Windows.Forms {
 
         #region
         public void UpdateCurBookName(string bookName) {
-            this.XVyHyCpMao.Text = "当前账簿：" + bookName;
+            this.stbBookName.Text = "当前账簿：" + bookName;
         }
         #endregion
 
@@ -183,11 +183,11 @@ namespace Bean.Windows.Forms {
         #region 
         private void tbHome_MouseClick(object sender, MouseEventArgs e) {
             Point curPoint = e.Location;
-            foreach(Bean.Windows.Controls.BeanToolItem item in HSFH6EqFwU.Items) {
+            foreach(Bean.Windows.Controls.BeanToolItem item in beanToolBar1.Items) {
                 if(item.Rectangle.Contains(curPoint)) {
-                    i2AHR3AsdK.Text = " - " + HSFH6EqFwU.SelectedItem.Text + " - ";
-                    GCtHH9bTOg.SelectedTab = i2AHR3AsdK;
-                    SelectHomeIndex(HSFH6EqFwU.Items.GetIndexOfRange(HSFH6EqFwU.SelectedItem));
+                    TpAccount.Text = " - " + beanToolBar1.SelectedItem.Text + " - ";
+                    tabForm.SelectedTab = TpAccount;
+                    SelectHomeIndex(beanToolBar1.Items.GetIndexOfRange(beanToolBar1.SelectedItem));
                     return;
                 }
             }
@@ -201,8 +201,8 @@ namespace Bean.Windows.Forms {
 
 
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {
-            if(HdUfqHCOf0) {
-                HdUfqHCOf0 = false;
+            if(pageLoading) {
+                pageLoading = false;
                 Bean.Windows.Controls.LoadingWait.CloseWaitDialog();
             }
         }
@@ -234,7 +234,7 @@ namespace Bean.Windows.Forms {
         #region
 
         private void miExit_Click(object sender, EventArgs e) {
-            N6pfGhBG8X = true;
+            exitChosen = true;
             this.Close();
         }
 
@@ -242,12 +242,12 @@ namespace Bean.Windows.Forms {
             if(Bean.Class.Public.SavedData.IsReStart) {
                 return;
             }
-            if(!N6pfGhBG8X) {
+            if(!exitChosen) {
                 if(Bean.Windows.Forms.Properties.Settings.Default.ExitNotify == true) {
                     Bean.Windows.Forms.frmExit exitMessageForm = new Bean.Windows.Forms.frmExit();
                     exitMessageForm.ShowDialog(this);
                     if(exitMessageForm.Result == 1) {
-                        flxHcXKhfo.Text = "最小化至托盘";
+                        notifyIcon1.Text = "最小化至托盘";
                         this.ShowInTaskbar = false;
                         this.WindowState = FormWindowState.Minimized;
                         this.Hide();
@@ -261,34 +261,34 @@ namespace Bean.Windows.Forms {
                     if(!Bean.Windows.Forms.Properties.Settings.Default.ExitOrMin) {
                         this.WindowState = FormWindowState.Minimized;
                         this.Hide();
-                        flxHcXKhfo.Text = "最小化至托盘";
+                        notifyIcon1.Text = "最小化至托盘";
                         this.ShowInTaskbar = false;
                         e.Cancel = true;
                         return;
                     }
                 }
             }
-            if(!na3fSnL1JT) {
-                for(int i = 0; i < GCtHH9bTOg.Controls.Count; i++) {
-                    if(!HIsSaved(GCtHH9bTOg.TabPages[i])) {
+            if(!boolfrmEnd) {
+                for(int i = 0; i < tabForm.Controls.Count; i++) {
+                    if(!HIsSaved(tabForm.TabPages[i])) {
                         e.Cancel = true;
                         return;
                     }
                 }
-                ActiveControl = GCtHH9bTOg; // Mono: focus left in a removed page reads a stale SelectedIndex
-                while(GCtHH9bTOg.Controls.Count > 1 && !na3fSnL1JT) {
-                    GCtHH9bTOg.Controls.RemoveAt(1);
+                ActiveControl = tabForm; // Mono: focus left in a removed page reads a stale SelectedIndex
+                while(tabForm.Controls.Count > 1 && !boolfrmEnd) {
+                    tabForm.Controls.RemoveAt(1);
                 }
             }
-            if(na3fSnL1JT) {
+            if(boolfrmEnd) {
                 e.Cancel = true;
-                na3fSnL1JT = false;
+                boolfrmEnd = false;
                 return;
             }
 
-            if(cN7fFLU39A != null && !cN7fFLU39A.HasExited) {
-                cN7fFLU39A.Kill();
-                cN7fFLU39A.Close();
+            if(hostedProcess != null && !hostedProcess.HasExited) {
+                hostedProcess.Kill();
+                hostedProcess.Close();
             }
         }
         #endregion
