@@ -1,5 +1,5 @@
 // Stands in for the BeanCountService web service (ASMX, SOAP 1.1, namespace http://tempuri.org/) whose generated
-// client is 004_AlroZo/src/Bean/Bean_EasyConfig/Windows/Service/ServiceReferenceBeanCount/Reference.cs.
+// client is 004_AlroZo/src/Service_References/ServiceReferenceBeanCount/Reference.cs.
 // It answers the operations frmMain calls: HelloWorld (telemetry; a non-empty answer keeps the program open),
 // GetAdInfo (one ad row: Text, NavigateUrl, AdType) and GetNewVersionInfo (update check: no rows unless a newer
 // version is given on the command line). Other operations get a SOAP fault.

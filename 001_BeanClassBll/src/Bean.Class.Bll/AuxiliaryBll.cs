@@ -1,120 +1,169 @@
 using System;
+using Bean.Class.Dal;
+using Bean.Class.Model;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Entity;
-using System.Linq.Expressions;
-using System.Web.Script.Serialization;
-using Bean.Class.Model;
+using System.Data.Entity.Migrations;
 
 namespace Bean.Class.Bll
 {
-    /// <summary>
-    /// 辅助核算对象数据通信类
-    /// </summary>
     public static partial class AuxiliaryBll
     {
+        #region << 查询 >>
         /// <summary>
-        /// 辅助核算对象是否被引用
+        /// 查询类别
         /// </summary>
-        /// <param name="id">ID值</param>
-        /// <returns></returns>
-        public static bool AuxiliaryIsUsed(string id)
+        /// <param name="sNumByMemo">类别名称</param>
+        /// <param name="sMemoNum">名称或编号</param>
+        /// <param name="isZdy">是否自定义</param>
+        /// <returns>List&lt;vwAuxiliary&gt;</returns>
+        public static object GetAuxiliaryQuery(string sNumByMemo,string sMemoNum,bool isZdy)
         {
-            try
+            using (var beanbody = new BeanBodySqlite())
             {
-                using (Dal.BeanBodySqlite beanBodySqlite = new Dal.BeanBodySqlite())
+                if (string.IsNullOrEmpty(sMemoNum))
                 {
-
-
-                    var beanAuxi = beanBodySqlite.vwAuxiliary.Where(a => a.ID == id).ToList();
-                    if (beanAuxi.Count > 0)
+                    if (isZdy)
                     {
-                        if (beanAuxi[0].fID == Para.Auxi_Group_Vendor)
-                        {
-                            //判断固定资产供应商辅助核算对象是否被引用
-                            var vNum = beanAuxi[0].dNum;
-                            var beanAuxi1 = beanBodySqlite.utFixedAssets.Join(beanBodySqlite.utVendor, a => a.fVendor, b => b.ID.ToString(), (a, b) => new { a, b }).Where(c => c.b.vNum == vNum).Select(a => a.a).ToList();
-                            if (beanAuxi1.Count > 0)
-                            {
-                                return true;
-                            }
-                        }
+                        string strID = beanbody.utAuxiliary.Where(a => a.dMemo == sNumByMemo && a.dNum != string.Empty && a.fID == 0).Select(a => a.ID).FirstOrDefault().ToString();
+                        return beanbody.vwAuxiliary.Where(a => strID== a.fID).AsNoTracking().ToList();
                     }
-
-                    //判断辅助核算编码是否存在凭证记录
-                    var beanVoucherList = beanBodySqlite.utVoucherList.Where(a => (";" + a.auxiID + ";").Contains(";" + id + ";")).ToList();
-                    for (int i = 0; i < beanVoucherList.Count; i++)
+                    else
                     {
-                        var vid = beanVoucherList[i].VID ?? -1;
-                        //判断辅助核算编码是否存在非记账凭证
-                        var beanVoucher = beanBodySqlite.utVoucher.Where(a => a.ID == vid && a.status > -1).ToList();
-                        if (beanVoucher.Count > 0)
-                        {
-                            return true;
-                        }
+                        string strID = beanbody.utAuxiliary.Where(a => a.dMemo == sNumByMemo && a.fID == 0).Select(a => a.ID).FirstOrDefault().ToString();
+                        return beanbody.vwAuxiliary.Where(a => strID == a.fID).ToList();
                     }
-
-
-                    //判断辅助核算编码是否期初余额
-                    var beanCourse = beanBodySqlite.utCourse.Where(a => (";" + a.BaginAuxiliary + ";").Contains(";" + id + ";")).ToList();
-                    if (beanCourse.Count > 0)
-                    {
-                        return true;
-                    }
-
-                    return false;
                 }
-
-            }
-            catch (Exception ex)
-            {
-                Public.Log.WriteLog(ex.StackTrace + "\n" + ex.Message);
-                return false;
+                else
+                {
+                    string strID = beanbody.utAuxiliary.Where(a => a.dMemo == sNumByMemo).Select(a => a.ID).FirstOrDefault().ToString();
+                    return beanbody.vwAuxiliary.Where(a => strID==a.fID && (a.dMemo == sMemoNum||a.dNum==sMemoNum)).ToList();
+                }
             }
         }
 
+        #endregion
+
+        #region << 查询全部辅助核算 >>
         /// <summary>
-        /// 获取所有可选择辅助核算
+        /// 查询全部辅助核算
         /// </summary>
         /// <returns></returns>
-        public static List<utAuxiliary> GetFAuxiliary()
+        public static List<vwAuxiliary> GetAuxiliaryByMemo()
         {
-            try
-            {
-                using (Dal.BeanBodySqlite beanBodySqlite = new Dal.BeanBodySqlite())
-                {
-                    var selectlist = beanBodySqlite.utAuxiliary.Where(a => (a.fID == null || a.fID == 0) && a.status >= 0).ToList();
-                    return selectlist;
-                }
-            }
-            catch (Exception ex)
-            {
-                Public.Log.WriteLog(ex.StackTrace + "\n" + ex.Message);
-                return null;
-            }
+            using (var beanbody = new BeanBodySqlite()) { return beanbody.vwAuxiliary.Select(a => a).ToList(); }
         }
 
+        #endregion
+
+        #region  << 添加 >>
+
+        public static utAuxiliary InsertAuxiliary(utAuxiliary auxiliary)
+        {
+            using (var beanbody = new BeanBodySqlite())
+            {
+
+                if (auxiliary == null)
+                {
+                    throw new ArgumentNullException("auxiliary");
+                }
+                if (beanbody.utAuxiliary.Count() > 0)
+                {
+                    auxiliary.ID = beanbody.utAuxiliary.Select(a => a.ID).Max() + 1;
+                }
+                else
+                {
+                    auxiliary.ID = 1;
+                }
+
+                utAuxiliary utresult = beanbody.utAuxiliary.Add(auxiliary);
+
+                beanbody.SaveChanges();
+                return utresult;
+            }
+
+        }
+        #endregion
+
+        #region << 修改 >>
+        public static void UpdateAuxiliary(utAuxiliary auxiliary)
+        {
+            using (var beanbody = new BeanBodySqlite())
+            {
+                if (auxiliary == null)
+                {
+                    throw new ArgumentNullException("auxiliary");
+                }
+                beanbody.utAuxiliary.AddOrUpdate(auxiliary);
+                beanbody.SaveChanges();
+            }
+        }
+        #endregion
+
+        #region << 自动编码 >>
         /// <summary>
-        /// 根据fid获取辅助核算对象
+        /// 自动编码--辅助核算编码
         /// </summary>
-        /// <param name="fid"></param>
         /// <returns></returns>
-        public static List<vwAuxiliary> GetAuxiliaryByFid(string fid)
+        public static string AutoNum(long Fnum)
         {
-            try
+            string strNum = "001";
+            int i = 1;
+            while (ifExistsNum(Fnum, strNum) > 0)
             {
-                using (Dal.BeanBodySqlite beanBodySqlite = new Dal.BeanBodySqlite())
-                {
-                    var selectlist = beanBodySqlite.vwAuxiliary.Where(a => a.fID == fid).ToList();
-                    return selectlist;
-                }
+                strNum = i.ToString().PadLeft(3, '0');
+                i++;
             }
-            catch (Exception ex)
+
+            return strNum;
+        }
+        #endregion
+
+        #region << 删除 >>
+        /// <summary>
+        /// 删除辅助核算
+        /// </summary>
+        /// <param name="auxiliary">辅助核算</param>
+        public static void DeleteAuxiliary(utAuxiliary auxiliary)
+        {
+            using (var beanbody = new BeanBodySqlite())
             {
-                Public.Log.WriteLog(ex.StackTrace + "\n" + ex.Message);
-                return null;
+                beanbody.utAuxiliary.Attach(auxiliary);
+
+                beanbody.utAuxiliary.Remove(auxiliary);
+                beanbody.SaveChanges();
             }
         }
+        /// <summary>
+        /// 删除辅助核算
+        /// </summary>
+        /// <param name="id">辅助核算id</param>
+        public static void DeleteAuxiliary(int id)
+        {
+            using (var beanbody = new BeanBodySqlite())
+            {
+                utAuxiliary auxiliary = beanbody.utAuxiliary.SingleOrDefault(a => a.ID == id);
+                beanbody.utAuxiliary.Remove(auxiliary);
+                beanbody.SaveChanges();
+            }
+        }
+        #endregion
 
+        #region << 明细查询 >>
+        /// <summary>
+        /// 查询一条数据
+        /// </summary>
+        /// <param name="dNum">编号</param>
+        /// <returns></returns>
+        public static utAuxiliary GetAuxiliaryData(string dNum)
+        {
+            if (dNum == null) throw new ArgumentNullException("dNum");
+            using (var beanbody = new BeanBodySqlite())
+            {
+                return beanbody.utAuxiliary.FirstOrDefault(a => a.dNum == dNum);
+            }
+        }
+        #endregion
     }
 }

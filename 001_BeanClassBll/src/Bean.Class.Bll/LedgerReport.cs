@@ -1,202 +1,164 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
-using System.Reflection;
+using System.Web;
+using System.Data;
+using System.Data.Entity.Infrastructure;
+using System.Threading;
+using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
-using Bean.Class.Dal;
-using Bean.Class.Public;
-using Bean.Class.Model;
 
+using Bean.Class.Dal;
+using Bean.Class.Model;
+using Bean.Class.Public;
 namespace Bean.Class.Bll
 {
-    /// <summary>
-    /// 账簿报表
-    /// </summary> 
     public partial class LedgerReport
     {
+        private static string DebitDirection;
+		private static string CarryForwardCode;
+		private static string BlankToGo;
+        private Int32 RowCount;
+        private Dictionary<String, Double> CourseAmounts;
+        private ManualResetEvent LoadCompleteSignal;
+        private static List<string> UsedCourseCodes;
+
+        #region others
+
+        public List<utBalanceSheet> balancesheet ;
+        public List<utIncomeStatement> incomestatement ;
+        public List<utCashflowStatement> cashflowstatement ;
+        private Dictionary<string, List<vwVoucherGLNoCarry>> VouchersByCourse;
+        public Dictionary<string, Double> BalanceOrIncomeByCode;
+        public List<utCourse> Allcourse;
+        private int PeriodIndex;
+        #endregion
+
         /// <summary>
-        /// 普通查询过滤科目类型
+        /// 產生會計科目對照表
         /// </summary>
-        /// <typeparam name="T">vwAmountNoVoucher,vwBalanceNoVoucher,vwUsedCourse,vwUsedAmountCourse,utCourse</typeparam>
-        /// <param name="courseOld"></param>
-        /// <param name="beginPeriod"></param>
-        /// <param name="endPeriod"></param>
-        /// <param name="beginCourseLevel"></param>
-        /// <param name="endCourseLevel"></param>
-        /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<CourseRecord> FilterCourses<T>(List<T> courseOld, string beginPeriod, string endPeriod, int beginCourseLevel, int endCourseLevel)
+        public static List<CourseText> EnumUsedCourse()
         {
-            List<T> courseOld1 = new List<T>(courseOld);
-            List<CourseRecord> course = new List<CourseRecord>();
-            string bPeriod = beginPeriod.Length > 0 ? beginPeriod : Str_Bean_Period_Start;
-            string ePeriod = endPeriod.Length > 0 ? endPeriod : Str_Bean_Period_End;
-            int bLevel = beginCourseLevel > 0 ? beginCourseLevel : -1;
-            int eLevel = endCourseLevel > 0 ? endCourseLevel : 30;
-            for (int i = courseOld1.Count - 1; i >= 0; i--)
-            {
-                T record = courseOld1[i];
-                var PeridNo = System.Convert.ToString(record.GetType().GetProperty("PeridNo").GetValue(record, null));
-                var cLevel = System.Convert.ToInt32(record.GetType().GetProperty("cLevel").GetValue(record, null));
-
-                if ((PeridNo.Length <= 0) || (cLevel <= 0))
-                { courseOld1.Remove(record); }
-                else if ((PeridNo.CompareTo(bPeriod) < 0) || (cLevel < bLevel) || (cLevel > eLevel))
-                {
-                    courseOld1.Remove(record);//有一条科目期间不在查询范围过内这条科目都过滤掉,因为要相关期间
-                }
-                else if (((PeridNo.CompareTo(ePeriod) > 0)) && (!PeridNo.Contains(endPeriod)))
-                {
-                    courseOld1.Remove(record);//有一条科目期间不在查询范围过内这条科目都过滤掉,因为要相关期间
-                }
-                else if (record.GetType() == typeof(vwAmountNoVoucher)) { course.Add(new CourseRecord((object)record as vwAmountNoVoucher)); }
-                else if (record.GetType() == typeof(vwBalanceNoVoucher)) { course.Add(new CourseRecord((object)record as vwBalanceNoVoucher)); }
-                else if (record.GetType() == typeof(vwUsedCourse)) { course.Add(new CourseRecord((object)record as vwUsedCourse)); }
-                else if (record.GetType() == typeof(vwUsedAmountCourse)) { course.Add(new CourseRecord((object)record as vwUsedAmountCourse)); }
-                else if (record.GetType() == typeof(utCourse))
-                {
-
-                    var courseTemp = (object)record as utCourse;
-                    BllVoucher mBllVoucher = new BllVoucher();
-                    List<string[]> listAuxi = mBllVoucher.GetAuxiliaryList("," + courseTemp.BaginAuxiliary + ",", courseTemp.Auxiliary);
-                    foreach (var item in listAuxi)
-                    {
-                        CourseRecord listCourse = new CourseRecord();
-                        listCourse.cNum = courseTemp.cNum + " " + item[0];
-                        listCourse.cName = courseTemp.cNum + Str_BKS_Course_Name_Left + courseTemp.cName + " " + item[1] + Str_BKS_Course_Name_Right4 + item[2] + Str_BKS_Course_Name_Right3;
-                        listCourse.toGo = Str_BKS_Direction_NULL;
-                        listCourse.cLevel = 1;
-                        course.Add(listCourse);
-
-                    }
-
-                }
-
-            }
-            //排序  按科目编号排序
-            if (course != null)
-                course.Sort(delegate(CourseRecord x, CourseRecord y)
-                {
-                    return (string.Compare(x.cNum, y.cNum));
-                });
-
-            return course;
+            return EnumUsedCourse("", "", 0, 0);
         }
         /// <summary>
-        /// 合并科目列表，按科目编号排序
+        /// 產生有發生額會計科目對照表
         /// </summary>
-        /// <param name="source"></param>
-        /// <param name="courseNew"></param>
-        /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<CourseRecord> MergeCourses(List<CourseRecord> source, List<CourseRecord> courseNew)
-        {
-            List<CourseRecord> source1 = new List<CourseRecord>(source);
-            foreach (CourseRecord courseNew1 in courseNew)
-            {
-                if ((( from it in source1 where (it.cNum == courseNew1.cNum&&it.PeridNo==courseNew1.PeridNo) select it)).ToList().Count == 0)
-                { source1.Add(courseNew1); }
-            }
-            return  source1.OrderBy(t=>t.cNum+"!!!"+t.PeridNo).ToList();
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static CourseRecord FindCourse(string cNum, int type)
-        {
-            var course = GetUsedCourses("", "", 0, 0);
-            foreach (CourseRecord item in course)
-            {
-                if (item.cNum == cNum) { return item; }
-            }
-
-            if (type == 0)
-            { course = GetBalanceCourses("", "", 0, 0); }
-            else
-            { course = GetAmountCourses("", "", 0, 0); }
-            foreach (CourseRecord item in course)
-            {
-                if (item.cNum == cNum) { return item; }
-            }
-
-            return null;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<CourseRecord> GetUsedCourses(string beginCourse, string endCourse, int endCourseLevel, int beginCourseLevel)
-        {
-            using (BeanBodySqlite bodyDB = new BeanBodySqlite())
-            {
-                var course = bodyDB.vwUsedCourse.OrderBy(t => t.cNum).ToList();
-                return FilterCourses<vwUsedCourse>(course, beginCourse, endCourse, endCourseLevel, beginCourseLevel);
-            }
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<CourseRecord> GetUsedAmountCourses(string beginCourse, string endCourse, int endCourseLevel, int beginCourseLevel)
-        {
-            using (BeanBodySqlite bodyDB = new BeanBodySqlite())
-            {
-                var course = bodyDB.vwUsedAmountCourse.OrderBy(t => t.cNum).ToList();
-
-                return FilterCourses<vwUsedAmountCourse>(course, beginCourse, endCourse, endCourseLevel, beginCourseLevel);
-            }
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<CourseRecord> GetBalanceCourses(string beginCourse, string endCourse, int endCourseLevel, int beginCourseLevel)
-        {
-            using (BeanBodySqlite bodyDB = new BeanBodySqlite())
-            {
-                var course = bodyDB.vwBalanceNoVoucher.OrderBy(t => t.cNum).ToList();
-                return FilterCourses<vwBalanceNoVoucher>(course, beginCourse, endCourse, endCourseLevel, beginCourseLevel);
-            }
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<CourseRecord> GetAmountCourses(string beginCourse, string endCourse, int endCourseLevel, int beginCourseLevel)
-        {
-            using (BeanBodySqlite bodyDB = new BeanBodySqlite())
-            {
-                var course = bodyDB.vwAmountNoVoucher.OrderBy(t => t.cNum).ToList();
-                return FilterCourses<vwAmountNoVoucher>(course, beginCourse, endCourse, endCourseLevel, beginCourseLevel);
-            }
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<CourseRecord> GetAuxiliaryCourses(string beginCourse, string endCourse, int endCourseLevel, int beginCourseLevel)
-        {
-            using (BeanBodySqlite bodyDB = new BeanBodySqlite())
-            {
-                var course = bodyDB.utCourse.OrderBy(t => t.cNum).Where(t => t.isNumAuxi == 1 && (t.BaginAuxiliary != "") && (t.BaginAuxiliary != null)).ToList();//一个科目可能有多个辅助核算
-                return FilterCourses<utCourse>(course, beginCourse, endCourse, endCourseLevel, beginCourseLevel);
-            }
-        }
-        /// <summary>
-        /// 总账，数据来自分录表('vwVoucherGL')
-        /// </summary>
-        /// <param name="beginPeriod"></param>
-        /// <param name="endPeriod"></param>
-        /// <param name="beginCourse"></param>
-        /// <param name="endCourse"></param>
-        /// <param name="beginCourseLevel"></param>
-        /// <param name="endCourseLevel"></param>
-        /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataTable GetGeneralLegder(
-string beginPeriod, string endPeriod, string beginCourse, string endCourse,
-int beginCourseLevel, int endCourseLevel)
+        public static List<CourseText> EnumUsedCourse(string beginCourse, string endCourse, int beginCourseLevel, int endCourseLevel)
         {
             try
             {
+                List<CourseRecord> RType = LoadUsedCoursesPrimary(beginCourse, endCourse, beginCourseLevel, endCourseLevel);
+                List<CourseRecord> LType = LoadUsedCoursesSecondary(beginCourse, endCourse, beginCourseLevel, endCourseLevel);
+                List<CourseRecord> AAType = LoadSharedUsedCourses(beginCourse, endCourse, beginCourseLevel, endCourseLevel);
 
-                using (BeanBodySqlite body = new BeanBodySqlite())
+                List<CourseRecord> acList = new List<CourseRecord>(RType);
+                acList.AddRange(LType);
+                acList.AddRange(AAType);
+                List<CourseRecord> qdList = acList.Distinct(new CourseNumComparer()).ToList();
+                List<CourseText> soList = WrapAsCourseTexts(qdList);
+                return soList.OrderBy(x => x.CourseNum).ToList();
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLog(ex.StackTrace+StringLookup.StringLookup.GetString(6)+ex.Message);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 試算表會計科目列表
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<CourseText> EnumUsedAmountCourse()
+        {
+            return EnumUsedAmountCourse("", "", 0, 0);
+        }
+        /// <summary>
+        /// 試算表會計科目列表
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<CourseText> EnumUsedAmountCourse(string beginCourse, string endCourse, int beginCourseLevel, int endCourseLevel)
+        {
+            try
+            {
+                List<CourseRecord> RType = LoadAmountCoursesPrimary(beginCourse, endCourse, beginCourseLevel, endCourseLevel);
+                List<CourseRecord> LType = LoadSharedUsedCourses(beginCourse, endCourse, beginCourseLevel, endCourseLevel);
+                List<CourseRecord> AAType = LoadAmountCoursesSecondary(beginCourse, endCourse, beginCourseLevel, endCourseLevel);
+
+                List<CourseRecord> acList = new List<CourseRecord>(RType);
+                acList.AddRange(LType);
+                acList.AddRange(AAType);
+                List<CourseRecord> qdList = acList.Distinct(new CourseNumComparer()).ToList();
+                List<CourseText> soList = WrapAsCourseTexts(qdList);
+                return soList.OrderBy(x => x.CourseNum).ToList();
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLog(ex.StackTrace+StringLookup.StringLookup.GetString(6)+ex.Message);
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private static List<CourseText> WrapAsCourseTextList<T>(List<T> qdList)
+		{
+			List<CourseText> soList = new List<CourseText>();
+			foreach (T item in qdList)
+			{
+				object obj = item;
+				soList.Add(new CourseText(obj));
+			}
+			return soList;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<CourseText> GetCJCourseLikeNum(string cNum)
+        {
+            try
+            {
+                using (BeanBodySqlite dbBody = new BeanBodySqlite())
                 {
-                    var detailList = body.vwVoucherGL.ToList();
-                    var detailNew = FilterEntries<vwVoucherGL>(detailList, beginPeriod, endPeriod, beginCourse, endCourse, beginCourseLevel, endCourseLevel);
-                    var detailNew1 = BuildLedgerReport(detailNew, detailList, beginPeriod, endPeriod, beginCourse, endCourse, beginCourseLevel, endCourseLevel);
-                    return detailNew1;
+                    var cList = (from u in dbBody.utCourse where u.cNum.StartsWith(cNum) && u.status>=0 orderby u.cNum select u).ToList();
+                    return WrapAsCourseTexts(cList);
                 }
             }
             catch (Exception ex)
             {
-                Log.WriteLog(ex.StackTrace + "‘" + ex.Message);
+                Log.WriteLog(ex.StackTrace + StringLookup.StringLookup.GetString(6) + ex.Message);
                 return null;
             }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<CourseText> GetCourseLikeNum(string cNum)
+        {
+            try
+            {
+                using (BeanBodySqlite dbBody = new BeanBodySqlite())
+                {
+                    var cList = (from u in dbBody.utCourse where u.cNum.StartsWith(cNum) orderby u.cNum select u).ToList();
+                    return WrapAsCourseTexts(cList);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLog(ex.StackTrace + StringLookup.StringLookup.GetString(6) + ex.Message);
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<CourseText> WrapAsCourseTexts<T>(List<T> cList)
+        {
+
+            List<CourseText> coList = new List<CourseText>();
+            foreach (T co in cList)
+            {
+                object co_COM = co;
+                coList.Add(new CourseText(co_COM));
+            }
+            return coList;
         }
     }
 }
