@@ -25,11 +25,7 @@ namespace Bean.Class.Bll
             {
                 using (BeanBodySqlite iDb = new BeanBodySqlite())
                 {
-                    var v1 = iDb.utEmployee;
-                    var v2 = v1.Where(m => m.isDisable == 0 && m.status >= 0);
-                    var v3 = v2.ToList();
-
-                    return v3;
+                    return iDb.utEmployee.Where(m => m.isDisable == 0 && m.status >= 0).ToList();
                 }
             }
             catch (Exception exp)
@@ -49,14 +45,10 @@ namespace Bean.Class.Bll
             {
                 using (BeanBodySqlite iDb = new BeanBodySqlite())
                 {                    
-                    var v1 = iDb.utEmployee;
-                    var v2 = iDb.utDepartment;
-                    var v3 = from a in v1
-                             join b in v2 on a.departmentID  equals b.ID
+                    var joined = from a in iDb.utEmployee
+                             join b in iDb.utDepartment on a.departmentID  equals b.ID
                     select new{a, b};
-                    var v4 = v3.Where(m => m.a.status >= -1);
-                    var v5 = v4.OrderBy(m => m.a.eNum);
-                    var v6 = v5.Select(m => new
+                    var rows = joined.Where(m => m.a.status >= -1).OrderBy(m => m.a.eNum).Select(m => new
                     {
                         ID = m.a.ID,
                         eNum = m.a.eNum,
@@ -82,39 +74,39 @@ namespace Bean.Class.Bll
                         invalidTime = m.a.invalidTime,
                         status = m.a.status
                     });
-                    var v7 = v6.ToList();
-                    List<utEmployee> v8 = new List<utEmployee>();
-                    for (int i = 0; i < v7.Count; i++)
+                    var list = rows.ToList();
+                    List<utEmployee> employees = new List<utEmployee>();
+                    for (int i = 0; i < list.Count; i++)
                     {
-                        utEmployee v9 = new utEmployee
+                        utEmployee employee = new utEmployee
                         {
-                            ID = v7[i].ID,
-                            eNum = v7[i].eNum,
-                            eName = v7[i].eName,
-                            sex = v7[i].sex,
-                            nation = v7[i].nation,
-                            birthDate = v7[i].birthDate,
-                            employeeType = v7[i].employeeType,
-                            eduLevel = v7[i].eduLevel,
-                            employedDate = v7[i].employedDate,
-                            employedStatus = v7[i].employedStatus,
-                            dutyName = v7[i].dutyName,
-                            departmentName = v7[i].departmentName,
-                            departmentID = v7[i].departmentID,
-                            termDate = v7[i].termDate,
-                            nativePlace = v7[i].nativePlace,
-                            identitycardId = v7[i].identitycardId,
-                            bankName = v7[i].bankName,
-                            bankAccount = v7[i].bankAccount,
-                            houseFundBase = v7[i].houseFundBase,
-                            isDisable = v7[i].isDisable,
-                            activeTime = v7[i].activeTime,
-                            invalidTime = v7[i].invalidTime,
-                            status = v7[i].status
+                            ID = list[i].ID,
+                            eNum = list[i].eNum,
+                            eName = list[i].eName,
+                            sex = list[i].sex,
+                            nation = list[i].nation,
+                            birthDate = list[i].birthDate,
+                            employeeType = list[i].employeeType,
+                            eduLevel = list[i].eduLevel,
+                            employedDate = list[i].employedDate,
+                            employedStatus = list[i].employedStatus,
+                            dutyName = list[i].dutyName,
+                            departmentName = list[i].departmentName,
+                            departmentID = list[i].departmentID,
+                            termDate = list[i].termDate,
+                            nativePlace = list[i].nativePlace,
+                            identitycardId = list[i].identitycardId,
+                            bankName = list[i].bankName,
+                            bankAccount = list[i].bankAccount,
+                            houseFundBase = list[i].houseFundBase,
+                            isDisable = list[i].isDisable,
+                            activeTime = list[i].activeTime,
+                            invalidTime = list[i].invalidTime,
+                            status = list[i].status
                         };
-                        v8.Add(v9);
+                        employees.Add(employee);
                     }
-                    return v8;
+                    return employees;
                 }
             }
             catch (Exception exp)
@@ -135,20 +127,17 @@ namespace Bean.Class.Bll
             {
                 using (BeanBodySqlite iDb = new BeanBodySqlite())
                 {
-                    var v1 = iDb.utEmployee;
-                    var v2 = iDb.utDepartment;
-                    var v3 = from a in v1
-                             join b in v2 on a.departmentID equals b.ID
+                    var joined = from a in iDb.utEmployee
+                             join b in iDb.utDepartment on a.departmentID equals b.ID
                              select new { a, b };
-                    var v4 = v3.Where(
+                    var inPeriod = joined.Where(
                         m => 
                             ((m.a.activeTime == null || m.a.activeTime == "") && (m.a.invalidTime == null || m.a.invalidTime == "") && m.a.status == 0) ||
                             (m.a.activeTime.CompareTo(period) <= 0 && (m.a.invalidTime == null || m.a.invalidTime == "") && m.a.status == 0) ||
                             ((m.a.activeTime == null || m.a.activeTime == "") && m.a.invalidTime != null && m.a.invalidTime.CompareTo(period) >= 0 && m.a.status == -2) ||
                             (m.a.activeTime != null && m.a.activeTime.CompareTo(period) <= 0 && m.a.invalidTime != null && m.a.invalidTime.CompareTo(period) >= 0 && m.a.status == -2)
                         );
-                    var v6 = v4.OrderBy(m => m.a.eNum);
-                    var v7 = v6.Select(m => new
+                    var rows = inPeriod.OrderBy(m => m.a.eNum).Select(m => new
                     {
                         ID = m.a.ID,
                         eNum = m.a.eNum,
@@ -174,39 +163,39 @@ namespace Bean.Class.Bll
                         invalidTime = m.a.invalidTime,
                         status = m.a.status
                     });
-                    var v8 = v7.ToList();
-                    List<utEmployee> v9 = new List<utEmployee>();
-                    for (int i = 0; i < v8.Count; i++)
+                    var list = rows.ToList();
+                    List<utEmployee> employees = new List<utEmployee>();
+                    for (int i = 0; i < list.Count; i++)
                     {
-                        utEmployee v10 = new utEmployee
+                        utEmployee employee = new utEmployee
                         {
-                            ID = v8[i].ID,
-                            eNum = v8[i].eNum,
-                            eName = v8[i].eName,
-                            sex = v8[i].sex,
-                            nation = v8[i].nation,
-                            birthDate = v8[i].birthDate,
-                            employeeType = v8[i].employeeType,
-                            eduLevel = v8[i].eduLevel,
-                            employedDate = v8[i].employedDate,
-                            employedStatus = v8[i].employedStatus,
-                            dutyName = v8[i].dutyName,
-                            departmentName = v8[i].departmentName,
-                            departmentID = v8[i].departmentID,
-                            termDate = v8[i].termDate,
-                            nativePlace = v8[i].nativePlace,
-                            identitycardId = v8[i].identitycardId,
-                            bankName = v8[i].bankName,
-                            bankAccount = v8[i].bankAccount,
-                            houseFundBase = v8[i].houseFundBase,
-                            isDisable = v8[i].isDisable,
-                            activeTime = v8[i].activeTime,
-                            invalidTime = v8[i].invalidTime,
-                            status = v8[i].status
+                            ID = list[i].ID,
+                            eNum = list[i].eNum,
+                            eName = list[i].eName,
+                            sex = list[i].sex,
+                            nation = list[i].nation,
+                            birthDate = list[i].birthDate,
+                            employeeType = list[i].employeeType,
+                            eduLevel = list[i].eduLevel,
+                            employedDate = list[i].employedDate,
+                            employedStatus = list[i].employedStatus,
+                            dutyName = list[i].dutyName,
+                            departmentName = list[i].departmentName,
+                            departmentID = list[i].departmentID,
+                            termDate = list[i].termDate,
+                            nativePlace = list[i].nativePlace,
+                            identitycardId = list[i].identitycardId,
+                            bankName = list[i].bankName,
+                            bankAccount = list[i].bankAccount,
+                            houseFundBase = list[i].houseFundBase,
+                            isDisable = list[i].isDisable,
+                            activeTime = list[i].activeTime,
+                            invalidTime = list[i].invalidTime,
+                            status = list[i].status
                         };
-                        v9.Add(v10);
+                        employees.Add(employee);
                     }
-                    return v9;
+                    return employees;
                 }
             }
             catch (Exception exp)
@@ -275,14 +264,11 @@ namespace Bean.Class.Bll
                     utEmployee employee = FindEmployeeById(id); 
                     if (employee != null)
                     {
-                        var v1 = iDb.utEmployee;
-                        var v2 = v1.Where(m => m.eNum == employee.eNum);
-                        var v3 = v2.Select(m => m.ID);
-                        var v4 = v3.ToList();
+                        var ids = iDb.utEmployee.Where(m => m.eNum == employee.eNum).Select(m => m.ID).ToList();
 
-                        for (int i = 0; i < v4.Count; i++)
+                        for (int i = 0; i < ids.Count; i++)
                         {
-                            utEmployee rEmployee = FindEmployeeById(v4[i]);
+                            utEmployee rEmployee = FindEmployeeById(ids[i]);
                             iDb.Entry(rEmployee).State = System.Data.Entity.EntityState.Deleted;
                         }
                         bFlag = (iDb.SaveChanges() > 0);
@@ -361,13 +347,10 @@ namespace Bean.Class.Bll
                     };
 
                     string newPeriod = (int.Parse(SavedData.CurPeriod) - 1) + "";
-                    var v1 = iDb.utEmployee;
-                    var v2 = v1.Where(
-                        m => m.eNum == employee.eNum && m.invalidTime == newPeriod && m.status == -2);
-                    var v3 = v2.OrderBy(m => m.ID);
-                    var v4 = v3.ToList();
+                    var movedBefore = iDb.utEmployee.Where(
+                        m => m.eNum == employee.eNum && m.invalidTime == newPeriod && m.status == -2).OrderBy(m => m.ID).ToList();
 
-                    if (v4.Count > 0)
+                    if (movedBefore.Count > 0)
                     {
                         iDb.utEmployee.AddOrUpdate(employee);
                     }
@@ -385,16 +368,14 @@ namespace Bean.Class.Bll
                         newEmployee.invalidTime = null;
                         iDb.utEmployee.Add(newEmployee);
 
-                        var v5 = iDb.utEmployeeSalary;
-                        var v6 = v5.Where(
-                            m => m.empolyeeId == employee.ID && m.salaryDate == SavedData.CurPeriod);
-                        var v7 = v6.FirstOrDefault();
+                        var salary = iDb.utEmployeeSalary.Where(
+                            m => m.empolyeeId == employee.ID && m.salaryDate == SavedData.CurPeriod).FirstOrDefault();
 
-                        if (v7 != null)
+                        if (salary != null)
                         {
                             iDb.SaveChanges();
-                            v7.empolyeeId = newEmployee.ID;
-                            iDb.utEmployeeSalary.AddOrUpdate(v7);
+                            salary.empolyeeId = newEmployee.ID;
+                            iDb.utEmployeeSalary.AddOrUpdate(salary);
                         }
                     }
                     iDb.SaveChanges();
