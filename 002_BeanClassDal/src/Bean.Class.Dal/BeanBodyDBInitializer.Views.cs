@@ -5,7 +5,7 @@ namespace Bean.Class.Dal
 {
     /// <summary>
     /// 账套视图: the vw* DbSets of BeanBodySqlite are SQL views over utCourse (科目), utVoucher (凭证) and utVoucherList (分录).
-    /// Valid vouchers have status >= 0; type 6 is the profit-and-loss carry voucher (结转损益); a parent account sums its children (cNum prefix).
+    /// Valid vouchers have status >= 0; type 1 is the profit-and-loss carry voucher (结转损益), type 6 the year-income carry; a parent account sums its children (cNum prefix).
     /// </summary>
     public partial class BeanBodyDBInitializer
     {
