@@ -108,7 +108,7 @@ namespace Bean.Tests
     }
 
     /// <summary>
-    /// The voucher book of BllPart2Tests (202401: bank 1000 from sales, 300 expenses paid; 202402: bank 500 from sales) plus
+    /// The voucher book of VoucherBookBllTests (202401: bank 1000 from sales, 300 expenses paid; 202402: bank 500 from sales) plus
     /// what a book made from the shipped dictionary has (voucher word 记, print settings) and: a customer 甲公司 (auxiliary
     /// type 客户) on 1122 (202401 sales 800 on credit, 202402 paid 300 to the bank), a quantity course 1405 (202401 3 件 for 600 cash).
     /// </summary>

@@ -18,7 +18,7 @@ using Xunit;
 namespace Bean.Tests
 {
     /// <summary>
-    /// The voucher book of BllPart2Tests plus: bank sub-courses 100201/100202, a quantity course 1405 (件), their vouchers
+    /// The voucher book of VoucherBookBllTests plus: bank sub-courses 100201/100202, a quantity course 1405 (件), their vouchers
     /// (202401: 100201 D400/6001; 1405 D600 = 3 件/100201; 202402: 100202 D250/6001; 6602 D200/1405 C200 = 1 件),
     /// and a salary month 202401: department 财务部, employee 张三, 16 salary items, tax brackets, allocation of 应发工资.
     /// </summary>

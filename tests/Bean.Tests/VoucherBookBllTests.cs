@@ -20,7 +20,7 @@ namespace Bean.Tests
     /// </summary>
     public class VoucherBookFixture : IDisposable
     {
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "BeanBllPart2_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "BeanVoucherBook_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         public string BookDb;
 
         public VoucherBookFixture()
@@ -75,9 +75,9 @@ namespace Bean.Tests
         }
     }
 
-    public class BllPart2Tests : IClassFixture<VoucherBookFixture>
+    public class VoucherBookBllTests : IClassFixture<VoucherBookFixture>
     {
-        public BllPart2Tests(VoucherBookFixture fixture)
+        public VoucherBookBllTests(VoucherBookFixture fixture)
         {
             fixture.Use();
         }

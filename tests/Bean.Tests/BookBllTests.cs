@@ -59,11 +59,11 @@ namespace Bean.Tests
         }
     }
 
-    public class BllPart1Tests : IClassFixture<BookFixture>
+    public class BookBllTests : IClassFixture<BookFixture>
     {
         private readonly BookFixture book;
 
-        public BllPart1Tests(BookFixture fixture)
+        public BookBllTests(BookFixture fixture)
         {
             book = fixture;
             book.Use();
