@@ -260,6 +260,15 @@ namespace Bean.Tests
             DataRow customer = LedgerUi.Data(aux, "gridControl").Select("AuxiliaryName = '甲公司'").Single();
             Assert.Equal(new[] { 800.0, 0, 300, 500 }, new[] { "BeginBalance", "Debit", "Credit", "EndBalance" }.Select(c => LedgerUi.Num(customer[c])));
             Assert.Equal("202402", customer["Period"]);
+
+            // 查询 again, 期初月 after 期末月: refused, and the conditions of the last query stay for the next 查询
+            var condition = LedgerUi.Field<System.Collections.Hashtable>(aux, "condition");
+            using (var setting = FormDriver.Open(new frmAuxiliayQueryConditionSetting { Condition = condition }))
+            {
+                FormDriver.Set(setting, "cboEndPeriod", "1");
+                Assert.Contains(FormDriver.Click(setting, "btnOk"), s => s.Contains("期初月不得大于期末月"));
+            }
+            Assert.Equal(2, condition["BeginPeriod"]);
         }
 
         [Fact]

@@ -108,7 +108,6 @@ namespace Bean.Windows.Forms
 
 		private void btnOk_Click(object sender, EventArgs e)
 		{
-			ht.Clear();
 			int value = 0;
 			int value2 = 0;
 			int value3 = 0;
@@ -128,6 +127,7 @@ namespace Bean.Windows.Forms
 				XtraMessageBox.Show("期初月不得大于期末月");
 				return;
 			}
+			ht.Clear();
 			ht.Add("BeginPeriod", value);
 			ht.Add("EndPeriod", value2);
 			ht.Add("BeginYear", value3);
