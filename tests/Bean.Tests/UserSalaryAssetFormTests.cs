@@ -553,6 +553,14 @@ namespace Bean.Tests
             Assert.Equal(new[] { "旧车", "12", "9000", "81000" }, new[] { "名称", "已使用月数", "累计折旧", "期初数" }
                 .Select(c => Convert.ToString(view.GetRowCellValue(row, view.Columns.Single(col => col.Caption == c)))));
             list.Close();
+
+            // 导入: a sheet's 原币限额 column leaves the card's name as its 资产名称 column gives it
+            var sheet = new System.Data.DataTable();
+            sheet.Columns.Add("资产名称");
+            sheet.Columns.Add("原币限额");
+            sheet.Rows.Add("旧车", "100000");
+            using (var imported = new xfrmCreateBeginAsset(true, sheet))
+                Assert.Equal("旧车", FormDriver.F<Control>(imported, "txtAssetName").Text);
         }
     }
 }

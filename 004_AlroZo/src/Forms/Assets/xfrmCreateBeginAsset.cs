@@ -245,7 +245,6 @@ namespace Bean.Windows.Forms
                         dtStartUseDate.Text = itemDt.Rows[excelRow][i].ToString();
                         break;
                     case "原币限额":
-                        txtAssetName.Text = itemDt.Rows[excelRow][i].ToString();
                         break;
                     case "原币金额":
                         txtOriginalAmount.Text = itemDt.Rows[excelRow][i].ToString();
