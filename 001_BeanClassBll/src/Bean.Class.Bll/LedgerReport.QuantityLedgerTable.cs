@@ -65,7 +65,7 @@ namespace Bean.Class.Bll
             dr1["cName"] = "";
             dr1["period"] = dateStart;
             dr1["bTotal"] = v;
-            dr1["billDate"] = DateTime.ParseExact(dateStart, "yyyy-MM", System.Globalization.CultureInfo.CurrentCulture);
+            dr1["billDate"] = DateTime.ParseExact(dateStart, "yyyyMM", System.Globalization.CultureInfo.CurrentCulture);
             dr1["Abstract"] = "期初余额";
             if (data.Length > 0)
             {
@@ -98,11 +98,11 @@ namespace Bean.Class.Bll
                 PeriodFilter2 periodFilter = new PeriodFilter2();
                 periodFilter.period = durationlist[a];
                 List<Bean.Class.Model.vwVoucherQSL> list = sl.Where(periodFilter.IsInPeriod).ToList();
-                double accamount = 0;
+                double accamount = ReadRoundedAmount(table.Rows[table.Rows.Count - 1], "amount");
                 double debit = 0;
                 double credit = 0;
                 double credit_amount = 0;
-                double balance1 = 0;
+                double balance1 = ReadRoundedAmount(table.Rows[table.Rows.Count - 1], "balance");
                 double debit_amount = 0;
                 foreach (var x in list)
                 {
@@ -167,7 +167,7 @@ namespace Bean.Class.Bll
                 }
                 DataRow dr2 = table.NewRow();
                 dr2["period"] = periodFilter.period;
-                dr2["billDate"] = DateTime.ParseExact(periodFilter.period, "yyyy-MM", System.Globalization.CultureInfo.CurrentCulture).AddMonths(1).AddDays(-1);
+                dr2["billDate"] = DateTime.ParseExact(periodFilter.period, "yyyyMM", System.Globalization.CultureInfo.CurrentCulture).AddMonths(1).AddDays(-1);
                 dr2["Abstract"] = "本期发生及余额";
                 if (!debit.Equals(0)) { dr2["debit"] = debit; }
                 if (!debit_amount.Equals(0)) { dr2["d_amount"] = debit_amount; }
