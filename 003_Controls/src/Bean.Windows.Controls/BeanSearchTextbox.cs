@@ -145,7 +145,8 @@ namespace Bean.Windows.Controls
             {
                 if (string.IsNullOrEmpty(_editMask)) _editMask = @"^(?!\s)(-)?[\d]\d*\.?\d?\d?$";
                 var re = new Regex(_editMask);
-                if (re.IsMatch(value))
+                value = value ?? "";
+                if (value == "" || re.IsMatch(value))
                 {
                     var matchedText = re.Match(value).Value;
                     _textbox.Text = matchedText;
@@ -167,7 +168,8 @@ namespace Bean.Windows.Controls
             {
                 if (string.IsNullOrEmpty(_editMask)) _editMask = @"^(?!\s)(-)?[\d]\d*\.?\d?\d?$";
                 var re = new Regex(_editMask);
-                if (re.IsMatch(value))
+                value = value ?? "";
+                if (value == "" || re.IsMatch(value))
                 {
                     var t = re.Match(value).Value;                    
                     _textbox.Text = t;
