@@ -77,6 +77,7 @@ namespace Bean.Windows.Forms
             double.TryParse(rdHPVweCWgW.Text, out FyearDepre);//本年折旧
             if (FuseMonths == 0 || Foriigin == 0)
             {
+                TaFPxu3sQrb();
                 return;
             }
             Fsalvage = Math.Round(Foriigin * FsalvageRate / 100, 2);
