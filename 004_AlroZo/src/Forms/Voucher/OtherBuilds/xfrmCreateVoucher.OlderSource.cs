@@ -491,7 +491,7 @@ namespace Bean.Windows.Forms
             }
             else if (dialogResult == DialogResult.OK)
             {
-                strCcom2 = strCcom2.Split('_')[0] + "-" + frmAuxi.strAuxiListName;
+                strCcom2 = strCcom2.Split('_')[0] + "_" + frmAuxi.strAuxiListName;
                 strTag = strTag.Split('|')[0] + "|" + frmAuxi.strAuxiListID;
             }
             frmAuxi.Dispose();
